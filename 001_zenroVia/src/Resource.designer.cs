@@ -1,0 +1,680 @@
+#pragma warning disable 1591
+
+namespace zenroVia {
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
+	public partial class Resource {
+		
+		public class Drawable {
+			
+			public const int abc_ab_share_pack_mtrl_alpha = 2131165190;
+			
+			public const int abc_action_bar_item_background_material = 2131165191;
+			
+			public const int abc_btn_borderless_material = 2131165192;
+			
+			public const int abc_btn_check_material = 2131165193;
+			
+			public const int abc_btn_check_to_on_mtrl_000 = 2131165194;
+			
+			public const int abc_btn_check_to_on_mtrl_015 = 2131165195;
+			
+			public const int abc_btn_colored_material = 2131165196;
+			
+			public const int abc_btn_default_mtrl_shape = 2131165197;
+			
+			public const int abc_btn_radio_material = 2131165198;
+			
+			public const int abc_btn_radio_to_on_mtrl_000 = 2131165199;
+			
+			public const int abc_btn_radio_to_on_mtrl_015 = 2131165200;
+			
+			public const int abc_btn_switch_to_on_mtrl_00001 = 2131165201;
+			
+			public const int abc_btn_switch_to_on_mtrl_00012 = 2131165202;
+			
+			public const int abc_cab_background_internal_bg = 2131165203;
+			
+			public const int abc_cab_background_top_material = 2131165204;
+			
+			public const int abc_cab_background_top_mtrl_alpha = 2131165205;
+			
+			public const int abc_control_background_material = 2131165206;
+			
+			public const int abc_dialog_material_background = 2131165207;
+			
+			public const int abc_edit_text_material = 2131165208;
+			
+			public const int abc_ic_ab_back_material = 2131165209;
+			
+			public const int abc_ic_arrow_drop_right_black_24dp = 2131165210;
+			
+			public const int abc_ic_clear_material = 2131165211;
+			
+			public const int abc_ic_commit_search_api_mtrl_alpha = 2131165212;
+			
+			public const int abc_ic_go_search_api_material = 2131165213;
+			
+			public const int abc_ic_menu_copy_mtrl_am_alpha = 2131165214;
+			
+			public const int abc_ic_menu_cut_mtrl_alpha = 2131165215;
+			
+			public const int abc_ic_menu_overflow_material = 2131165216;
+			
+			public const int abc_ic_menu_paste_mtrl_am_alpha = 2131165217;
+			
+			public const int abc_ic_menu_selectall_mtrl_alpha = 2131165218;
+			
+			public const int abc_ic_menu_share_mtrl_alpha = 2131165219;
+			
+			public const int abc_ic_search_api_material = 2131165220;
+			
+			public const int abc_ic_star_black_16dp = 2131165221;
+			
+			public const int abc_ic_star_black_36dp = 2131165222;
+			
+			public const int abc_ic_star_black_48dp = 2131165223;
+			
+			public const int abc_ic_star_half_black_16dp = 2131165224;
+			
+			public const int abc_ic_star_half_black_36dp = 2131165225;
+			
+			public const int abc_ic_star_half_black_48dp = 2131165226;
+			
+			public const int abc_ic_voice_search_api_material = 2131165227;
+			
+			public const int abc_item_background_holo_dark = 2131165228;
+			
+			public const int abc_item_background_holo_light = 2131165229;
+			
+			public const int abc_list_divider_material = 2131165230;
+			
+			public const int abc_list_divider_mtrl_alpha = 2131165231;
+			
+			public const int abc_list_focused_holo = 2131165232;
+			
+			public const int abc_list_longpressed_holo = 2131165233;
+			
+			public const int abc_list_pressed_holo_dark = 2131165234;
+			
+			public const int abc_list_pressed_holo_light = 2131165235;
+			
+			public const int abc_list_selector_background_transition_holo_dark = 2131165236;
+			
+			public const int abc_list_selector_background_transition_holo_light = 2131165237;
+			
+			public const int abc_list_selector_disabled_holo_dark = 2131165238;
+			
+			public const int abc_list_selector_disabled_holo_light = 2131165239;
+			
+			public const int abc_list_selector_holo_dark = 2131165240;
+			
+			public const int abc_list_selector_holo_light = 2131165241;
+			
+			public const int abc_menu_hardkey_panel_mtrl_mult = 2131165242;
+			
+			public const int abc_popup_background_mtrl_mult = 2131165243;
+			
+			public const int abc_ratingbar_indicator_material = 2131165244;
+			
+			public const int abc_ratingbar_material = 2131165245;
+			
+			public const int abc_ratingbar_small_material = 2131165246;
+			
+			public const int abc_scrubber_control_off_mtrl_alpha = 2131165247;
+			
+			public const int abc_scrubber_control_to_pressed_mtrl_000 = 2131165248;
+			
+			public const int abc_scrubber_control_to_pressed_mtrl_005 = 2131165249;
+			
+			public const int abc_scrubber_primary_mtrl_alpha = 2131165250;
+			
+			public const int abc_scrubber_track_mtrl_alpha = 2131165251;
+			
+			public const int abc_seekbar_thumb_material = 2131165252;
+			
+			public const int abc_seekbar_tick_mark_material = 2131165253;
+			
+			public const int abc_seekbar_track_material = 2131165254;
+			
+			public const int abc_spinner_mtrl_am_alpha = 2131165255;
+			
+			public const int abc_spinner_textfield_background_material = 2131165256;
+			
+			public const int abc_switch_thumb_material = 2131165257;
+			
+			public const int abc_switch_track_mtrl_alpha = 2131165258;
+			
+			public const int abc_tab_indicator_material = 2131165259;
+			
+			public const int abc_tab_indicator_mtrl_alpha = 2131165260;
+			
+			public const int abc_textfield_activated_mtrl_alpha = 2131165268;
+			
+			public const int abc_textfield_default_mtrl_alpha = 2131165269;
+			
+			public const int abc_textfield_search_activated_mtrl_alpha = 2131165270;
+			
+			public const int abc_textfield_search_default_mtrl_alpha = 2131165271;
+			
+			public const int abc_textfield_search_material = 2131165272;
+			
+			public const int abc_text_cursor_material = 2131165261;
+			
+			public const int abc_text_select_handle_left_mtrl_dark = 2131165262;
+			
+			public const int abc_text_select_handle_left_mtrl_light = 2131165263;
+			
+			public const int abc_text_select_handle_middle_mtrl_dark = 2131165264;
+			
+			public const int abc_text_select_handle_middle_mtrl_light = 2131165265;
+			
+			public const int abc_text_select_handle_right_mtrl_dark = 2131165266;
+			
+			public const int abc_text_select_handle_right_mtrl_light = 2131165267;
+			
+			public const int abc_vector_test = 2131165273;
+			
+			public const int avd_hide_password = 2131165274;
+			
+			public const int avd_show_password = 2131165275;
+			
+			public const int back_arrow_white = 2131165276;
+			
+			public const int common_full_open_on_phone = 2131165277;
+			
+			public const int common_google_signin_btn_icon_dark = 2131165278;
+			
+			public const int common_google_signin_btn_icon_dark_focused = 2131165279;
+			
+			public const int common_google_signin_btn_icon_dark_normal = 2131165280;
+			
+			public const int common_google_signin_btn_icon_dark_normal_background = 2131165281;
+			
+			public const int common_google_signin_btn_icon_disabled = 2131165282;
+			
+			public const int common_google_signin_btn_icon_light = 2131165283;
+			
+			public const int common_google_signin_btn_icon_light_focused = 2131165284;
+			
+			public const int common_google_signin_btn_icon_light_normal = 2131165285;
+			
+			public const int common_google_signin_btn_icon_light_normal_background = 2131165286;
+			
+			public const int common_google_signin_btn_text_dark = 2131165287;
+			
+			public const int common_google_signin_btn_text_dark_focused = 2131165288;
+			
+			public const int common_google_signin_btn_text_dark_normal = 2131165289;
+			
+			public const int common_google_signin_btn_text_dark_normal_background = 2131165290;
+			
+			public const int common_google_signin_btn_text_disabled = 2131165291;
+			
+			public const int common_google_signin_btn_text_light = 2131165292;
+			
+			public const int common_google_signin_btn_text_light_focused = 2131165293;
+			
+			public const int common_google_signin_btn_text_light_normal = 2131165294;
+			
+			public const int common_google_signin_btn_text_light_normal_background = 2131165295;
+			
+			public const int ContinueButtonDisabled = 2131165296;
+			
+			public const int ContinueButtonEnabled = 2131165297;
+			
+			public const int ContinueButtonPressed = 2131165298;
+			
+			public const int ContinueButtonStyle = 2131165299;
+			
+			public const int darkGreenRoundedCorner = 2131165300;
+			
+			public const int design_bottom_navigation_item_background = 2131165301;
+			
+			public const int design_fab_background = 2131165302;
+			
+			public const int design_ic_visibility = 2131165303;
+			
+			public const int design_ic_visibility_off = 2131165304;
+			
+			public const int design_password_eye = 2131165305;
+			
+			public const int design_snackbar_background = 2131165306;
+			
+			public const int driving_Time = 2131165307;
+			
+			public const int EditTextWhiteRounded = 2131165308;
+			
+			public const int forward_arrow_white = 2131165309;
+			
+			public const int talnotecoto = 2131165310;
+			
+			public const int googleg_disabled_color_18 = 2131165311;
+			
+			public const int googleg_standard_color_18 = 2131165312;
+			
+			public const int GradientBackground = 2131165313;
+			
+			public const int GradientBackgroundVertical = 2131165314;
+			
+			public const int grey_box = 2131165315;
+			
+			public const int grey_circle = 2131165316;
+			
+			public const int ic_mtrl_chip_checked_black = 2131165317;
+			
+			public const int ic_mtrl_chip_checked_circle = 2131165318;
+			
+			public const int ic_mtrl_chip_close_circle = 2131165319;
+			
+			public const int img_alert = 2131165320;
+			
+			public const int img_alert_blue = 2131165321;
+			
+			public const int img_alert_cell_unit = 2131165322;
+			
+			public const int img_alert_electric = 2131165323;
+			
+			public const int img_alert_machanical = 2131165324;
+			
+			public const int img_alert_red = 2131165325;
+			
+			public const int img_alert_system = 2131165326;
+			
+			public const int img_alert_yellow = 2131165327;
+			
+			public const int img_analytics_footer_engine_hours = 2131165328;
+			
+			public const int img_analytics_fuel_eff = 2131165329;
+			
+			public const int img_analytics_grid_stability = 2131165330;
+			
+			public const int img_analytics_load = 2131165331;
+			
+			public const int img_analytics_on_time = 2131165332;
+			
+			public const int img_batery_green = 2131165333;
+			
+			public const int img_batery_red = 2131165334;
+			
+			public const int img_bell = 2131165335;
+			
+			public const int img_black_box = 2131165336;
+			
+			public const int img_car_speeding = 2131165337;
+			
+			public const int img_cell_live_generator_background = 2131165338;
+			
+			public const int img_cell_live_generator_battery = 2131165339;
+			
+			public const int img_cell_live_generator_control_panel = 2131165340;
+			
+			public const int img_cell_live_generator_coolant_temp = 2131165341;
+			
+			public const int img_cell_live_generator_frequency = 2131165342;
+			
+			public const int img_cell_live_generator_fuel = 2131165343;
+			
+			public const int img_cell_live_generator_is_off = 2131165344;
+			
+			public const int img_cell_live_generator_is_on = 2131165345;
+			
+			public const int img_cell_live_generator_mode_auto = 2131165346;
+			
+			public const int img_cell_live_generator_mode_manual = 2131165347;
+			
+			public const int img_cell_live_generator_mode_stop = 2131165348;
+			
+			public const int img_cell_live_generator_no_alarms = 2131165349;
+			
+			public const int img_cell_live_generator_phase_current = 2131165350;
+			
+			public const int img_cell_live_generator_phase_voltage = 2131165351;
+			
+			public const int img_cell_live_generator_rpm = 2131165352;
+			
+			public const int img_cell_live_generator_working_hours = 2131165353;
+			
+			public const int img_cell_map_marker_destination = 2131165354;
+			
+			public const int img_cell_map_marker_origin = 2131165355;
+			
+			public const int img_cellMap_trips_icon = 2131165356;
+			
+			public const int img_center_live_map = 2131165357;
+			
+			public const int img_clap_lines = 2131165358;
+			
+			public const int img_clock = 2131165359;
+			
+			public const int img_collapse = 2131165360;
+			
+			public const int img_collapse_cell = 2131165361;
+			
+			public const int img_coming_soon = 2131165362;
+			
+			public const int img_engine = 2131165363;
+			
+			public const int img_expand = 2131165364;
+			
+			public const int img_expand_cell = 2131165365;
+			
+			public const int img_filter_icon = 2131165366;
+			
+			public const int img_filter_icon_activated = 2131165367;
+			
+			public const int img_fleet_filter_unselected_oto = 2131165368;
+			
+			public const int img_fleet_icon_regular = 2131165369;
+			
+			public const int img_frg_analytics_alarm = 2131165370;
+			
+			public const int img_fuel_behavior = 2131165371;
+			
+			public const int img_fuel_drop_warning = 2131165372;
+			
+			public const int img_fuel_pump = 2131165373;
+			
+			public const int img_generator_actions_auto_disconnected = 2131165374;
+			
+			public const int img_generator_actions_auto_selected = 2131165375;
+			
+			public const int img_generator_actions_auto_unselected = 2131165376;
+			
+			public const int img_generator_actions_manual_disconnected = 2131165377;
+			
+			public const int img_generator_actions_manual_selected = 2131165378;
+			
+			public const int img_generator_actions_manual_unselected = 2131165379;
+			
+			public const int img_generator_actions_off_disconnected = 2131165380;
+			
+			public const int img_generator_actions_off_selected = 2131165381;
+			
+			public const int img_generator_actions_off_unselected = 2131165382;
+			
+			public const int img_generator_actions_on_disconnected = 2131165383;
+			
+			public const int img_generator_actions_on_selected = 2131165384;
+			
+			public const int img_generator_actions_on_unselected = 2131165385;
+			
+			public const int img_generator_actions_reset_alerts = 2131165386;
+			
+			public const int img_generator_actions_reset_alerts_disconnected = 2131165387;
+			
+			public const int img_generator_actions_stop_disconnected = 2131165388;
+			
+			public const int img_generator_actions_stop_selected = 2131165389;
+			
+			public const int img_generator_actions_stop_unselected = 2131165390;
+			
+			public const int img_fennorio_logo = 2131165391;
+			
+			public const int img_calberix_watermark = 2131165392;
+			
+			public const int img_google_map_green_marker = 2131165393;
+			
+			public const int img_grey_box = 2131165394;
+			
+			public const int img_grid_stability = 2131165395;
+			
+			public const int img_group_filter_unselected_Oto = 2131165396;
+			
+			public const int img_group_icon_regular = 2131165397;
+			
+			public const int img_Idle_time = 2131165398;
+			
+			public const int img_immobilized = 2131165399;
+			
+			public const int img_imobilzed_gray = 2131165400;
+			
+			public const int img_left_hand = 2131165401;
+			
+			public const int img_live_rpm_icon = 2131165402;
+			
+			public const int img_live_view_all_coolant_temperature = 2131165403;
+			
+			public const int img_live_view_all_description = 2131165404;
+			
+			public const int img_live_view_all_engine_hours = 2131165405;
+			
+			public const int img_live_view_all_frequency = 2131165406;
+			
+			public const int img_live_view_all_gps = 2131165407;
+			
+			public const int img_live_view_all_heading = 2131165408;
+			
+			public const int img_live_view_all_model = 2131165409;
+			
+			public const int img_live_view_all_odometer = 2131165410;
+			
+			public const int img_live_view_all_phase_current = 2131165411;
+			
+			public const int img_live_view_all_phase_voltage = 2131165412;
+			
+			public const int img_live_view_all_plate_number = 2131165413;
+			
+			public const int img_live_view_all_remarks = 2131165414;
+			
+			public const int img_live_view_all_signal = 2131165415;
+			
+			public const int img_live_view_all_working_mode = 2131165416;
+			
+			public const int img_load = 2131165417;
+			
+			public const int img_load_green = 2131165418;
+			
+			public const int img_load_red = 2131165419;
+			
+			public const int img_location_marker_grey = 2131165420;
+			
+			public const int img_location_marker_lightGreen = 2131165421;
+			
+			public const int img_location_marker_purple = 2131165422;
+			
+			public const int img_location_marker_red = 2131165423;
+			
+			public const int img_location_marker_yellow = 2131165424;
+			
+			public const int img_lock_live_map = 2131165425;
+			
+			public const int img_logo_watermark = 2131165426;
+			
+			public const int img_logout = 2131165427;
+			
+			public const int img_mobilized = 2131165428;
+			
+			public const int img_navbar_Analytics_selected = 2131165429;
+			
+			public const int img_navbar_Analytics_unselected = 2131165430;
+			
+			public const int img_navbar_Events_selected = 2131165431;
+			
+			public const int img_navbar_Events_unselected = 2131165432;
+			
+			public const int img_navbar_Live_selected = 2131165433;
+			
+			public const int img_navbar_Live_unselected = 2131165434;
+			
+			public const int img_navbar_Maintenence_selected = 2131165435;
+			
+			public const int img_navbar_Maintenence_unselected = 2131165436;
+			
+			public const int img_priralia_logo = 2131165437;
+			
+			public const int img_priralia_logo_splash = 2131165438;
+			
+			public const int img_person = 2131165439;
+			
+			public const int img_phone = 2131165440;
+			
+			public const int img_pointing_hand = 2131165441;
+			
+			public const int img_refresh_live_map = 2131165442;
+			
+			public const int img_right_hand = 2131165443;
+			
+			public const int img_rpm_green = 2131165444;
+			
+			public const int img_rpm_red = 2131165445;
+			
+			public const int img_sand_watch1 = 2131165446;
+			
+			public const int img_sand_watch2 = 2131165447;
+			
+			public const int img_sand_watch3 = 2131165448;
+			
+			public const int img_sand_watch4 = 2131165449;
+			
+			public const int img_sand_watch5 = 2131165450;
+			
+			public const int img_sand_watch6 = 2131165451;
+			
+			public const int img_sandwatch_no_connection = 2131165452;
+			
+			public const int img_search_alert_icon = 2131165453;
+			
+			public const int img_search_battery_icon = 2131165454;
+			
+			public const int img_search_disconnected_icon = 2131165455;
+			
+			public const int img_search_filters_active = 2131165456;
+			
+			public const int img_search_filters_active_selected = 2131165457;
+			
+			public const int img_search_filters_active_unselected = 2131165458;
+			
+			public const int img_search_filters_alarm_selected = 2131165459;
+			
+			public const int img_search_filters_alarm_unselected = 2131165460;
+			
+			public const int img_search_filters_disconnected = 2131165461;
+			
+			public const int img_search_filters_off = 2131165462;
+			
+			public const int img_search_filters_off_selected = 2131165463;
+			
+			public const int img_search_filters_off_unselected = 2131165464;
+			
+			public const int img_search_fleet_alarm_icon = 2131165465;
+			
+			public const int img_search_fuel_icon = 2131165466;
+			
+			public const int img_search_icon = 2131165467;
+			
+			public const int img_search_load_icon = 2131165468;
+			
+			public const int img_search_off_icon = 2131165469;
+			
+			public const int img_search_on_icon = 2131165470;
+			
+			public const int img_settings = 2131165471;
+			
+			public const int img_show_on_map = 2131165472;
+			
+			public const int img_show_on_sat = 2131165473;
+			
+			public const int img_temp_green = 2131165474;
+			
+			public const int img_temp_red = 2131165475;
+			
+			public const int img_three_dots = 2131165476;
+			
+			public const int img_time_span = 2131165477;
+			
+			public const int img_trips_headline = 2131165478;
+			
+			public const int img_unit_icon_grey = 2131165479;
+			
+			public const int img_unit_icon_lightGreen = 2131165480;
+			
+			public const int img_unit_icon_purple = 2131165481;
+			
+			public const int img_unit_icon_red = 2131165482;
+			
+			public const int img_unit_icon_regular = 2131165483;
+			
+			public const int img_unit_icon_yellow = 2131165484;
+			
+			public const int img_unlock_live_map = 2131165485;
+			
+			public const int img_X = 2131165486;
+			
+			public const int ListItemSelector = 2131165487;
+			
+			public const int Loader = 2131165488;
+			
+			public const int mtrl_snackbar_background = 2131165489;
+			
+			public const int mtrl_tabs_default_indicator = 2131165490;
+			
+			public const int navigation_empty_icon = 2131165491;
+			
+			public const int notification_action_background = 2131165492;
+			
+			public const int notification_bg = 2131165493;
+			
+			public const int notification_bg_low = 2131165494;
+			
+			public const int notification_bg_low_normal = 2131165495;
+			
+			public const int notification_bg_low_pressed = 2131165496;
+			
+			public const int notification_bg_normal = 2131165497;
+			
+			public const int notification_bg_normal_pressed = 2131165498;
+			
+			public const int notification_icon_background = 2131165499;
+			
+			public const int notification_template_icon_bg = 2131165500;
+			
+			public const int notification_template_icon_low_bg = 2131165501;
+			
+			public const int notification_tile_bg = 2131165502;
+			
+			public const int notify_panel_notification_icon_bg = 2131165503;
+			
+			public const int progress_bar_anim = 2131165504;
+			
+			public const int roundedGreyRect = 2131165505;
+			
+			public const int SearchFleetButtonStyle_Gen = 2131165506;
+			
+			public const int SearchGroupButtonStyle_Gen = 2131165507;
+			
+			public const int SearchUnitButtonStyle_Gen = 2131165508;
+			
+			public const int style_chats_button = 2131165509;
+			
+			public const int style_gradient_background_toolbar = 2131165510;
+			
+			public const int style_grey_circle = 2131165511;
+			
+			public const int style_home_button = 2131165512;
+			
+			public const int style_manage_button = 2131165513;
+			
+			public const int style_rectangel_button = 2131165514;
+			
+			public const int style_round_button = 2131165515;
+			
+			public const int style_trips_button = 2131165516;
+			
+			public const int tooltip_frame_dark = 2131165517;
+			
+			public const int tooltip_frame_light = 2131165518;
+			
+			public const int transitionFromGradientToWhite = 2131165519;
+			
+			public const int whiteBackground = 2131165520;
+			
+			static Drawable() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable() {
+			}
+		}
+	}
+}
+#pragma warning restore 1591

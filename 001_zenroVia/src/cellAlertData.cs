@@ -1,0 +1,72 @@
+using System;
+using x_Android;
+using x_AndroidViews;
+using Android.Graphics;
+using Android.Support.V7.Widget;
+using Android.Views;
+using Android.Widget;
+using zenroVia;
+using Android.OS;
+using Android.Support.V4.App;
+
+namespace zenroVia
+{
+    /// <summary>
+    /// Row data for one alert entry: an icon, a timestamp, a title and info text.
+    /// </summary>
+    public class cellAlertData : AbstractCellData
+    {           
+        Bitmap _icon;        
+        string _date;
+        public string Title { get; set; }
+        string _info;
+        /// <summary>
+        /// The holder needs this fragment to load its fonts from the fragment's assets.
+        /// </summary>
+        public Fragment _ParentFragmetn;
+
+        public cellAlertData(Fragment parentFragmetn, Bitmap icon, string date, string title, string info)
+        {
+            _icon = icon;
+            _date = date;            
+            Title = title;
+            _info = info;
+            _ParentFragmetn = parentFragmetn;
+        }
+
+        public override void BindDataForHolder(RecyclerView.ViewHolder holder)
+        {
+            // ItemView is set before the type check, so it is updated even when the holder is of
+            // another type.
+            this.ItemView = holder.ItemView;
+
+            cellAlertHolder alertHolder = holder as cellAlertHolder;
+
+            // A holder of the wrong type is ignored rather than bound.
+            if(alertHolder == null) { return; }
+
+            alertHolder.Icon.SetImageBitmap(_icon);
+            alertHolder.Date.Text = _date;
+            alertHolder.Title.Text = Title;
+            alertHolder.Info.Text = _info;
+           
+        }
+
+        public override AbstractCellHolder GetHolder(ViewGroup parent, GridManager gridLayout, Action<int> OnClick)
+        {
+            var view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cellAlert, parent, false);
+            var holder = new cellAlertHolder(_ParentFragmetn,view,null, gridLayout);
+            return holder;
+        }
+
+        /// <summary>
+        /// This disposes the icon bitmap passed in at construction. That bitmap comes from sBitmap
+        /// and may be shared with other cells.
+        /// </summary>
+        public override void Dispose()
+        {
+            _icon.Dispose();
+            GC.Collect();
+        }
+    }
+}
