@@ -74,28 +74,7 @@ namespace zenroVia
     }
     #endregion
 
-    #region eCellViewAllAction
-    public enum eCellViewAllAction
-    {
-        gaugesExpand,
-        gaugesCollapse,
-        unitDetailsExpand,
-        unitDetailsCollapse,
-        alertsExpand,
-        alertsCollapse
-    }
-    #endregion
-
     #region Generator section
-        #region eGeneratorMode
-        public enum eGeneratorMode
-        {
-            auto,
-            stop,
-            manual
-        }
-        #endregion
-
         #region eGeneratorControl
         public enum eGeneratorControl
         {

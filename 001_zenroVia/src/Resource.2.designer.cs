@@ -13,6 +13,9 @@ namespace zenroVia {
 		/// </summary>
 		public partial class Id {
 
+            // aapt resource value: 2131231401
+            public const int _analytics_lblProductivity3 = 2131231401;
+
             // aapt resource value: 2131230730
             public const int action0 = 2131230730;
 
@@ -85,6 +88,9 @@ namespace zenroVia {
             // aapt resource value: 2131230753
             public const int alertTitle = 2131230753;
 
+            // aapt resource value: 2131231402
+            public const int alertView = 2131231402;
+
             // aapt resource value: 2131230754
             public const int all = 2131230754;
 
@@ -93,6 +99,156 @@ namespace zenroVia {
 
             // aapt resource value: 2131230755
             public const int always = 2131230755;
+
+            // aapt resource value: 2131231403
+            public const int analytics_btnSaved = 2131231403;
+
+            // aapt resource value: 2131231404
+            public const int analytics_btnSpend = 2131231404;
+
+            // aapt resource value: 2131231405
+            public const int analytics_frmDay1 = 2131231405;
+
+            // aapt resource value: 2131231406
+            public const int analytics_frmDay2 = 2131231406;
+
+            // aapt resource value: 2131231407
+            public const int analytics_frmDay3 = 2131231407;
+
+            // aapt resource value: 2131231408
+            public const int analytics_frmDay4 = 2131231408;
+
+            // aapt resource value: 2131231409
+            public const int analytics_frmDay5 = 2131231409;
+
+            // aapt resource value: 2131231410
+            public const int analytics_frmDrivers = 2131231410;
+
+            // aapt resource value: 2131231411
+            public const int analytics_frmFooter = 2131231411;
+
+            // aapt resource value: 2131231412
+            public const int analytics_frmFuel = 2131231412;
+
+            // aapt resource value: 2131231413
+            public const int analytics_frmGrpah = 2131231413;
+
+            // aapt resource value: 2131231414
+            public const int analytics_frmLine = 2131231414;
+
+            // aapt resource value: 2131231415
+            public const int analytics_frmProductivity = 2131231415;
+
+            // aapt resource value: 2131231416
+            public const int analytics_frmTip = 2131231416;
+
+            // aapt resource value: 2131231417
+            public const int analytics_imgDay1 = 2131231417;
+
+            // aapt resource value: 2131231418
+            public const int analytics_imgDay2 = 2131231418;
+
+            // aapt resource value: 2131231419
+            public const int analytics_imgDay3 = 2131231419;
+
+            // aapt resource value: 2131231420
+            public const int analytics_imgDay4 = 2131231420;
+
+            // aapt resource value: 2131231421
+            public const int analytics_imgDay5 = 2131231421;
+
+            // aapt resource value: 2131231422
+            public const int analytics_imgDiscipline = 2131231422;
+
+            // aapt resource value: 2131231423
+            public const int analytics_imgDrivers = 2131231423;
+
+            // aapt resource value: 2131231424
+            public const int analytics_imgProd = 2131231424;
+
+            // aapt resource value: 2131231425
+            public const int analytics_lblDay1 = 2131231425;
+
+            // aapt resource value: 2131231426
+            public const int analytics_lblDay2 = 2131231426;
+
+            // aapt resource value: 2131231427
+            public const int analytics_lblDay3 = 2131231427;
+
+            // aapt resource value: 2131231428
+            public const int analytics_lblDay4 = 2131231428;
+
+            // aapt resource value: 2131231429
+            public const int analytics_lblDay5 = 2131231429;
+
+            // aapt resource value: 2131231430
+            public const int analytics_lblDiscipline = 2131231430;
+
+            // aapt resource value: 2131231431
+            public const int analytics_lblDiscipline2 = 2131231431;
+
+            // aapt resource value: 2131231432
+            public const int analytics_lblDisciplineValue = 2131231432;
+
+            // aapt resource value: 2131231433
+            public const int analytics_lblDrivers = 2131231433;
+
+            // aapt resource value: 2131231434
+            public const int analytics_lblProd = 2131231434;
+
+            // aapt resource value: 2131231435
+            public const int analytics_lblProductivity = 2131231435;
+
+            // aapt resource value: 2131231436
+            public const int analytics_lblProductivityValue = 2131231436;
+
+            // aapt resource value: 2131231437
+            public const int analytics_lblSavedCost = 2131231437;
+
+            // aapt resource value: 2131231438
+            public const int analytics_lblSpentCost = 2131231438;
+
+            // aapt resource value: 2131231439
+            public const int analytics_lblTipValue = 2131231439;
+
+            // aapt resource value: 2131231440
+            public const int analytics_lblWeek = 2131231440;
+
+            // aapt resource value: 2131231441
+            public const int analytics_lblWeek1 = 2131231441;
+
+            // aapt resource value: 2131231442
+            public const int analytics_lblWeek2 = 2131231442;
+
+            // aapt resource value: 2131231443
+            public const int analytics_lblWeek3 = 2131231443;
+
+            // aapt resource value: 2131231444
+            public const int analytics_lblWeek4 = 2131231444;
+
+            // aapt resource value: 2131231445
+            public const int analytics_lblWeek5 = 2131231445;
+
+            // aapt resource value: 2131231446
+            public const int analytics_lnrDisciplineCounter = 2131231446;
+
+            // aapt resource value: 2131231447
+            public const int analytics_lnrDrvingCounter = 2131231447;
+
+            // aapt resource value: 2131231448
+            public const int analytics_lnrProdCounter = 2131231448;
+
+            // aapt resource value: 2131231449
+            public const int analytics_referThisFrnd = 2131231449;
+
+            // aapt resource value: 2131231450
+            public const int analytics_scrollView = 2131231450;
+
+            // aapt resource value: 2131231451
+            public const int analytics_Tire = 2131231451;
+
+            // aapt resource value: 2131231452
+            public const int appbarLayout = 2131231452;
 
             // aapt resource value: 2131230756
             public const int async = 2131230756;
@@ -109,6 +265,9 @@ namespace zenroVia {
             // aapt resource value: 2131230760
             public const int bottom = 2131230760;
 
+            // aapt resource value: 2131231453
+            public const int bottom_navigation_area = 2131231453;
+
             // aapt resource value: 2131230761
             public const int browser_actions_header_text = 2131230761;
 
@@ -124,8 +283,89 @@ namespace zenroVia {
             // aapt resource value: 2131230765
             public const int browser_actions_menu_view = 2131230765;
 
+            // aapt resource value: 2131231454
+            public const int btnAddFilter = 2131231454;
+
+            // aapt resource value: 2131231455
+            public const int btnApply = 2131231455;
+
+            // aapt resource value: 2131231456
+            public const int btndashboard_map_button = 2131231456;
+
+            // aapt resource value: 2131231457
+            public const int btnDoSettings = 2131231457;
+
+            // aapt resource value: 2131231458
+            public const int btnFilter = 2131231458;
+
+            // aapt resource value: 2131231459
+            public const int btnFilterShowActiveUnits = 2131231459;
+
+            // aapt resource value: 2131231460
+            public const int btnFilterShowDisconnectedUnits = 2131231460;
+
+            // aapt resource value: 2131231461
+            public const int btnFilterShowOffUnits = 2131231461;
+
+            // aapt resource value: 2131231462
+            public const int btnGo = 2131231462;
+
+            // aapt resource value: 2131231463
+            public const int btnGotIt = 2131231463;
+
+            // aapt resource value: 2131231464
+            public const int btnLogout = 2131231464;
+
+            // aapt resource value: 2131231465
+            public const int btnOnScreen = 2131231465;
+
+            // aapt resource value: 2131231466
+            public const int btnQSearch = 2131231466;
+
+            // aapt resource value: 2131231467
+            public const int btnSandwatch = 2131231467;
+
+            // aapt resource value: 2131231468
+            public const int btnScreen = 2131231468;
+
+            // aapt resource value: 2131231469
+            public const int btnSeven = 2131231469;
+
+            // aapt resource value: 2131231470
+            public const int btnSevenTopBar = 2131231470;
+
+            // aapt resource value: 2131231471
+            public const int btnThirty = 2131231471;
+
+            // aapt resource value: 2131231472
+            public const int btnThirtyTopBar = 2131231472;
+
+            // aapt resource value: 2131231473
+            public const int btnTimeSpan = 2131231473;
+
+            // aapt resource value: 2131231474
+            public const int buttonAuto = 2131231474;
+
+            // aapt resource value: 2131231475
+            public const int buttonControlOff = 2131231475;
+
+            // aapt resource value: 2131231476
+            public const int buttonControlOn = 2131231476;
+
+            // aapt resource value: 2131231477
+            public const int buttonDismiss = 2131231477;
+
+            // aapt resource value: 2131231478
+            public const int buttonModeManual = 2131231478;
+
             // aapt resource value: 2131230766
             public const int buttonPanel = 2131230766;
+
+            // aapt resource value: 2131231479
+            public const int buttonStop = 2131231479;
+
+            // aapt resource value: 2131231480
+            public const int buttonUpgrade = 2131231480;
 
             // aapt resource value: 2131230767
             public const int c1 = 2131230767;
@@ -178,11 +418,17 @@ namespace zenroVia {
             // aapt resource value: 2131230784
             public const int cellAlert_Layout = 2131230784;
 
+            // aapt resource value: 2131231481
+            public const int cellAlert_Line = 2131231481;
+
             // aapt resource value: 2131230785
             public const int cellAlert_Name = 2131230785;
 
             // aapt resource value: 2131230780
             public const int cellAler_seperator = 2131230780;
+
+            // aapt resource value: 2131231482
+            public const int cellAlert_Title = 2131231482;
 
             // aapt resource value: 2131230796
             public const int cellFleet_alertsIcon = 2131230796;
@@ -205,6 +451,9 @@ namespace zenroVia {
             // aapt resource value: 2131230787
             public const int cellFleet_Disconnected_Text = 2131230787;
 
+            // aapt resource value: 2131231483
+            public const int cellFleet_disconnectedUnitsIconLabel = 2131231483;
+
             // aapt resource value: 2131230788
             public const int cellFleet_Header = 2131230788;
 
@@ -216,6 +465,9 @@ namespace zenroVia {
 
             // aapt resource value: 2131230790
             public const int cellFleet_Idle_Text = 2131230790;
+
+            // aapt resource value: 2131231484
+            public const int cellFleet_idleUnitsIconLabel = 2131231484;
 
             // aapt resource value: 2131230791
             public const int cellFleet_Layout = 2131230791;
@@ -229,14 +481,23 @@ namespace zenroVia {
             // aapt resource value: 2131230792
             public const int cellFleet_OFF_Text = 2131230792;
 
+            // aapt resource value: 2131231485
+            public const int cellFleet_offUnitsIconLabel = 2131231485;
+
             // aapt resource value: 2131230804
             public const int cellFleet_onUnitsIcon = 2131230804;
 
             // aapt resource value: 2131230793
             public const int cellFleet_ON_Text = 2131230793;
 
+            // aapt resource value: 2131231486
+            public const int cellFleet_onUnitsIconLabel = 2131231486;
+
             // aapt resource value: 2131230805
             public const int cellFleet_paddingBackground = 2131230805;
+
+            // aapt resource value: 2131231487
+            public const int cellFleet_paddingBackground2 = 2131231487;
 
             // aapt resource value: 2131230806
             public const int cellFleet_paddingBackgroundBackground = 2131230806;
@@ -249,6 +510,12 @@ namespace zenroVia {
 
             // aapt resource value: 2131230795
             public const int cellFleet_SubHeader = 2131230795;
+
+            // aapt resource value: 2131231488
+            public const int cellFleet_txtAlert = 2131231488;
+
+            // aapt resource value: 2131231489
+            public const int cellFleet_txtAlertLabel = 2131231489;
 
             // aapt resource value: 2131230808
             public const int cellFleet_txtDisconnectedUnitsCount = 2131230808;
@@ -274,6 +541,15 @@ namespace zenroVia {
             // aapt resource value: 2131230815
             public const int cellGeneratorAlarm_txtAlert = 2131230815;
 
+            // aapt resource value: 2131231490
+            public const int cellGeneratorAlerm_contianer = 2131231490;
+
+            // aapt resource value: 2131231491
+            public const int cellGeneratorAlerm_image = 2131231491;
+
+            // aapt resource value: 2131231492
+            public const int cellGeneratorAlerm_text = 2131231492;
+
             // aapt resource value: 2131230825
             public const int cellGroup_alertsIcon = 2131230825;
 
@@ -295,6 +571,9 @@ namespace zenroVia {
             // aapt resource value: 2131230817
             public const int cellGroup_Disconnected_Text = 2131230817;
 
+            // aapt resource value: 2131231493
+            public const int cellGroup_disconnectedUnitsIconLabel = 2131231493;
+
             // aapt resource value: 2131230818
             public const int cellGroup_Header = 2131230818;
 
@@ -306,6 +585,9 @@ namespace zenroVia {
 
             // aapt resource value: 2131230820
             public const int cellGroup_Idle_Text = 2131230820;
+
+            // aapt resource value: 2131231494
+            public const int cellGroup_idleUnitsIconLabel = 2131231494;
 
             // aapt resource value: 2131230821
             public const int cellGroup_Layout = 2131230821;
@@ -319,11 +601,17 @@ namespace zenroVia {
             // aapt resource value: 2131230822
             public const int cellGroup_OFF_Text = 2131230822;
 
+            // aapt resource value: 2131231495
+            public const int cellGroup_offUnitsIconLabel = 2131231495;
+
             // aapt resource value: 2131230833
             public const int cellGroup_onUnitsIcon = 2131230833;
 
             // aapt resource value: 2131230823
             public const int cellGroup_ON_Text = 2131230823;
+
+            // aapt resource value: 2131231496
+            public const int cellGroup_onUnitsIconLabel = 2131231496;
 
             // aapt resource value: 2131230834
             public const int cellGroup_paddingBackground = 2131230834;
@@ -333,6 +621,12 @@ namespace zenroVia {
 
             // aapt resource value: 2131230824
             public const int cellGroup_SubHeader = 2131230824;
+
+            // aapt resource value: 2131231497
+            public const int cellGroup_txtAlert = 2131231497;
+
+            // aapt resource value: 2131231498
+            public const int cellGroup_txtAlertLabel = 2131231498;
 
             // aapt resource value: 2131230836
             public const int cellGroup_txtDisconnectedUnitsCount = 2131230836;
@@ -352,14 +646,32 @@ namespace zenroVia {
             // aapt resource value: 2131230841
             public const int cellHint_Background = 2131230841;
 
+            // aapt resource value: 2131231499
+            public const int cellHint_Container = 2131231499;
+
+            // aapt resource value: 2131231500
+            public const int cellHint_Divider_Middle = 2131231500;
+
+            // aapt resource value: 2131231501
+            public const int cellHint_Divider_Top = 2131231501;
+
             // aapt resource value: 2131230846
             public const int cellHint_fullSeperator = 2131230846;
 
             // aapt resource value: 2131230847
             public const int cellHint_halfSeperator = 2131230847;
 
+            // aapt resource value: 2131231502
+            public const int cellHint_Header = 2131231502;
+
             // aapt resource value: 2131230842
             public const int cellHint_Icon = 2131230842;
+
+            // aapt resource value: 2131231503
+            public const int cellHint_Image = 2131231503;
+
+            // aapt resource value: 2131231504
+            public const int cellHint_InnerHintLayout = 2131231504;
 
             // aapt resource value: 2131230843
             public const int cellHint_Layout = 2131230843;
@@ -369,6 +681,9 @@ namespace zenroVia {
 
             // aapt resource value: 2131230845
             public const int cellHint_Title = 2131230845;
+
+            // aapt resource value: 2131231505
+            public const int cellIcon = 2131231505;
 
             // aapt resource value: 2131230851
             public const int cellListHeader_divider = 2131230851;
@@ -382,8 +697,14 @@ namespace zenroVia {
             // aapt resource value: 2131230850
             public const int cellListHeader_Layout = 2131230850;
 
+            // aapt resource value: 2131231506
+            public const int cellListHeader_Line = 2131231506;
+
             // aapt resource value: 2131230852
             public const int cellListHeader_seperator = 2131230852;
+
+            // aapt resource value: 2131231507
+            public const int cellListHeader_WrapContent = 2131231507;
 
             // aapt resource value: 2131230853
             public const int cellLiveGauges_battareyVoltageGauge = 2131230853;
@@ -450,6 +771,9 @@ namespace zenroVia {
 
             // aapt resource value: 2131230874
             public const int cellLiveGenerator_backgroundImage = 2131230874;
+
+            // aapt resource value: 2131231508
+            public const int cellLiveGenerator_btnAlarmList = 2131231508;
 
             // aapt resource value: 2131230875
             public const int cellLiveGenerator_horizontalLineCoolantTemp = 2131230875;
@@ -685,8 +1009,20 @@ namespace zenroVia {
             // aapt resource value: 2131230938
             public const int cellUnitSearch_SubHeader = 2131230938;
 
+            // aapt resource value: 2131231509
+            public const int cellUnitSearch_txtAlerts = 2131231509;
+
+            // aapt resource value: 2131231510
+            public const int cellUnitSearch_txtBatteryLevel = 2131231510;
+
             // aapt resource value: 2131230953
             public const int cellUnitSearch_txtDriverName = 2131230953;
+
+            // aapt resource value: 2131231511
+            public const int cellUnitSearch_txtFuelLevel = 2131231511;
+
+            // aapt resource value: 2131231512
+            public const int cellUnitSearch_txtSpeedTitle = 2131231512;
 
             // aapt resource value: 2131230954
             public const int cellUnitSearch_txtUnitBatteryLevel = 2131230954;
@@ -733,6 +1069,15 @@ namespace zenroVia {
             // aapt resource value: 2131230968
             public const int cellViewAll_viewAllLabel = 2131230968;
 
+            // aapt resource value: 2131231513
+            public const int cellViewSearch_layoutBackground = 2131231513;
+
+            // aapt resource value: 2131231514
+            public const int cellViewSearch_layoutPadding = 2131231514;
+
+            // aapt resource value: 2131231515
+            public const int cellViewSearch_paddingHalf = 2131231515;
+
             // aapt resource value: 2131230969
             public const int center = 2131230969;
 
@@ -748,6 +1093,9 @@ namespace zenroVia {
             // aapt resource value: 2131230973
             public const int chronometer = 2131230973;
 
+            // aapt resource value: 2131231516
+            public const int circular_image_progress = 2131231516;
+
             // aapt resource value: 2131230974
             public const int clip_horizontal = 2131230974;
 
@@ -756,6 +1104,15 @@ namespace zenroVia {
 
             // aapt resource value: 2131230976
             public const int collapseActionView = 2131230976;
+
+            // aapt resource value: 2131231517
+            public const int con_RootLayout = 2131231517;
+
+            // aapt resource value: 2131231518
+            public const int constraintLayoutBackGround = 2131231518;
+
+            // aapt resource value: 2131231519
+            public const int constraintLayoutLabelWhite = 2131231519;
 
             // aapt resource value: 2131230977
             public const int container = 2131230977;
@@ -777,6 +1134,9 @@ namespace zenroVia {
 
             // aapt resource value: 2131230721
             public const int CTRL = 2131230721;
+
+            // aapt resource value: 2131231520
+            public const int ctrlHorizontalScrollView = 2131231520;
 
             // aapt resource value: 2131230981
             public const int ctrlLineGraph_area = 2131230981;
@@ -874,6 +1234,9 @@ namespace zenroVia {
             // aapt resource value: 2131231012
             public const int enterAlwaysCollapsed = 2131231012;
 
+            // aapt resource value: 2131231521
+            public const int etSearchQuery = 2131231521;
+
             // aapt resource value: 2131231013
             public const int exitUntilCollapsed = 2131231013;
 
@@ -898,8 +1261,20 @@ namespace zenroVia {
             // aapt resource value: 2131231020
             public const int @fixed = 2131231020;
 
+            // aapt resource value: 2131231522
+            public const int filterOptions = 2131231522;
+
+            // aapt resource value: 2131231523
+            public const int filterOverlay = 2131231523;
+
             // aapt resource value: 2131231021
             public const int forever = 2131231021;
+
+            // aapt resource value: 2131231524
+            public const int frameLayoutTitle = 2131231524;
+
+            // aapt resource value: 2131231525
+            public const int FrameLayoutTreeOpen = 2131231525;
 
             // aapt resource value: 2131231022
             public const int frgAnalytics_appBarLayout = 2131231022;
@@ -1063,17 +1438,35 @@ namespace zenroVia {
             // aapt resource value: 2131231075
             public const int frgAnalytics_txtSavedAmount = 2131231075;
 
+            // aapt resource value: 2131231526
+            public const int frgAssetEvents_AlertsList = 2131231526;
+
+            // aapt resource value: 2131231527
+            public const int frgAssetEvents_Container = 2131231527;
+
+            // aapt resource value: 2131231528
+            public const int frgAssetEvents_divider = 2131231528;
+
+            // aapt resource value: 2131231529
+            public const int frgAssetEvents_HeaderParentContanier = 2131231529;
+
             // aapt resource value: 2131231076
             public const int frgAssetEvents_img = 2131231076;
 
             // aapt resource value: 2131231077
             public const int frgAssetEvents_list = 2131231077;
 
+            // aapt resource value: 2131231530
+            public const int frgAssetEvents_ListParentLayout = 2131231530;
+
             // aapt resource value: 2131231078
             public const int frgAssetEvents_recyclerView = 2131231078;
 
             // aapt resource value: 2131231079
             public const int frgAssetEvents_text = 2131231079;
+
+            // aapt resource value: 2131231531
+            public const int frgAssetEvents_WrapContent = 2131231531;
 
             // aapt resource value: 2131231080
             public const int frgDashboardMap_appBarLayout = 2131231080;
@@ -1153,6 +1546,9 @@ namespace zenroVia {
             // aapt resource value: 2131231105
             public const int frgGeneratorActions_txtTimestamp = 2131231105;
 
+            // aapt resource value: 2131231532
+            public const int frgLiveMap = 2131231532;
+
             // aapt resource value: 2131231106
             public const int frgLiveMap_gaugesLayout = 2131231106;
 
@@ -1189,6 +1585,9 @@ namespace zenroVia {
             // aapt resource value: 2131231117
             public const int frgWelcomeAnalytics_phone = 2131231117;
 
+            // aapt resource value: 2131231533
+            public const int frgWelcomeAnalytics_pointing_hand = 2131231533;
+
             // aapt resource value: 2131231118
             public const int frgWelcomeAnalytics_pointingHand = 2131231118;
 
@@ -1213,11 +1612,98 @@ namespace zenroVia {
             // aapt resource value: 2131231125
             public const int frgWelcomeAnalytics_welcomeLabel = 2131231125;
 
+            // aapt resource value: 2131231534
+            public const int fuelGauge = 2131231534;
+
+            // aapt resource value: 2131231535
+            public const int fuelIcon = 2131231535;
+
+            // aapt resource value: 2131231536
+            public const int fuelLabel = 2131231536;
+
+            // aapt resource value: 2131231537
+            public const int fuelType = 2131231537;
+
             // aapt resource value: 2131230724
             public const int FUNCTION = 2131230724;
 
+            // aapt resource value: 2131231538
+            public const int genetto_unit_icon = 2131231538;
+
             // aapt resource value: 2131231126
             public const int ghost_view = 2131231126;
+
+            // aapt resource value: 2131231539
+            public const int gridTmp1 = 2131231539;
+
+            // aapt resource value: 2131231540
+            public const int gridTmp10 = 2131231540;
+
+            // aapt resource value: 2131231541
+            public const int gridTmp101 = 2131231541;
+
+            // aapt resource value: 2131231542
+            public const int gridTmp102 = 2131231542;
+
+            // aapt resource value: 2131231543
+            public const int gridTmp103 = 2131231543;
+
+            // aapt resource value: 2131231544
+            public const int gridTmp104 = 2131231544;
+
+            // aapt resource value: 2131231545
+            public const int gridTmp105 = 2131231545;
+
+            // aapt resource value: 2131231546
+            public const int gridTmp106 = 2131231546;
+
+            // aapt resource value: 2131231547
+            public const int gridTmp107 = 2131231547;
+
+            // aapt resource value: 2131231548
+            public const int gridTmp108 = 2131231548;
+
+            // aapt resource value: 2131231549
+            public const int gridTmp109 = 2131231549;
+
+            // aapt resource value: 2131231550
+            public const int gridTmp11 = 2131231550;
+
+            // aapt resource value: 2131231551
+            public const int gridTmp110 = 2131231551;
+
+            // aapt resource value: 2131231552
+            public const int gridTmp111 = 2131231552;
+
+            // aapt resource value: 2131231553
+            public const int gridTmp112 = 2131231553;
+
+            // aapt resource value: 2131231554
+            public const int gridTmp12 = 2131231554;
+
+            // aapt resource value: 2131231555
+            public const int gridTmp2 = 2131231555;
+
+            // aapt resource value: 2131231556
+            public const int gridTmp3 = 2131231556;
+
+            // aapt resource value: 2131231557
+            public const int gridTmp4 = 2131231557;
+
+            // aapt resource value: 2131231558
+            public const int gridTmp5 = 2131231558;
+
+            // aapt resource value: 2131231559
+            public const int gridTmp6 = 2131231559;
+
+            // aapt resource value: 2131231560
+            public const int gridTmp7 = 2131231560;
+
+            // aapt resource value: 2131231561
+            public const int gridTmp8 = 2131231561;
+
+            // aapt resource value: 2131231562
+            public const int gridTmp9 = 2131231562;
 
             // aapt resource value: 2131231127
             public const int group_divider = 2131231127;
@@ -1249,6 +1735,87 @@ namespace zenroVia {
             // aapt resource value: 2131231136
             public const int imageView1 = 2131231136;
 
+            // aapt resource value: 2131231563
+            public const int imageViewIcon = 2131231563;
+
+            // aapt resource value: 2131231564
+            public const int imgAlerts = 2131231564;
+
+            // aapt resource value: 2131231565
+            public const int imgAlertText = 2131231565;
+
+            // aapt resource value: 2131231566
+            public const int imgAuto = 2131231566;
+
+            // aapt resource value: 2131231567
+            public const int imgbtnGoTextClear = 2131231567;
+
+            // aapt resource value: 2131231568
+            public const int imgControlOff = 2131231568;
+
+            // aapt resource value: 2131231569
+            public const int imgControlOn = 2131231569;
+
+            // aapt resource value: 2131231570
+            public const int imgGenActions = 2131231570;
+
+            // aapt resource value: 2131231571
+            public const int imgGenActionText = 2131231571;
+
+            // aapt resource value: 2131231572
+            public const int imgHome = 2131231572;
+
+            // aapt resource value: 2131231573
+            public const int imgHomeText = 2131231573;
+
+            // aapt resource value: 2131231574
+            public const int imgLogout = 2131231574;
+
+            // aapt resource value: 2131231575
+            public const int imgModeManual = 2131231575;
+
+            // aapt resource value: 2131231576
+            public const int imgResetAlerts = 2131231576;
+
+            // aapt resource value: 2131231577
+            public const int imgSandwatch = 2131231577;
+
+            // aapt resource value: 2131231578
+            public const int imgScrollView = 2131231578;
+
+            // aapt resource value: 2131231579
+            public const int imgSeparation = 2131231579;
+
+            // aapt resource value: 2131231580
+            public const int imgStop = 2131231580;
+
+            // aapt resource value: 2131231581
+            public const int imgTitleIcon = 2131231581;
+
+            // aapt resource value: 2131231582
+            public const int imgTitleSeparation = 2131231582;
+
+            // aapt resource value: 2131231583
+            public const int imgTrips = 2131231583;
+
+            // aapt resource value: 2131231584
+            public const int imgTripsText = 2131231584;
+
+            // aapt resource value: 2131231585
+            public const int imgViewActivePickBox = 2131231585;
+
+            // aapt resource value: 2131231586
+            public const int imgViewDisconnectedPickBox = 2131231586;
+
+            // aapt resource value: 2131231587
+            public const int imgViewExipandCollapse = 2131231587;
+
+            // aapt resource value: 2131231588
+            public const int imgViewOffPickBox = 2131231588;
+
+            // aapt resource value: 2131231589
+            public const int imgViewShadow = 2131231589;
+
             // aapt resource value: 2131231137
             public const int info = 2131231137;
 
@@ -1264,6 +1831,42 @@ namespace zenroVia {
             // aapt resource value: 2131231141
             public const int largeLabel = 2131231141;
 
+            // aapt resource value: 2131231590
+            public const int lblHorizontalScale5 = 2131231590;
+
+            // aapt resource value: 2131231591
+            public const int lblHorizontalScale5_5 = 2131231591;
+
+            // aapt resource value: 2131231592
+            public const int lblHorizontalScale6 = 2131231592;
+
+            // aapt resource value: 2131231593
+            public const int lblHorizontalScale6_5 = 2131231593;
+
+            // aapt resource value: 2131231594
+            public const int lblHorizontalScale7 = 2131231594;
+
+            // aapt resource value: 2131231595
+            public const int lblHorizontalScale7_5 = 2131231595;
+
+            // aapt resource value: 2131231596
+            public const int lblHorizontalScale8 = 2131231596;
+
+            // aapt resource value: 2131231597
+            public const int lblHorizontalScale8_5 = 2131231597;
+
+            // aapt resource value: 2131231598
+            public const int lblHorizontalScale9 = 2131231598;
+
+            // aapt resource value: 2131231599
+            public const int lblLogout = 2131231599;
+
+            // aapt resource value: 2131231600
+            public const int lblTitleMessage = 2131231600;
+
+            // aapt resource value: 2131231601
+            public const int lblTitleSelectedFleet = 2131231601;
+
             // aapt resource value: 2131231142
             public const int left = 2131231142;
 
@@ -1273,14 +1876,236 @@ namespace zenroVia {
             // aapt resource value: 2131231144
             public const int line1 = 2131231144;
 
+            // aapt resource value: 2131231602
+            public const int line101 = 2131231602;
+
+            // aapt resource value: 2131231603
+            public const int line102 = 2131231603;
+
+            // aapt resource value: 2131231604
+            public const int line11 = 2131231604;
+
+            // aapt resource value: 2131231605
+            public const int line111 = 2131231605;
+
+            // aapt resource value: 2131231606
+            public const int line112 = 2131231606;
+
+            // aapt resource value: 2131231607
+            public const int line12 = 2131231607;
+
+            // aapt resource value: 2131231608
+            public const int line121 = 2131231608;
+
+            // aapt resource value: 2131231609
+            public const int line122 = 2131231609;
+
+            // aapt resource value: 2131231610
+            public const int line21 = 2131231610;
+
+            // aapt resource value: 2131231611
+            public const int line22 = 2131231611;
+
             // aapt resource value: 2131231145
             public const int line3 = 2131231145;
+
+            // aapt resource value: 2131231612
+            public const int line31 = 2131231612;
+
+            // aapt resource value: 2131231613
+            public const int line32 = 2131231613;
+
+            // aapt resource value: 2131231614
+            public const int line41 = 2131231614;
+
+            // aapt resource value: 2131231615
+            public const int line42 = 2131231615;
+
+            // aapt resource value: 2131231616
+            public const int line51 = 2131231616;
+
+            // aapt resource value: 2131231617
+            public const int line52 = 2131231617;
+
+            // aapt resource value: 2131231618
+            public const int line61 = 2131231618;
+
+            // aapt resource value: 2131231619
+            public const int line62 = 2131231619;
+
+            // aapt resource value: 2131231620
+            public const int line71 = 2131231620;
+
+            // aapt resource value: 2131231621
+            public const int line72 = 2131231621;
+
+            // aapt resource value: 2131231622
+            public const int line81 = 2131231622;
+
+            // aapt resource value: 2131231623
+            public const int line82 = 2131231623;
+
+            // aapt resource value: 2131231624
+            public const int line91 = 2131231624;
+
+            // aapt resource value: 2131231625
+            public const int line92 = 2131231625;
+
+            // aapt resource value: 2131231626
+            public const int linearParentFrgLiveMap = 2131231626;
+
+            // aapt resource value: 2131231627
+            public const int linearTripCounter = 2131231627;
 
             // aapt resource value: 2131231146
             public const int listMode = 2131231146;
 
             // aapt resource value: 2131231147
             public const int list_item = 2131231147;
+
+            // aapt resource value: 2131231628
+            public const int listView = 2131231628;
+
+            // aapt resource value: 2131231629
+            public const int listviewDivider = 2131231629;
+
+            // aapt resource value: 2131231630
+            public const int listViewLayout = 2131231630;
+
+            // aapt resource value: 2131231631
+            public const int live_gauge_image_container = 2131231631;
+
+            // aapt resource value: 2131231632
+            public const int live_gauges_unit_address_container = 2131231632;
+
+            // aapt resource value: 2131231633
+            public const int live_gauges_unit_name_container = 2131231633;
+
+            // aapt resource value: 2131231634
+            public const int live_generator_bgGraphicGenertor = 2131231634;
+
+            // aapt resource value: 2131231635
+            public const int live_generator_btnContainer = 2131231635;
+
+            // aapt resource value: 2131231636
+            public const int live_generator_containerCurrent = 2131231636;
+
+            // aapt resource value: 2131231637
+            public const int live_generator_containerCurrentBorder = 2131231637;
+
+            // aapt resource value: 2131231638
+            public const int live_generator_containerFrequency = 2131231638;
+
+            // aapt resource value: 2131231639
+            public const int live_generator_containerFrequencyBorder1 = 2131231639;
+
+            // aapt resource value: 2131231640
+            public const int live_generator_containerFrequencyBorder2 = 2131231640;
+
+            // aapt resource value: 2131231641
+            public const int live_generator_containerFrequencyBorder3 = 2131231641;
+
+            // aapt resource value: 2131231642
+            public const int live_generator_containerVoltage = 2131231642;
+
+            // aapt resource value: 2131231643
+            public const int live_generator_containerVoltageBorder = 2131231643;
+
+            // aapt resource value: 2131231644
+            public const int live_generator_icon_battery = 2131231644;
+
+            // aapt resource value: 2131231645
+            public const int live_generator_icon_contact = 2131231645;
+
+            // aapt resource value: 2131231646
+            public const int live_generator_icon_coolant_temp = 2131231646;
+
+            // aapt resource value: 2131231647
+            public const int live_generator_icon_frequency = 2131231647;
+
+            // aapt resource value: 2131231648
+            public const int live_generator_icon_fuel = 2131231648;
+
+            // aapt resource value: 2131231649
+            public const int live_generator_icon_mode = 2131231649;
+
+            // aapt resource value: 2131231650
+            public const int live_generator_icon_phase_current = 2131231650;
+
+            // aapt resource value: 2131231651
+            public const int live_generator_icon_phase_voltage = 2131231651;
+
+            // aapt resource value: 2131231652
+            public const int live_generator_icon_rpm = 2131231652;
+
+            // aapt resource value: 2131231653
+            public const int live_generator_icon_working_hours = 2131231653;
+
+            // aapt resource value: 2131231654
+            public const int live_generator_txt_battery = 2131231654;
+
+            // aapt resource value: 2131231655
+            public const int live_generator_txt_fuel = 2131231655;
+
+            // aapt resource value: 2131231656
+            public const int live_generator_txt_working_hours = 2131231656;
+
+            // aapt resource value: 2131231657
+            public const int live_generator_txtContact = 2131231657;
+
+            // aapt resource value: 2131231658
+            public const int live_generator_txtCoolant = 2131231658;
+
+            // aapt resource value: 2131231659
+            public const int live_generator_txtFrequency = 2131231659;
+
+            // aapt resource value: 2131231660
+            public const int live_generator_txtMode = 2131231660;
+
+            // aapt resource value: 2131231661
+            public const int live_generator_txtPhaseCurrent = 2131231661;
+
+            // aapt resource value: 2131231662
+            public const int live_generator_txtPhaseVoltage = 2131231662;
+
+            // aapt resource value: 2131231663
+            public const int live_generator_txtRpm = 2131231663;
+
+            // aapt resource value: 2131231664
+            public const int live_generator_unitMessage = 2131231664;
+
+            // aapt resource value: 2131231665
+            public const int live_generator_unitMessageBorder = 2131231665;
+
+            // aapt resource value: 2131231666
+            public const int live_generator_unitStatus = 2131231666;
+
+            // aapt resource value: 2131231667
+            public const int live_generator_unitStatusBorder = 2131231667;
+
+            // aapt resource value: 2131231668
+            public const int live_unit_icon_container = 2131231668;
+
+            // aapt resource value: 2131231669
+            public const int liveCellLine = 2131231669;
+
+            // aapt resource value: 2131231670
+            public const int llMetaData = 2131231670;
+
+            // aapt resource value: 2131231671
+            public const int lLstSecGray = 2131231671;
+
+            // aapt resource value: 2131231672
+            public const int lLstSecTopBar = 2131231672;
+
+            // aapt resource value: 2131231673
+            public const int loadingView = 2131231673;
+
+            // aapt resource value: 2131231674
+            public const int lockOnUnit = 2131231674;
+
+            // aapt resource value: 2131231675
+            public const int mapView = 2131231675;
 
             // aapt resource value: 2131231148
             public const int masked = 2131231148;
@@ -1330,6 +2155,9 @@ namespace zenroVia {
             // aapt resource value: 2131231162
             public const int notification_main_column_container = 2131231162;
 
+            // aapt resource value: 2131231676
+            public const int otherVersionMessage = 2131231676;
+
             // aapt resource value: 2131231163
             public const int outline = 2131231163;
 
@@ -1350,6 +2178,12 @@ namespace zenroVia {
 
             // aapt resource value: 2131231169
             public const int progress_horizontal = 2131231169;
+
+            // aapt resource value: 2131231677
+            public const int progressBar = 2131231677;
+
+            // aapt resource value: 2131231678
+            public const int progressGatherInfo = 2131231678;
 
             // aapt resource value: 2131231170
             public const int r1 = 2131231170;
@@ -1390,6 +2224,12 @@ namespace zenroVia {
             // aapt resource value: 2131231182
             public const int radio = 2131231182;
 
+            // aapt resource value: 2131231679
+            public const int rcyHint = 2131231679;
+
+            // aapt resource value: 2131231680
+            public const int recyclerView = 2131231680;
+
             // aapt resource value: 2131231183
             public const int right = 2131231183;
 
@@ -1399,8 +2239,29 @@ namespace zenroVia {
             // aapt resource value: 2131231185
             public const int right_side = 2131231185;
 
+            // aapt resource value: 2131231681
+            public const int rlSingleUnitTitle = 2131231681;
+
+            // aapt resource value: 2131231682
+            public const int rootSearch = 2131231682;
+
+            // aapt resource value: 2131231683
+            public const int rpmGauge = 2131231683;
+
+            // aapt resource value: 2131231684
+            public const int rpmIcon = 2131231684;
+
+            // aapt resource value: 2131231685
+            public const int rpmLabel = 2131231685;
+
+            // aapt resource value: 2131231686
+            public const int rpmType = 2131231686;
+
             // aapt resource value: 2131231186
             public const int satellite = 2131231186;
+
+            // aapt resource value: 2131231687
+            public const int save_counter_line = 2131231687;
 
             // aapt resource value: 2131231187
             public const int save_image_matrix = 2131231187;
@@ -1459,11 +2320,32 @@ namespace zenroVia {
             // aapt resource value: 2131231205
             public const int search_voice_btn = 2131231205;
 
+            // aapt resource value: 2131231688
+            public const int SearchTextBG = 2131231688;
+
             // aapt resource value: 2131231207
             public const int selected = 2131231207;
 
             // aapt resource value: 2131231206
             public const int select_dialog_listview = 2131231206;
+
+            // aapt resource value: 2131231689
+            public const int sepLine1 = 2131231689;
+
+            // aapt resource value: 2131231690
+            public const int sepLine11 = 2131231690;
+
+            // aapt resource value: 2131231691
+            public const int sepLine2 = 2131231691;
+
+            // aapt resource value: 2131231692
+            public const int sepLine22 = 2131231692;
+
+            // aapt resource value: 2131231693
+            public const int sepLine3 = 2131231693;
+
+            // aapt resource value: 2131231694
+            public const int sepLine33 = 2131231694;
 
             // aapt resource value: 2131230726
             public const int SHIFT = 2131230726;
@@ -1503,6 +2385,18 @@ namespace zenroVia {
 
             // aapt resource value: 2131231217
             public const int spacer = 2131231217;
+
+            // aapt resource value: 2131231695
+            public const int speedGauge = 2131231695;
+
+            // aapt resource value: 2131231696
+            public const int speedIcon = 2131231696;
+
+            // aapt resource value: 2131231697
+            public const int speedLabel = 2131231697;
+
+            // aapt resource value: 2131231698
+            public const int speedType = 2131231698;
 
             // aapt resource value: 2131231218
             public const int split_action_bar = 2131231218;
@@ -1549,6 +2443,9 @@ namespace zenroVia {
             // aapt resource value: 2131231231
             public const int tag_unhandled_key_listeners = 2131231231;
 
+            // aapt resource value: 2131231699
+            public const int talnotecLogo = 2131231699;
+
             // aapt resource value: 2131231232
             public const int terrain = 2131231232;
 
@@ -1560,6 +2457,9 @@ namespace zenroVia {
 
             // aapt resource value: 2131231235
             public const int text2 = 2131231235;
+
+            // aapt resource value: 2131231700
+            public const int textContainer = 2131231700;
 
             // aapt resource value: 2131231240
             public const int textinput_counter = 2131231240;
@@ -1582,6 +2482,27 @@ namespace zenroVia {
             // aapt resource value: 2131231239
             public const int text_input_password_toggle = 2131231239;
 
+            // aapt resource value: 2131231701
+            public const int textViewDistance = 2131231701;
+
+            // aapt resource value: 2131231702
+            public const int textViewEndAddress = 2131231702;
+
+            // aapt resource value: 2131231703
+            public const int textViewLabel = 2131231703;
+
+            // aapt resource value: 2131231704
+            public const int textViewLabelResult = 2131231704;
+
+            // aapt resource value: 2131231705
+            public const int textViewStartAddress = 2131231705;
+
+            // aapt resource value: 2131231706
+            public const int textViewTimeStamp = 2131231706;
+
+            // aapt resource value: 2131231707
+            public const int textViewTitle = 2131231707;
+
             // aapt resource value: 2131231243
             public const int time = 2131231243;
 
@@ -1593,6 +2514,9 @@ namespace zenroVia {
 
             // aapt resource value: 2131231246
             public const int title_template = 2131231246;
+
+            // aapt resource value: 2131231708
+            public const int tlHeaderLinear = 2131231708;
 
             // aapt resource value: 2131231247
             public const int toolbar = 2131231247;
@@ -1620,6 +2544,45 @@ namespace zenroVia {
 
             // aapt resource value: 2131231255
             public const int transition_transform = 2131231255;
+
+            // aapt resource value: 2131231709
+            public const int tvLabelControlOff = 2131231709;
+
+            // aapt resource value: 2131231710
+            public const int tvLabelControlOn = 2131231710;
+
+            // aapt resource value: 2131231711
+            public const int tvLabelGeneratorActions = 2131231711;
+
+            // aapt resource value: 2131231712
+            public const int tvLabelGeneratorControl = 2131231712;
+
+            // aapt resource value: 2131231713
+            public const int tvLabelLastSuccessfulUpdate = 2131231713;
+
+            // aapt resource value: 2131231714
+            public const int tvLabelModeAuto = 2131231714;
+
+            // aapt resource value: 2131231715
+            public const int tvLabelModeOff = 2131231715;
+
+            // aapt resource value: 2131231716
+            public const int tvModeManual = 2131231716;
+
+            // aapt resource value: 2131231717
+            public const int tvResetAlerts = 2131231717;
+
+            // aapt resource value: 2131231718
+            public const int tvTitleUnitName = 2131231718;
+
+            // aapt resource value: 2131231719
+            public const int txtConnecting = 2131231719;
+
+            // aapt resource value: 2131231720
+            public const int txtHere = 2131231720;
+
+            // aapt resource value: 2131231721
+            public const int txtPowerAfterEveryTrip = 2131231721;
 
             // aapt resource value: 2131231256
             public const int uniform = 2131231256;
@@ -1678,6 +2641,9 @@ namespace zenroVia {
             // aapt resource value: 2131231274
             public const int viewAccountSettings_txtTopLabel = 2131231274;
 
+            // aapt resource value: 2131231722
+            public const int viewColoredStripLine = 2131231722;
+
             // aapt resource value: 2131231275
             public const int viewForceLogin_BtnDismiss = 2131231275;
 
@@ -1689,6 +2655,15 @@ namespace zenroVia {
 
             // aapt resource value: 2131231278
             public const int viewForceLogin_labelTxtMsg = 2131231278;
+
+            // aapt resource value: 2131231723
+            public const int viewLine = 2131231723;
+
+            // aapt resource value: 2131231724
+            public const int viewLineBottom = 2131231724;
+
+            // aapt resource value: 2131231725
+            public const int viewLineTop = 2131231725;
 
             // aapt resource value: 2131231279
             public const int viewList_appBarLayout = 2131231279;
@@ -1714,8 +2689,14 @@ namespace zenroVia {
             // aapt resource value: 2131231286
             public const int viewList_viewList = 2131231286;
 
+            // aapt resource value: 2131231726
+            public const int viewLogin_background = 2131231726;
+
             // aapt resource value: 2131231288
             public const int viewLogin_btnLogin = 2131231288;
+
+            // aapt resource value: 2131231727
+            public const int viewLogin_button_continue = 2131231727;
 
             // aapt resource value: 2131231289
             public const int viewLogin_editTextPassword = 2131231289;
@@ -1728,6 +2709,30 @@ namespace zenroVia {
 
             // aapt resource value: 2131231292
             public const int viewLogin_editTextUsernameInvalid = 2131231292;
+
+            // aapt resource value: 2131231728
+            public const int viewLogin_forgotPassword = 2131231728;
+
+            // aapt resource value: 2131231729
+            public const int viewLogin_ib_password_error = 2131231729;
+
+            // aapt resource value: 2131231730
+            public const int viewLogin_ib_password_input = 2131231730;
+
+            // aapt resource value: 2131231731
+            public const int viewLogin_ib_password_text = 2131231731;
+
+            // aapt resource value: 2131231732
+            public const int viewLogin_ib_username_error = 2131231732;
+
+            // aapt resource value: 2131231733
+            public const int viewLogin_ib_username_input = 2131231733;
+
+            // aapt resource value: 2131231734
+            public const int viewLogin_ib_username_text = 2131231734;
+
+            // aapt resource value: 2131231735
+            public const int viewLogin_imageView = 2131231735;
 
             // aapt resource value: 2131231293
             public const int viewLogin_imgLoader = 2131231293;
@@ -1743,6 +2748,9 @@ namespace zenroVia {
 
             // aapt resource value: 2131231297
             public const int viewLogin_labelUsername = 2131231297;
+
+            // aapt resource value: 2131231736
+            public const int viewLogin_logo = 2131231736;
 
             // aapt resource value: 2131231287
             public const int viewLogin_Relativelayout = 2131231287;
@@ -2046,6 +3054,33 @@ namespace zenroVia {
 
             // aapt resource value: 2131231397
             public const int visible = 2131231397;
+
+            // aapt resource value: 2131231737
+            public const int voltageGauge = 2131231737;
+
+            // aapt resource value: 2131231738
+            public const int voltageIcon = 2131231738;
+
+            // aapt resource value: 2131231739
+            public const int voltageLabel = 2131231739;
+
+            // aapt resource value: 2131231740
+            public const int voltageType = 2131231740;
+
+            // aapt resource value: 2131231741
+            public const int vwGraphArea = 2131231741;
+
+            // aapt resource value: 2131231742
+            public const int vwHorizontalLeftArrow = 2131231742;
+
+            // aapt resource value: 2131231743
+            public const int vwHorizontalRightArrow = 2131231743;
+
+            // aapt resource value: 2131231744
+            public const int vwVerticalLeftArrow = 2131231744;
+
+            // aapt resource value: 2131231745
+            public const int vwVerticalRightArrow = 2131231745;
 
             // aapt resource value: 2131231398
             public const int wide = 2131231398;

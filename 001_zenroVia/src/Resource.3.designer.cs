@@ -5,6 +5,38 @@ namespace zenroVia {
 	
 	public partial class Resource {
 		
+		public class Animation {
+			
+			// aapt resource value: 0x7f010000
+			public const int slide_in_down_2 = 2130771968;
+			
+			// aapt resource value: 0x7f010001
+			public const int slide_in_up = 2130771969;
+			
+			static Animation() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Animation() {
+			}
+		}
+		
+		public class Animator {
+			
+			// aapt resource value: 0x7f020000
+			public const int slide_in_up = 2130837504;
+			
+			// aapt resource value: 0x7f020001
+			public const int slide_out_down = 2130837505;
+			
+			static Animator() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Animator() {
+			}
+		}
+		
 		public partial class Id {
 			
 			static Id() {
@@ -190,6 +222,15 @@ namespace zenroVia {
 			// aapt resource value: 0x7f0b001d
 			public const int browser_actions_context_menu_row = 2131427357;
 			
+			// aapt resource value: 0x7f0b0067
+			public const int cell_unit_name_view = 2131427431;
+			
+			// aapt resource value: 0x7f0b0068
+			public const int cell_view_all = 2131427432;
+			
+			// aapt resource value: 0x7f0b0069
+			public const int cell_view_all_collapsed = 2131427433;
+			
 			// aapt resource value: 0x7f0b001e
 			public const int cellAlert = 2131427358;
 			
@@ -198,6 +239,9 @@ namespace zenroVia {
 			
 			// aapt resource value: 0x7f0b0020
 			public const int cellGeneratorAlarm = 2131427360;
+			
+			// aapt resource value: 0x7f0b006a
+			public const int cellGeneratorAlerm = 2131427434;
 			
 			// aapt resource value: 0x7f0b0021
 			public const int cellGroup = 2131427361;
@@ -225,6 +269,15 @@ namespace zenroVia {
 			
 			// aapt resource value: 0x7f0b0029
 			public const int cellMapTrip = 2131427369;
+			
+			// aapt resource value: 0x7f0b006b
+			public const int cellSearchFleet = 2131427435;
+			
+			// aapt resource value: 0x7f0b006c
+			public const int cellSearchGroup = 2131427436;
+			
+			// aapt resource value: 0x7f0b006d
+			public const int cellSearchUnit = 2131427437;
 			
 			// aapt resource value: 0x7f0b002a
 			public const int cellUnitName = 2131427370;
@@ -286,6 +339,9 @@ namespace zenroVia {
 			// aapt resource value: 0x7f0b003d
 			public const int design_text_input_password_icon = 2131427389;
 			
+			// aapt resource value: 0x7f0b006e
+			public const int frgAccountFuctionsAnalytics = 2131427438;
+			
 			// aapt resource value: 0x7f0b003e
 			public const int frgAnalytics = 2131427390;
 			
@@ -300,6 +356,9 @@ namespace zenroVia {
 			
 			// aapt resource value: 0x7f0b0042
 			public const int frgWelcomeAnalytics = 2131427394;
+			
+			// aapt resource value: 0x7f0b006f
+			public const int liveCellAdapter = 2131427439;
 			
 			// aapt resource value: 0x7f0b0043
 			public const int mtrl_layout_snackbar = 2131427395;
@@ -567,11 +626,26 @@ namespace zenroVia {
 			// aapt resource value: 0x7f0d002f
 			public const int bottom_sheet_behavior = 2131558447;
 
+			// aapt resource value: 0x7f0d00b1
+			public const int cellGeneratorAlerm_2 = 2131558577;
+
 			// aapt resource value: 0x7f0d0030
 			public const int character_counter_content_description = 2131558448;
 
 			// aapt resource value: 0x7f0d0031
 			public const int character_counter_pattern = 2131558449;
+
+			// aapt resource value: 0x7f0d00b2
+			public const int close_app_message = 2131558578;
+
+			// aapt resource value: 0x7f0d00b3
+			public const int closing_app_message = 2131558579;
+
+			// aapt resource value: 0x7f0d00b4
+			public const int closing_app_no = 2131558580;
+
+			// aapt resource value: 0x7f0d00b5
+			public const int closing_app_yes = 2131558581;
 
 			// aapt resource value: 0x7f0d0032
 			public const int common_google_play_services_enable_button = 2131558450;
@@ -624,11 +698,29 @@ namespace zenroVia {
 			// aapt resource value: 0x7f0d0042
 			public const int common_signin_button_text_long = 2131558466;
 
+			// aapt resource value: 0x7f0d00b6
+			public const int disconnected = 2131558582;
+
 			// aapt resource value: 0x7f0d0043
 			public const int fab_transformation_scrim_behavior = 2131558467;
 
 			// aapt resource value: 0x7f0d0044
 			public const int fab_transformation_sheet_behavior = 2131558468;
+
+			// aapt resource value: 0x7f0d00b7
+			public const int frgApp_52 = 2131558583;
+
+			// aapt resource value: 0x7f0d00b8
+			public const int frgAssetEvents_00 = 2131558584;
+
+			// aapt resource value: 0x7f0d00b9
+			public const int fuel = 2131558585;
+
+			// aapt resource value: 0x7f0d00ba
+			public const int generatorActionErrorMessage = 2131558586;
+
+			// aapt resource value: 0x7f0d00bb
+			public const int generatorActionSuccefulMessage = 2131558587;
 
 			// aapt resource value: 0x7f0d0001
 			public const int Hello = 2131558401;
@@ -636,17 +728,38 @@ namespace zenroVia {
 			// aapt resource value: 0x7f0d0045
 			public const int hide_bottom_view_on_scroll_behavior = 2131558469;
 
+			// aapt resource value: 0x7f0d00bc
+			public const int hour = 2131558588;
+
+			// aapt resource value: 0x7f0d00bd
+			public const int ignitionOff_parking = 2131558589;
+
+			// aapt resource value: 0x7f0d00be
+			public const int ignitionOn_driving = 2131558590;
+
 			// aapt resource value: 0x7f0d0046
 			public const int language = 2131558470;
 
 			// aapt resource value: 0x7f0d0047
 			public const int login = 2131558471;
 
+			// aapt resource value: 0x7f0d00bf
+			public const int logout_dialog_title = 2131558591;
+
+			// aapt resource value: 0x7f0d00c0
+			public const int logout_option_yes = 2131558592;
+
+			// aapt resource value: 0x7f0d00c1
+			public const int logout_screen_message = 2131558593;
+
 			// aapt resource value: 0x7f0d0048
 			public const int mtrl_chip_close_icon_content_description = 2131558472;
 
 			// aapt resource value: 0x7f0d0049
 			public const int next = 2131558473;
+
+			// aapt resource value: 0x7f0d00c2
+			public const int no = 2131558594;
 
 			// aapt resource value: 0x7f0d0002
 			public const int Organization = 2131558402;
@@ -656,6 +769,15 @@ namespace zenroVia {
 
 			// aapt resource value: 0x7f0d0003
 			public const int Password = 2131558403;
+
+			// aapt resource value: 0x7f0d00c3
+			public const int password_expired_button = 2131558595;
+
+			// aapt resource value: 0x7f0d00c4
+			public const int password_expired_message_1 = 2131558596;
+
+			// aapt resource value: 0x7f0d00c5
+			public const int password_expired_message_2 = 2131558597;
 
 			// aapt resource value: 0x7f0d004b
 			public const int passwordHint = 2131558475;
@@ -675,6 +797,9 @@ namespace zenroVia {
 			// aapt resource value: 0x7f0d0050
 			public const int path_password_strike_through = 2131558480;
 
+			// aapt resource value: 0x7f0d00c6
+			public const int percentage = 2131558598;
+
 			// aapt resource value: 0x7f0d0051
 			public const int provider = 2131558481;
 
@@ -683,6 +808,9 @@ namespace zenroVia {
 
 			// aapt resource value: 0x7f0d0053
 			public const int search_menu_title = 2131558483;
+
+			// aapt resource value: 0x7f0d00c7
+			public const int showGeneretorActionMessage = 2131558599;
 
 			// aapt resource value: 0x7f0d0054
 			public const int status_bar_notification_info_overflow = 2131558484;
@@ -954,20 +1082,48 @@ namespace zenroVia {
 			// aapt resource value: 0x7f0d00ad
 			public const int str_viewSplash_txtConntecting = 2131558573;
 
+			// aapt resource value: 0x7f0d00c8
+			public const int Unknown = 2131558600;
+
 			// aapt resource value: 0x7f0d00ae
 			public const int username = 2131558574;
 
 			// aapt resource value: 0x7f0d00af
 			public const int usernameHint = 2131558575;
 
+			// aapt resource value: 0x7f0d00c9
+			public const int viewAll_cell_close = 2131558601;
+
+			// aapt resource value: 0x7f0d00ca
+			public const int viewAll_cell_open = 2131558602;
+
 			// aapt resource value: 0x7f0d00b0
 			public const int viewLogin_labelForgotPassword = 2131558576;
+
+			// aapt resource value: 0x7f0d00cb
+			public const int yes = 2131558603;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private String() {
+			}
+		}
+		
+		public class Style {
+			
+			// aapt resource value: 0x7f0e0000
+			public const int dialogTheme = 2131623936;
+			
+			// aapt resource value: 0x7f0e0001
+			public const int MyCustomDialogTheme = 2131623937;
+			
+			static Style() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style() {
 			}
 		}
 	}

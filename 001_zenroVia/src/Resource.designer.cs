@@ -6,6 +6,336 @@ namespace zenroVia {
 		
 		public class Drawable {
 			
+			public const int _6_alert_blue = 2131165521;
+			
+			public const int _6_alert_cell_unit = 2131165522;
+			
+			public const int _6_alert_electric = 2131165523;
+			
+			public const int _6_alert_machanical = 2131165524;
+			
+			public const int _6_alert_red = 2131165525;
+			
+			public const int _6_alert_system = 2131165526;
+			
+			public const int _6_alert_yellow = 2131165527;
+			
+			public const int _6_analytics_footer_engine_hours = 2131165528;
+			
+			public const int _6_analytics_fuel_eff = 2131165529;
+			
+			public const int _6_analytics_grid_stability = 2131165530;
+			
+			public const int _6_analytics_load = 2131165531;
+			
+			public const int _6_analytics_on_time = 2131165532;
+			
+			public const int _6_batery_green = 2131165533;
+			
+			public const int _6_batery_red = 2131165534;
+			
+			public const int _6_bell = 2131165535;
+			
+			public const int _6_black_box = 2131165536;
+			
+			public const int _6_car_speeding = 2131165537;
+			
+			public const int _6_cell_live_generator_background = 2131165538;
+			
+			public const int _6_cell_live_generator_battery = 2131165539;
+			
+			public const int _6_cell_live_generator_control_panel = 2131165540;
+			
+			public const int _6_cell_live_generator_coolant_temp = 2131165541;
+			
+			public const int _6_cell_live_generator_frequency = 2131165542;
+			
+			public const int _6_cell_live_generator_fuel = 2131165543;
+			
+			public const int _6_cell_live_generator_is_off = 2131165544;
+			
+			public const int _6_cell_live_generator_is_on = 2131165545;
+			
+			public const int _6_cell_live_generator_mode_auto = 2131165546;
+			
+			public const int _6_cell_live_generator_mode_manual = 2131165547;
+			
+			public const int _6_cell_live_generator_mode_stop = 2131165548;
+			
+			public const int _6_cell_live_generator_no_alarms = 2131165549;
+			
+			public const int _6_cell_live_generator_phase_current = 2131165550;
+			
+			public const int _6_cell_live_generator_phase_voltage = 2131165551;
+			
+			public const int _6_cell_live_generator_rpm = 2131165552;
+			
+			public const int _6_cell_live_generator_working_hours = 2131165553;
+			
+			public const int _6_cell_map_marker_destination = 2131165554;
+			
+			public const int _6_cell_map_marker_origin = 2131165555;
+			
+			public const int _6_cellMap_trips_icon = 2131165556;
+			
+			public const int _6_center_live_map = 2131165557;
+			
+			public const int _6_clap_lines = 2131165558;
+			
+			public const int _6_clock = 2131165559;
+			
+			public const int _6_collapse = 2131165560;
+			
+			public const int _6_collapse_cell = 2131165561;
+			
+			public const int _6_coming_soon = 2131165562;
+			
+			public const int _6_engine = 2131165563;
+			
+			public const int _6_expand = 2131165564;
+			
+			public const int _6_expand_cell = 2131165565;
+			
+			public const int _6_fennorio_logo = 2131165566;
+			
+			public const int _6_filter_icon = 2131165567;
+			
+			public const int _6_filter_icon_activated = 2131165568;
+			
+			public const int _6_fleet_filter_unselected_oto = 2131165569;
+			
+			public const int _6_fleet_icon_regular = 2131165570;
+			
+			public const int _6_frg_analytics_alarm = 2131165571;
+			
+			public const int _6_fuel_behavior = 2131165572;
+			
+			public const int _6_fuel_drop_warning = 2131165573;
+			
+			public const int _6_fuel_pump = 2131165574;
+			
+			public const int _6_generator_actions_auto_disconnected = 2131165575;
+			
+			public const int _6_generator_actions_auto_selected = 2131165576;
+			
+			public const int _6_generator_actions_auto_unselected = 2131165577;
+			
+			public const int _6_generator_actions_manual_disconnected = 2131165578;
+			
+			public const int _6_generator_actions_manual_selected = 2131165579;
+			
+			public const int _6_generator_actions_manual_unselected = 2131165580;
+			
+			public const int _6_generator_actions_off_disconnected = 2131165581;
+			
+			public const int _6_generator_actions_off_selected = 2131165582;
+			
+			public const int _6_generator_actions_off_unselected = 2131165583;
+			
+			public const int _6_generator_actions_on_disconnected = 2131165584;
+			
+			public const int _6_generator_actions_on_selected = 2131165585;
+			
+			public const int _6_generator_actions_on_unselected = 2131165586;
+			
+			public const int _6_generator_actions_reset_alerts = 2131165587;
+			
+			public const int _6_generator_actions_reset_alerts_disconnected = 2131165588;
+			
+			public const int _6_generator_actions_stop_disconnected = 2131165589;
+			
+			public const int _6_generator_actions_stop_selected = 2131165590;
+			
+			public const int _6_generator_actions_stop_unselected = 2131165591;
+			
+			public const int _6_gloolipower_watermark = 2131165592;
+			
+			public const int _6_google_map_green_marker = 2131165593;
+			
+			public const int _6_grey_box = 2131165594;
+			
+			public const int _6_grid_stability = 2131165595;
+			
+			public const int _6_group_filter_unselected_Oto = 2131165596;
+			
+			public const int _6_group_icon_regular = 2131165597;
+			
+			public const int _6_icon_alert = 2131165598;
+			
+			public const int _6_Idle_time = 2131165599;
+			
+			public const int _6_immobilized = 2131165600;
+			
+			public const int _6_imobilzed_gray = 2131165601;
+			
+			public const int _6_left_hand = 2131165602;
+			
+			public const int _6_live_rpm_icon = 2131165603;
+			
+			public const int _6_live_view_all_coolant_temperature = 2131165604;
+			
+			public const int _6_live_view_all_description = 2131165605;
+			
+			public const int _6_live_view_all_engine_hours = 2131165606;
+			
+			public const int _6_live_view_all_frequency = 2131165607;
+			
+			public const int _6_live_view_all_gps = 2131165608;
+			
+			public const int _6_live_view_all_heading = 2131165609;
+			
+			public const int _6_live_view_all_model = 2131165610;
+			
+			public const int _6_live_view_all_odometer = 2131165611;
+			
+			public const int _6_live_view_all_phase_current = 2131165612;
+			
+			public const int _6_live_view_all_phase_voltage = 2131165613;
+			
+			public const int _6_live_view_all_plate_number = 2131165614;
+			
+			public const int _6_live_view_all_remarks = 2131165615;
+			
+			public const int _6_live_view_all_signal = 2131165616;
+			
+			public const int _6_live_view_all_working_mode = 2131165617;
+			
+			public const int _6_load = 2131165618;
+			
+			public const int _6_load_green = 2131165619;
+			
+			public const int _6_load_red = 2131165620;
+			
+			public const int _6_location_marker_grey = 2131165621;
+			
+			public const int _6_location_marker_lightGreen = 2131165622;
+			
+			public const int _6_location_marker_purple = 2131165623;
+			
+			public const int _6_location_marker_red = 2131165624;
+			
+			public const int _6_location_marker_yellow = 2131165625;
+			
+			public const int _6_lock_live_map = 2131165626;
+			
+			public const int _6_logo_watermark = 2131165627;
+			
+			public const int _6_logout = 2131165628;
+			
+			public const int _6_mobilized = 2131165629;
+			
+			public const int _6_navbar_Analytics_selected = 2131165630;
+			
+			public const int _6_navbar_Analytics_unselected = 2131165631;
+			
+			public const int _6_navbar_Events_selected = 2131165632;
+			
+			public const int _6_navbar_Events_unselected = 2131165633;
+			
+			public const int _6_navbar_Live_selected = 2131165634;
+			
+			public const int _6_navbar_Live_unselected = 2131165635;
+			
+			public const int _6_navbar_Maintenence_selected = 2131165636;
+			
+			public const int _6_navbar_Maintenence_unselected = 2131165637;
+			
+			public const int _6_person = 2131165638;
+			
+			public const int _6_phone = 2131165639;
+			
+			public const int _6_pointing_hand = 2131165640;
+			
+			public const int _6_priralia_logo_splash = 2131165641;
+			
+			public const int _6_refresh_live_map = 2131165642;
+			
+			public const int _6_right_hand = 2131165643;
+			
+			public const int _6_rpm_green = 2131165644;
+			
+			public const int _6_rpm_red = 2131165645;
+			
+			public const int _6_sand_watch1 = 2131165646;
+			
+			public const int _6_sand_watch2 = 2131165647;
+			
+			public const int _6_sand_watch3 = 2131165648;
+			
+			public const int _6_sand_watch4 = 2131165649;
+			
+			public const int _6_sand_watch5 = 2131165650;
+			
+			public const int _6_sand_watch6 = 2131165651;
+			
+			public const int _6_sandwatch_no_connection = 2131165652;
+			
+			public const int _6_search_alert_icon = 2131165653;
+			
+			public const int _6_search_battery_icon = 2131165654;
+			
+			public const int _6_search_disconnected_icon = 2131165655;
+			
+			public const int _6_search_filters_active = 2131165656;
+			
+			public const int _6_search_filters_active_selected = 2131165657;
+			
+			public const int _6_search_filters_active_unselected = 2131165658;
+			
+			public const int _6_search_filters_alarm_selected = 2131165659;
+			
+			public const int _6_search_filters_alarm_unselected = 2131165660;
+			
+			public const int _6_search_filters_disconnected = 2131165661;
+			
+			public const int _6_search_filters_off = 2131165662;
+			
+			public const int _6_search_filters_off_selected = 2131165663;
+			
+			public const int _6_search_filters_off_unselected = 2131165664;
+			
+			public const int _6_search_fleet_alarm_icon = 2131165665;
+			
+			public const int _6_search_fuel_icon = 2131165666;
+			
+			public const int _6_search_load_icon = 2131165667;
+			
+			public const int _6_search_off_icon = 2131165668;
+			
+			public const int _6_search_on_icon = 2131165669;
+			
+			public const int _6_settings = 2131165670;
+			
+			public const int _6_show_on_map = 2131165671;
+			
+			public const int _6_show_on_sat = 2131165672;
+			
+			public const int _6_temp_green = 2131165673;
+			
+			public const int _6_temp_red = 2131165674;
+			
+			public const int _6_three_dots = 2131165675;
+			
+			public const int _6_time_span = 2131165676;
+			
+			public const int _6_trips_headline = 2131165677;
+			
+			public const int _6_unit_icon_grey = 2131165678;
+			
+			public const int _6_unit_icon_lightGreen = 2131165679;
+			
+			public const int _6_unit_icon_purple = 2131165680;
+			
+			public const int _6_unit_icon_red = 2131165681;
+			
+			public const int _6_unit_icon_regular = 2131165682;
+			
+			public const int _6_unit_icon_yellow = 2131165683;
+			
+			public const int _6_unlock_live_map = 2131165684;
+			
+			public const int _6_X = 2131165685;
+			
 			public const int abc_ab_share_pack_mtrl_alpha = 2131165190;
 			
 			public const int abc_action_bar_item_background_material = 2131165191;
@@ -180,6 +510,8 @@ namespace zenroVia {
 			
 			public const int back_arrow_white = 2131165276;
 			
+			public const int clockwise = 2131165686;
+			
 			public const int common_full_open_on_phone = 2131165277;
 			
 			public const int common_google_signin_btn_icon_dark = 2131165278;
@@ -260,11 +592,15 @@ namespace zenroVia {
 			
 			public const int grey_circle = 2131165316;
 			
+			public const int ic_green_map_marker = 2131165687;
+			
 			public const int ic_mtrl_chip_checked_black = 2131165317;
 			
 			public const int ic_mtrl_chip_checked_circle = 2131165318;
 			
 			public const int ic_mtrl_chip_close_circle = 2131165319;
+			
+			public const int ic_start_map_marker = 2131165688;
 			
 			public const int img_alert = 2131165320;
 			
@@ -604,6 +940,8 @@ namespace zenroVia {
 			
 			public const int Loader = 2131165488;
 			
+			public const int lock_map = 2131165689;
+			
 			public const int mtrl_snackbar_background = 2131165489;
 			
 			public const int mtrl_tabs_default_indicator = 2131165490;
@@ -634,6 +972,14 @@ namespace zenroVia {
 			
 			public const int notify_panel_notification_icon_bg = 2131165503;
 			
+			public const int pin_minimize = 2131165690;
+			
+			public const int pin_minimize_green = 2131165691;
+			
+			public const int pin_minimize_lightBlue = 2131165692;
+			
+			public const int pin_minimize_yellow = 2131165693;
+			
 			public const int progress_bar_anim = 2131165504;
 			
 			public const int roundedGreyRect = 2131165505;
@@ -643,6 +989,10 @@ namespace zenroVia {
 			public const int SearchGroupButtonStyle_Gen = 2131165507;
 			
 			public const int SearchUnitButtonStyle_Gen = 2131165508;
+			
+			public const int showOnMap = 2131165694;
+			
+			public const int showOnSat = 2131165695;
 			
 			public const int style_chats_button = 2131165509;
 			
@@ -665,6 +1015,8 @@ namespace zenroVia {
 			public const int tooltip_frame_light = 2131165518;
 			
 			public const int transitionFromGradientToWhite = 2131165519;
+			
+			public const int unlock_map = 2131165696;
 			
 			public const int whiteBackground = 2131165520;
 			

@@ -63,7 +63,7 @@ namespace zenroVia
                 // before, while the text is still replaced.
                 switch (cellData.Alarm.Type)
                 {
-                    case eGeneratorAlarmType.none:
+                    case eGeneratorAlarmType.system:
                         _controlManager.ImageView(Resource.Id.cellGeneratorAlerm_image).SetImageBitmap(sBitmap.img_alert_system);
                         break;
                     case eGeneratorAlarmType.electric:

@@ -140,24 +140,21 @@ namespace zenroVia
         {
             switch (ActiveUnit.Status)
             {
-                case x_commonFENNORIO.eUnitStatus.Moving:
+                case x_commonFENNORIO.eUnitStatus.moving:
                     this._controlManager.ImageView(Resource.Id.genetto_unit_icon).SetImageBitmap(sBitmap.img_unit_icon_yellow);
 
                     break;
 
-                case x_commonFENNORIO.eUnitStatus.Idle:
-                case x_commonFENNORIO.eUnitStatus.ParkedOff:
+                case x_commonFENNORIO.eUnitStatus.idle:
+                case x_commonFENNORIO.eUnitStatus.off:
                     this._controlManager.ImageView(Resource.Id.genetto_unit_icon).SetImageBitmap(sBitmap.img_unit_icon_lightGreen);
                     break;
 
-                case x_commonFENNORIO.eUnitStatus.ParkedOn:
+                case x_commonFENNORIO.eUnitStatus.stop:
                     this._controlManager.ImageView(Resource.Id.genetto_unit_icon).SetImageBitmap(sBitmap.img_unit_icon_lightGreen);
                     break;
-                case x_commonFENNORIO.eUnitStatus.loadNewData:
-                    this._controlManager.ImageView(Resource.Id.genetto_unit_icon).SetImageBitmap(sBitmap.img_unit_icon_purple);
-                    break;
 
-                case x_commonFENNORIO.eUnitStatus.Undefinded:
+                case x_commonFENNORIO.eUnitStatus.disconnected:
                     this._controlManager.ImageView(Resource.Id.genetto_unit_icon).SetImageBitmap(sBitmap.img_unit_icon_grey);
                     break;
             }

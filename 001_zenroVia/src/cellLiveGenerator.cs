@@ -204,7 +204,7 @@ namespace zenroVia
         /// </summary>
         public void SetData()
         {
-            if (clsSystem.TransfterLive.Live.Status != eConn.NoConnection)
+            if (clsSystem.TransfterLive.Live.Status != eUnitStatus.disconnected)
             {
 
                 this._controlManager.TextView(Resource.Id.live_generator_txtContact).Text = ((clsSystem.TransfterLive.Live.IsOn) ? "On" : "Off");
@@ -221,7 +221,7 @@ namespace zenroVia
                     case eGeneratorMode.Auto:
                         this._controlManager.ImageView(Resource.Id.live_generator_icon_mode).SetImageBitmap(sBitmap.img_cell_live_generator_mode_auto);
                         break;
-                    case eGeneratorMode.Idle:
+                    case eGeneratorMode.Stop:
                         this._controlManager.ImageView(Resource.Id.live_generator_icon_mode).SetImageBitmap(sBitmap.img_cell_live_generator_mode_stop);
                         break;
                     case eGeneratorMode.Manual:

@@ -2,6 +2,7 @@ using System;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
+using Android.Graphics.Drawables;
 using x_Android;
 using x_commonFENNORIO;
 
@@ -158,7 +159,7 @@ namespace zenroVia
       im.ImageView(Resource.Id.cellFleet_idleUnitsIcon).SetImageBitmap(sBitmap.img_search_fleet_alarm_icon);
       im.ImageView(Resource.Id.cellFleet_offUnitsIcon).SetImageBitmap(sBitmap.img_search_off_icon);
       im.ImageView(Resource.Id.cellFleet_disconnectedUnitsIcon).SetImageBitmap(sBitmap.img_search_disconnected_icon);
-      im.ImageView(Resource.Id.cellFleet_txtAlert).SetImageBitmap(sBitmap.img_search_alert_icon);
+      im.TextView(Resource.Id.cellFleet_txtAlert).Background = new BitmapDrawable(sBitmap.img_search_alert_icon);
 
 
       // This subscribes to a static event, so webAPIManager holds a reference to the holder until
@@ -212,7 +213,7 @@ namespace zenroVia
 
         // The list is told even when the node is no longer in TreeDict. In that case the arrow is
         // simply left as it was.
-        Clicked(null,new viewSearchAdpterEventArgs(_id,eCellSearchType.Fleet,this));
+        Clicked(null,new viewSearchAdpterEventArgs(_id,eCellSearchType.fleet,this));
       }
     }
 

@@ -3,6 +3,7 @@ using System.Linq;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
+using Android.Graphics.Drawables;
 using x_Android;
 using x_commonFENNORIO;
 
@@ -99,7 +100,7 @@ namespace zenroVia
         }
         // Unlike the fleet holder, _clicked has no empty default. A tap before any subscriber is
         // added throws NullReferenceException.
-        _clicked(null,new viewSearchAdpterEventArgs(_id,eCellSearchType.Group,this));
+        _clicked(null,new viewSearchAdpterEventArgs(_id,eCellSearchType.group,this));
       }
     }
 
@@ -254,7 +255,7 @@ namespace zenroVia
       controlsManager.ImageView(Resource.Id.cellGroup_idleUnitsIcon).SetImageBitmap(sBitmap.img_search_fleet_alarm_icon);
       controlsManager.ImageView(Resource.Id.cellGroup_offUnitsIcon).SetImageBitmap(sBitmap.img_search_off_icon);
       controlsManager.ImageView(Resource.Id.cellGroup_disconnectedUnitsIcon).SetImageBitmap(sBitmap.img_search_disconnected_icon);
-      controlsManager.ImageView(Resource.Id.cellGroup_txtAlert).SetImageBitmap(sBitmap.img_search_alert_icon);
+      controlsManager.TextView(Resource.Id.cellGroup_txtAlert).Background = new BitmapDrawable(sBitmap.img_search_alert_icon);
     }
 
   }

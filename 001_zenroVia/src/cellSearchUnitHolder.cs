@@ -148,7 +148,7 @@ namespace zenroVia
 
                 // Clicked is raised at once and does not wait for the flash. The sender is null,
                 // and the holder goes in the event args.
-                Clicked(null, new viewSearchAdpterEventArgs(_id, eCellSearchType.unit, this));
+                Clicked(null, new viewSearchAdpterEventArgs(_id, eCellSearchType.generator, this));
             }
         }
 
@@ -161,17 +161,12 @@ namespace zenroVia
         {
             switch (status)
             {
-                case eUnitStatus.unknown:
-                    ItemView.FindViewById<ImageView>(Resource.Id.cellUnitSearch_Icon).SetImageBitmap(sBitmap.img_unit_icon_yellow);
-                    ItemView.FindViewById<ImageView>(Resource.Id.cellUnitSearch_unitStatusIcon).SetImageBitmap(sBitmap.img_search_off_icon);
-                    return clsApplication.AppContext.GetString(Resource.String.Unknown);
-
-                case eUnitStatus.ignitionOn:
+                case eUnitStatus.on:
                     ItemView.FindViewById<ImageView>(Resource.Id.cellUnitSearch_Icon).SetImageBitmap(sBitmap.img_unit_icon_lightGreen);
                     ItemView.FindViewById<ImageView>(Resource.Id.cellUnitSearch_unitStatusIcon).SetImageBitmap(sBitmap.img_search_on_icon);
                     return clsApplication.AppContext.GetString(Resource.String.ignitionOn_driving);
 
-                case eUnitStatus.ignitionOff:
+                case eUnitStatus.off:
                     ItemView.FindViewById<ImageView>(Resource.Id.cellUnitSearch_Icon).SetImageBitmap(sBitmap.img_unit_icon_lightGreen);
                     ItemView.FindViewById<ImageView>(Resource.Id.cellUnitSearch_unitStatusIcon).SetImageBitmap(sBitmap.img_search_off_icon);
                     return clsApplication.AppContext.GetString(Resource.String.ignitionOff_parking);

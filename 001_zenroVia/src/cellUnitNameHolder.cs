@@ -5,7 +5,6 @@ using Android.Views;
 
 using x_Android;
 using x_AndroidViews;
-using x_commonDatabaseLayerSQLite;
 using Android.Widget;
 using x_commonFENNORIO;
 
@@ -57,20 +56,18 @@ namespace zenroVia
 
             switch (clsSystem.TransfterLive.Live.Status)
 			{
-				case eUnitStatus.Yellow:
+				case eUnitStatus.off:
 					_controlManager.ImageView(Resource.Id.imageViewIcon).SetImageBitmap(sBitmap.img_unit_icon_yellow);
 					break;
 
 				// All green and orange run and stop states share the light-green icon.
-				case eUnitStatus.Green:
-				case eUnitStatus.LightGreen:
-				case eUnitStatus.OrangeRun:
-				case eUnitStatus.OrangeStop:
+				case eUnitStatus.on:
+				case eUnitStatus.stop:
 
 					_controlManager.ImageView(Resource.Id.imageViewIcon).SetImageBitmap(sBitmap.img_unit_icon_lightGreen);
 					break;
 
-				case eUnitStatus.Grey:
+				case eUnitStatus.disconnected:
 					_controlManager.ImageView(Resource.Id.imageViewIcon).SetImageBitmap(sBitmap.img_unit_icon_grey);
 					break;
 

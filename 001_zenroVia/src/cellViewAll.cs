@@ -11,8 +11,6 @@ using Android.Text;
 using x_Android;
 using x_AndroidViews;
 using x_commonFENNORIO;
-using x_coreFENNORIO;
-using x_commonDatabaseLayerSQLite;
 using Xamarin.Essentials;
 
 

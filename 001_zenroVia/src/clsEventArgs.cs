@@ -11,7 +11,7 @@ namespace zenroVia
         /// </summary>
         public viewMainFrameTimeSpanChange(bool isThirtyDays)
         {
-            TimeSpan = isThirtyDays ? viewMainFrame.eTimeSpan.thirtyDays : viewMainFrame.eTimeSpan.sevenDays;
+            TimeSpan = isThirtyDays ? viewMainFrame.eTimeSpan.thirty : viewMainFrame.eTimeSpan.seven;
         }
     }
 

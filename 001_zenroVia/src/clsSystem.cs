@@ -23,6 +23,9 @@ using static zenroVia.clsEnums;
 using x_commonFENNORIO;
 
 using x_AndroidViews;
+using analyticsSummary = zenroVia.Data.analyticsSummary;
+using analyticsHint = zenroVia.Data.analyticsHint;
+using alertsLogEntry = zenroVia.Data.alertsLogEntry;
 
 namespace zenroVia
 {
@@ -685,7 +688,7 @@ namespace zenroVia
                 await Xamarin.Essentials.SecureStorage.SetAsync(SECURE_PASS_KEY, string.Empty);
             }
 
-            CustomerSucess.AddLoginEvent(jalleLio.CustomerSucess.eLoginEvent.logout);
+            CustomerSucess.AddLoginEvent(jalleLio.CustomerSucess.eLoginEvent.LogOut);
             
             if (currentActivity != null)
             {

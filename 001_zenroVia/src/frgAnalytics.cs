@@ -7,13 +7,11 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using zenroVia.Data;
-using syroNex.Classes.Managers;
 using Java.Interop;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using x_Android;
-using x_androidLayer;
 using x_AndroidViews;
 using jalleLio;
 

@@ -153,7 +153,7 @@ namespace zenroVia
          // All four must hold: user authorisation, unit command support, an internet connection,
          // and a status other than DataError; otherwise every command shows its disconnected
          // image.
-         bool actionsEnabled = clsSystem.UserCommandsAuthorizationEnabled && clsSystem.TransfterLive.Live.HasCommandsSupport && clsSystem.HasActiveInternetConnection && clsSystem.TransfterLive.Live.Status != eUnitStatus.DataError;
+         bool actionsEnabled = clsSystem.UserCommandsAuthorizationEnabled && clsSystem.TransfterLive.Live.HasCommandsSupport && clsSystem.HasActiveInternetConnection && clsSystem.TransfterLive.Live.Status != eUnitStatus.disconnected;
 
 
          // Without an attached Activity nothing is painted, and the buttons keep their previous
@@ -202,24 +202,18 @@ namespace zenroVia
                   // branch it keeps whatever it showed before.
                   switch (clsSystem.TransfterLive.Live.Status)
                   {
-                     case eUnitStatus.NotWorking:
+                     case eUnitStatus.off:
                         _controlManager.ImageView(Resource.Id.imgTitleIcon).SetImageBitmap(sBitmap.img_unit_icon_yellow);
                         break;
 
-                     case eUnitStatus.Working:
-                     case eUnitStatus.Cranking:
-                     case eUnitStatus.Charging:
-                     case eUnitStatus.Moving:
+                     case eUnitStatus.on:
+                     case eUnitStatus.stop:
+                     case eUnitStatus.moving:
                         _controlManager.ImageView(Resource.Id.imgTitleIcon).SetImageBitmap(sBitmap.img_unit_icon_lightGreen);
                         break;
 
-                     case eUnitStatus.DataError:
+                     case eUnitStatus.disconnected:
                         _controlManager.ImageView(Resource.Id.imgTitleIcon).SetImageBitmap(sBitmap.img_unit_icon_grey);
-                        break;
-
-                     // OutOfService leaves the previous title icon unchanged.
-                     case eUnitStatus.OutOfService:
-
                         break;
                   }
 
@@ -266,7 +260,7 @@ namespace zenroVia
       {
 
          _currentMode    = clsSystem.TransfterLive.Live.WorkingMode;
-         _currentControl = (clsSystem.TransfterLive.Live.IsOn == true) ? eGeneratorControl.On : eGeneratorControl.Off;
+         _currentControl = (clsSystem.TransfterLive.Live.IsOn == true) ? eGeneratorControl.on : eGeneratorControl.off;
 
          _controlManager.TextView(Resource.Id.tvTitleUnitName).Text = clsSystem.TransfterLive.Live.Name;
          _controlManager.TextView(Resource.Id.tvLabelLastSuccessfulUpdate).Text = clsSystem.TransfterLive.Live.UpdateTime;
@@ -325,7 +319,7 @@ namespace zenroVia
       /// </summary>
       void refresh(object sender, UpdateLiveEventsArgs e)
       {
-         if (e.ShouldUpdateUI == true)
+         if (e.ShouldUpdateUI != clsEnums.eGetLiveResult.noUpdate)
          {
             if (Activity != null)
             {

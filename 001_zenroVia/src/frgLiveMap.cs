@@ -252,7 +252,7 @@ namespace zenroVia
       void UpdateUI(object sender, UpdateLiveEventsArgs e)
       {
          // Ticks flagged ShouldUpdateUI false are ignored.
-         if (e.ShouldUpdateUI == false)
+         if (e.ShouldUpdateUI == clsEnums.eGetLiveResult.noUpdate)
          {
             return;
          }
@@ -273,21 +273,20 @@ namespace zenroVia
                // plain pin.
                switch (clsSystem.TransfterLive.Live.Status)
                {
-                  case eUnitStatus.NotWorking:
+                  case eUnitStatus.off:
                      _locationMarker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_yellow));
                      break;
 
-                  case eUnitStatus.Working:
-                  case eUnitStatus.Cranking:
+                  case eUnitStatus.on:
                      _locationMarker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_green));
                      break;
-                  case eUnitStatus.Charging:
+                  case eUnitStatus.stop:
                      _locationMarker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_green));
                      break;
-                  case eUnitStatus.Moving:
+                  case eUnitStatus.moving:
                      _locationMarker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_lightBlue));
                      break;
-                  case eUnitStatus.DataError:
+                  case eUnitStatus.disconnected:
                      _locationMarker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize));
                      break;
 
@@ -453,21 +452,20 @@ namespace zenroVia
 
          switch (clsSystem.TransfterLive.Live.Status)
          {
-            case eUnitStatus.NotWorking:
+            case eUnitStatus.off:
                _marker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_yellow));
                break;
 
-            case eUnitStatus.Working:
-            case eUnitStatus.Cranking:
+            case eUnitStatus.on:
                _marker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_green));
                break;
-            case eUnitStatus.Charging:
+            case eUnitStatus.stop:
                _marker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_green));
                break;
-            case eUnitStatus.Moving:
+            case eUnitStatus.moving:
                _marker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_lightBlue));
                break;
-            case eUnitStatus.DataError:
+            case eUnitStatus.disconnected:
                _marker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize));
                break;
 

@@ -1,6 +1,5 @@
 using x_Android;
 using Android.Widget;
-using x_coreFENNORIO;
 
 namespace zenroVia
 {

@@ -5,7 +5,6 @@ using Android.OS;
 using Android.Views;
 using System;
 using x_Android;
-using x_common;
 
 namespace zenroVia
 {

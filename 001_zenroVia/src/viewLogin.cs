@@ -16,7 +16,7 @@ using x_Android;
 using x_AndroidViews;
 using x_commonFENNORIO;
 using jalleLio;
-using x_coreFENNORIO;
+using Activity = Android.App.Activity;
 
 namespace zenroVia
 {
@@ -41,7 +41,7 @@ namespace zenroVia
 
             transferLogin transfer = await webAPIManager.AttemptLogin();
 
-            if ((transfer != null) && (transfer.ResultCode == 200))
+            if ((transfer != null) && ((int)transfer.ResultCode == 200))
             {
                 result = true;
                 clsSystem.Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", clsSystem.Token);
@@ -49,7 +49,7 @@ namespace zenroVia
                 // Post cysanix of login action..
                 webAPIManager.PostCustomerSuccess();
                 // ..and simulated login
-                clsSystem.CustomerSucess.AddLoginEvent(CustomerSucess.eLoginEvent.thirdParty);
+                clsSystem.CustomerSucess.AddLoginEvent(CustomerSucess.eLoginEvent.LogIn);
 
                 string selectedObjectType = "f";
                 string selectedObjectId = "-1";
@@ -96,7 +96,7 @@ namespace zenroVia
                 selectedObjectType = null;
                 selectedObjectId = null;
             }
-            else if ((transfer != null) && (transfer.ResultCode == 300))
+            else if ((transfer != null) && ((int)transfer.ResultCode == 300))
             {
                 // Password expired
                 clsSystem.IsPasswordExpired = true;

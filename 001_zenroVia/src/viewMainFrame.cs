@@ -13,19 +13,10 @@ using Android.Util;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
-using Talnotec.API.Polling;
-using Talnotec.ConfigData;
-using zenroVia.Fragments;
-using zenroVia.Fragments.Utils;
-using zenroVia.Utils;
-using zenroVia.Views.LiveMapClasses;
-using zenroVia.Views.UI_Elements;
-using Implementation.Mobiles.TripsHistoryParsing;
 using Java.Lang;
 using x_Android;
 using x_commonFENNORIO;
 using jalleLio;
-using x_coreFENNORIO;
 using Debug = System.Diagnostics.Debug;
 using Exception = System.Exception;
 using FragmentTransaction = Android.Support.V4.App.FragmentTransaction;
@@ -110,7 +101,7 @@ namespace zenroVia
             // report, because the enter event was just logged on the next line. OnResume clears
             // the flag afterwards.
             _onCreateWasCalled = true;
-            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent.enter, clsSystem.CurrentMainPage.ToString());
+            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent._screenEnter, clsSystem.CurrentMainPage.ToString());
         }
 
         /// <summary>
@@ -278,60 +269,60 @@ namespace zenroVia
 
         void showGrid()
         {
-            _controlManager.TextView(Resource.Id.line11).Visibility = ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line21).Visibility = ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line31).Visibility = ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line41).Visibility = ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line51).Visibility = ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line61).Visibility = ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line71).Visibility = ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line81).Visibility = ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line91).Visibility = ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line101).Visibility =ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line111).Visibility =ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line121).Visibility =ViewStates.Visible;
+            _controlManager[Resource.Id.line11].Visibility = ViewStates.Visible;
+            _controlManager[Resource.Id.line21].Visibility = ViewStates.Visible;
+            _controlManager[Resource.Id.line31].Visibility = ViewStates.Visible;
+            _controlManager[Resource.Id.line41].Visibility = ViewStates.Visible;
+            _controlManager[Resource.Id.line51].Visibility = ViewStates.Visible;
+            _controlManager[Resource.Id.line61].Visibility = ViewStates.Visible;
+            _controlManager[Resource.Id.line71].Visibility = ViewStates.Visible;
+            _controlManager[Resource.Id.line81].Visibility = ViewStates.Visible;
+            _controlManager[Resource.Id.line91].Visibility = ViewStates.Visible;
+            _controlManager[Resource.Id.line101].Visibility =ViewStates.Visible;
+            _controlManager[Resource.Id.line111].Visibility =ViewStates.Visible;
+            _controlManager[Resource.Id.line121].Visibility =ViewStates.Visible;
 
-            _controlManager.TextView(Resource.Id.line12).Visibility =ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line22).Visibility =ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line32).Visibility =ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line42).Visibility =ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line52).Visibility =ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line62).Visibility =ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line72).Visibility =ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line82).Visibility =ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line92).Visibility =ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line102).Visibility =ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line112).Visibility = ViewStates.Visible;
-            _controlManager.TextView(Resource.Id.line122).Visibility = ViewStates.Visible;
+            _controlManager[Resource.Id.line12].Visibility =ViewStates.Visible;
+            _controlManager[Resource.Id.line22].Visibility =ViewStates.Visible;
+            _controlManager[Resource.Id.line32].Visibility =ViewStates.Visible;
+            _controlManager[Resource.Id.line42].Visibility =ViewStates.Visible;
+            _controlManager[Resource.Id.line52].Visibility =ViewStates.Visible;
+            _controlManager[Resource.Id.line62].Visibility =ViewStates.Visible;
+            _controlManager[Resource.Id.line72].Visibility =ViewStates.Visible;
+            _controlManager[Resource.Id.line82].Visibility =ViewStates.Visible;
+            _controlManager[Resource.Id.line92].Visibility =ViewStates.Visible;
+            _controlManager[Resource.Id.line102].Visibility =ViewStates.Visible;
+            _controlManager[Resource.Id.line112].Visibility = ViewStates.Visible;
+            _controlManager[Resource.Id.line122].Visibility = ViewStates.Visible;
         }
 
         void hideGrid()
         {
-            _controlManager.TextView(Resource.Id.line11).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line21).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line31).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line41).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line51).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line61).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line71).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line81).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line91).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line101).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line111).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line121).Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line11].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line21].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line31].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line41].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line51].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line61].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line71].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line81].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line91].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line101].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line111].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line121].Visibility = ViewStates.Invisible;
 
-            _controlManager.TextView(Resource.Id.line12).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line22).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line32).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line42).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line52).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line62).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line72).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line82).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line92).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line102).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line112).Visibility = ViewStates.Invisible;
-            _controlManager.TextView(Resource.Id.line122).Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line12].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line22].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line32].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line42].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line52].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line62].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line72].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line82].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line92].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line102].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line112].Visibility = ViewStates.Invisible;
+            _controlManager[Resource.Id.line122].Visibility = ViewStates.Invisible;
         }
 
         protected override void OnPause()
@@ -340,7 +331,7 @@ namespace zenroVia
             // Cleared first so code that checks isVisible stops treating the screen as shown. The
             // timer handler is detached so ticks do not update a paused activity.
             isVisible.Val = false;
-            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent.exit, clsSystem.CurrentMainPage.ToString());
+            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent._screenLeave, clsSystem.CurrentMainPage.ToString());
             clsSystem.LiveTimerElapsed -= liveTimerElapsed;
             clsSystem.PauseUpdateLiveTimer();
         }
@@ -665,8 +656,8 @@ namespace zenroVia
         void reportSwitchingFragment(clsEnums.eCurrentMainPage gotoPage)
         {
             if (_onCreateWasCalled) return;
-            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent.exit, clsSystem.CurrentMainPage.ToString());
-            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent.enter, gotoPage.ToString());
+            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent._screenLeave, clsSystem.CurrentMainPage.ToString());
+            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent._screenEnter, gotoPage.ToString());
         }
 
         void loadData()

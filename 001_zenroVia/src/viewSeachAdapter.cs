@@ -2,7 +2,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using System;
 using x_Android;
-using x_common;
 using System.Linq;
 using static x_commonFENNORIO.zonTreeManager;
 using x_commonFENNORIO;
@@ -39,13 +38,13 @@ namespace zenroVia
         {
             switch (DynamicList[position].CellType)
             {
-                case eCellSearchType.Fleet:
+                case eCellSearchType.fleet:
                     return itemViewType.ctSearchFleet;
 
-                case eCellSearchType.Group:
+                case eCellSearchType.group:
                     return itemViewType.ctSearchGroup;
 
-                case eCellSearchType.Unit:
+                case eCellSearchType.generator:
                     return itemViewType.ctSearchUnit;
 
                 // Any CellType other than Fleet, Group or Unit is drawn with the fleet layout.
@@ -94,19 +93,19 @@ namespace zenroVia
             {
                 case itemViewType.ctSearchFleet:
                     cellSearchFleetHolder vhf = holder as cellSearchFleetHolder;
-                    if (DynamicList[position].CellType == eCellSearchType.Fleet)
+                    if (DynamicList[position].CellType == eCellSearchType.fleet)
                         vhf.SetData(DynamicList[position] as collapsableNode);
                     break;
 
                 case itemViewType.ctSearchGroup:
                     cellSearchGroupHolder vhg = holder as cellSearchGroupHolder;
-                    if (DynamicList[position].CellType == eCellSearchType.Group)
+                    if (DynamicList[position].CellType == eCellSearchType.group)
                         vhg.SetData(DynamicList[position] as collapsableNode);
                     break;
 
                 case itemViewType.ctSearchUnit:
                     cellSearchUnitHolder vhu = holder as cellSearchUnitHolder;
-                    if (DynamicList[position].CellType == eCellSearchType.Unit)
+                    if (DynamicList[position].CellType == eCellSearchType.generator)
                         vhu.SetData(DynamicList[position] as treeUnit);
                     break;
             }

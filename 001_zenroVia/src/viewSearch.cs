@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using x_Android;
 using Android.Views.Animations;
 using x_commonFENNORIO;
-using x_coreFENNORIO_Tmp;
 using Android.Support.V7.Widget;
 using Android.Content;
 using Android.Support.V7.Widget.Helper;
@@ -125,7 +124,7 @@ namespace zenroVia
             base.OnResume();
             clsSystem.LiveTimerElapsed += ClsSystem_LiveTimerElapsed;
             isVisible.Val = true;
-            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent.Resume, "Search");
+            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent._screenEnter, "Search");
         }
 
         protected override void OnPause()
@@ -133,7 +132,7 @@ namespace zenroVia
             base.OnPause();
             clsSystem.LiveTimerElapsed -= ClsSystem_LiveTimerElapsed;
             isVisible.Val = false;
-            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent.Pause, "Search");
+            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent._screenLeave, "Search");
             // Saves the first visible row for the next OnCreate. This can be -1 if nothing is laid
             // out.
             _scrollPosition = _layoutManager.FindFirstVisibleItemPosition();
@@ -368,24 +367,24 @@ namespace zenroVia
                 // A fleet's hidden rows are taken to be the unit rows that follow it up to the
                 // next non-unit row. For example, fleet at 3 followed by units at 4, 5 and 6 and a
                 // group at 7 gives removeCount 3.
-                if (zonTreeManager.DynamicList[rowIndex].CellType == eCellSearchType.Fleet)
+                if (zonTreeManager.DynamicList[rowIndex].CellType == eCellSearchType.fleet)
                 {
                     // under childs assets
                     for (int i = rowIndex + 1; i < zonTreeManager.DynamicList.Count; i++)
                     {
-                        if (zonTreeManager.DynamicList[i].CellType != eCellSearchType.Unit)
+                        if (zonTreeManager.DynamicList[i].CellType != eCellSearchType.generator)
                         {
                             break;
                         }
                         removeCount += 1;
                     }
                 }
-                else if (zonTreeManager.DynamicList[rowIndex].CellType == eCellSearchType.Group)
+                else if (zonTreeManager.DynamicList[rowIndex].CellType == eCellSearchType.group)
                 {
                     // first collapse the clild if needed
                     for (int i = rowIndex + 1; i < zonTreeManager.DynamicList.Count; i++)
                     {
-                        if (zonTreeManager.DynamicList[i].CellType == eCellSearchType.Group)
+                        if (zonTreeManager.DynamicList[i].CellType == eCellSearchType.group)
                         {
                             break;
                         }
@@ -702,7 +701,7 @@ namespace zenroVia
             }
 
             ProccessingItemClick = true;
-            if (e.CellType != eCellSearchType.Unit)
+            if (e.CellType != eCellSearchType.generator)
             {
                 collapsExpandList(e.ViewHolder.AdapterPosition);
             }

@@ -15,6 +15,7 @@ using x_AndroidViews;
 using Android.OS;
 using Java.Util;
 using Android.Content;
+using Activity = Android.App.Activity;
 
 namespace zenroVia
 {
@@ -22,7 +23,7 @@ namespace zenroVia
     {
         public const string BASE_URI_STAGING = "https://staging-fennorio.vendor.example/talnotecServiceFENNORIO/Main/";
         public const string BASE_URI_PRODUCTION = "https://fennorio.vendor.example/talnotecServiceFENNORIO/Main/";
-        public static string CYSANIX_URI = @"https://ops-public.vendor.example/CustomerSuccess/LogCustomerSuccess";
+        public static string CYSANIX_URI = System.Environment.GetEnvironmentVariable("FENNORIO_CYSANIX_URI") ?? @"https://ops-public.vendor.example/CustomerSuccess/LogCustomerSuccess";
 
         public const string RELATIVE_LOGIN = @"Login?";
         public const string RELATIVE_GET_POLICY = @"GetConrtolPolicy";
@@ -36,7 +37,7 @@ namespace zenroVia
         private static Uri createBaseUri()
         {
             Uri result = null;
-            result = new Uri(BASE_URI_PRODUCTION);
+            result = new Uri(System.Environment.GetEnvironmentVariable("FENNORIO_BASE_URI") ?? BASE_URI_PRODUCTION);
             return result;
         }
 
@@ -64,7 +65,7 @@ namespace zenroVia
                                                    "&deviceUUID=" + uuid +
                                                    "&appVersion=1.02" +
                                                    "&mobileVersion=" + androidVersion +
-                                                   "&localization=" + Locale.Default.ISO3Language);
+                                                   "&localization=" + Java.Util.Locale.Default.ISO3Language);
                 var httpResponseMessage = await clsSystem.Client.GetAsync(fullPath);
                 if (httpResponseMessage.IsSuccessStatusCode)
                 {
@@ -535,7 +536,7 @@ namespace zenroVia
                                         UpdatedSearch(null, new UpdateSearchEventArgs(singleNode.GetID()));
                                     }
                                     break;
-                                case x_commonFENNORIO.eCellSearchType.unit:
+                                case x_commonFENNORIO.eCellSearchType.generator:
                                     if (x_commonFENNORIO.zonTreeManager.TreeDict != null && x_commonFENNORIO.zonTreeManager.TreeDict.TryGetValue(singleNode.GetID(), out x_commonFENNORIO.treeNode _treeNodeToUpdate))
                                     {
                                         ((x_commonFENNORIO.treeUnit)_treeNodeToUpdate).Live = ((x_commonFENNORIO.treeUnit)singleNode).Live;

@@ -99,7 +99,7 @@ namespace x_commonFENNORIO
             return serializer.ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(json)));
         }
 
-        public static object Desiralize<T>(string json, Type[] types)
+        public static object Desiralize<T>(string json, params Type[] types)
         {
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(T), types);
             return serializer.ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(json)));

@@ -1,6 +1,3 @@
-using Org.Json;
-using static zenroVia.Data.clsConstants;
-using static zenroVia.frgFaults;
 using static zenroVia.Data.alertsLogEntry;
 
 namespace zenroVia.Data

@@ -1,4 +1,3 @@
-using zenroVia.Resources;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,7 +6,7 @@ using x_Android;
 
 using Android.Graphics;
 
-using static zenroVia.Resources.clsSystem;
+using static zenroVia.clsSystem;
 namespace zenroVia.Data
 {    
     public class analyticsGraphData
@@ -175,8 +174,8 @@ namespace zenroVia.Data
             int GRAPH_BITMAP_HEIGHT = cControlManager.heightBySpan(ctrlLineGraph.GRAPH_BITMAP_HEIGHT);
 
             double GRAPH_HEIGHT = UPPER_NORMALIZING_GRAPH_BOUND - LOWER_NORMALIZING_GRAPH_BOUND;
-            List<double> YValsSpent = rawDataSet.Select(data => data.SpentValue).ToList();
-            List<double> YValsSaved = rawDataSet.Select(data => data.SavedValue).ToList();
+            List<double> YValsSpent = rawDataSet.Select(data => (double)data.SpentValue).ToList();
+            List<double> YValsSaved = rawDataSet.Select(data => (double)data.SavedValue).ToList();
             double YMinSpentVal = YValsSpent.Min();
             double YMinSavedVal = YValsSaved.Min();
             double YMaxSpentVal = YValsSpent.Max();

@@ -1,4 +1,3 @@
-using zenroVia.Resources;
 using x_Android;
 
 namespace zenroVia.Data

@@ -95,7 +95,7 @@ namespace zenroVia.Data
 		#endregion
 
         #region Status
-        public eUnitStatus Status { get; set; } = eUnitStatus.NotAvailable;
+        public eUnitStatus Status { get; set; } = eUnitStatus.disconnected;
         #endregion
 
         public liveUnits(int id, string priraliaUpdateTimeStamp, string unitTransmitiontimeStamp, string location, string unitName, string driverName, string rpm, string speed, string fuelLevel, string batteryVoltage, string address)
@@ -195,7 +195,7 @@ namespace zenroVia.Data
             BatteryVoltageLabel = "0";
             BatteryGaugeLevel = 0;
             Address = "";
-            Status = eUnitStatus.NotAvailable;
+            Status = eUnitStatus.disconnected;
         }
 
         /// <summary>
