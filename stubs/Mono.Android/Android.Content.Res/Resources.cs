@@ -11,6 +11,7 @@ namespace Android.Content.Res
     public class Resources : Java.Lang.Object
     {
         readonly AssetManager _assets = new AssetManager();
+        readonly Android.Util.DisplayMetrics _displayMetrics = new Android.Util.DisplayMetrics();
 
         internal Resources()
         {
@@ -19,6 +20,11 @@ namespace Android.Content.Res
         public AssetManager Assets
         {
             get { return _assets; }
+        }
+
+        public Android.Util.DisplayMetrics DisplayMetrics
+        {
+            get { return _displayMetrics; }
         }
 
         internal string GetString(int resId)

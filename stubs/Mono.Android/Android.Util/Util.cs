@@ -1,4 +1,4 @@
-// Stand-in for the Android host: android.util (attribute sets, size units).
+// Stand-in for the Android host: android.util (attribute sets, size units, display metrics).
 namespace Android.Util
 {
     public interface IAttributeSet
@@ -13,5 +13,26 @@ namespace Android.Util
         Pt = 3,
         In = 4,
         Mm = 5
+    }
+
+    /// <summary>
+    /// The screen of the device: 1080 x 1920 px at density 1 (one dp and one sp are one pixel
+    /// here, as TextView.TextSize counts them).
+    /// </summary>
+    public class DisplayMetrics : Java.Lang.Object
+    {
+        internal DisplayMetrics()
+        {
+        }
+
+        public float Density
+        {
+            get { return 1f; }
+        }
+
+        public int WidthPixels
+        {
+            get { return Android.Runtime.AndroidHost.ScreenWidth; }
+        }
     }
 }

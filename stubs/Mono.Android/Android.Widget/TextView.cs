@@ -43,6 +43,8 @@ namespace Android.Widget
 
         public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
 
+        public GravityFlags Gravity { get; set; }
+
         /// <summary>
         /// In pixels (one sp is one pixel here).
         /// </summary>

@@ -18,5 +18,13 @@ namespace Android
         {
             public const int StateEnabled = 16842910;
         }
+
+        public sealed class Animation
+        {
+            public const int FadeIn = 17432576;
+            public const int FadeOut = 17432577;
+            public const int SlideInLeft = 17432578;
+            public const int SlideOutRight = 17432579;
+        }
     }
 }
