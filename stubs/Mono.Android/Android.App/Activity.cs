@@ -135,6 +135,7 @@ namespace Android.App
         internal void PerformResume()
         {
             _resumed = true;
+            AndroidHost.OnActivityResumed(this);
             OnResume();
         }
 

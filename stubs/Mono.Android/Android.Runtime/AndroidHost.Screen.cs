@@ -193,11 +193,19 @@ namespace Android.Runtime
         }
 
         /// <summary>
+        /// The value of an id name in the app's Resource.Id, or null when there is no such id.
+        /// </summary>
+        public static int? IdValue(string idName)
+        {
+            return Res.ValueOf("Id", idName);
+        }
+
+        /// <summary>
         /// The index-th (from 0) visible view with that id name, or null.
         /// </summary>
         public static View FindView(string idName, int index = 0)
         {
-            int? id = Res.ValueOf("Id", idName);
+            int? id = IdValue(idName);
             if (id == null)
             {
                 return null;

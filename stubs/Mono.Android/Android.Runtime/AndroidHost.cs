@@ -2,6 +2,7 @@
 // dialogs, device state) and the facade the text-mode device and tests drive it through.
 using System;
 using System.Collections.Generic;
+using Stopwatch = System.Diagnostics.Stopwatch;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -174,6 +175,16 @@ namespace Android.Runtime
         public static event Action<string> ExternalActivityStarted;
 
         /// <summary>
+        /// An activity came to the front (its OnResume ran), by its class name.
+        /// </summary>
+        public static event Action<string> ActivityResumed;
+
+        internal static void OnActivityResumed(Activity activity)
+        {
+            ActivityResumed?.Invoke(activity.GetType().Name);
+        }
+
+        /// <summary>
         /// Raised just before the app ends the process through Java.Lang.Runtime.Exit.
         /// </summary>
         public static event Action<int> Exiting;
@@ -323,21 +334,30 @@ namespace Android.Runtime
         }
 
         /// <summary>
-        /// Waits until the UI thread runs nothing and no message is due (delayed ones may wait).
+        /// Waits until the UI thread has run nothing and had no message due for 150 ms (long
+        /// enough for short awaits such as the app's 50 ms dialog polling to come back), at most
+        /// timeoutMillis. Delayed messages further ahead are left waiting (see Wait).
         /// </summary>
-        public static bool WaitForIdle(int timeoutMillis = 10000)
+        public static bool WaitForIdle(int timeoutMillis = 2000)
         {
-            DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMillis);
-            int idleChecks = 0;
-            while (DateTime.UtcNow < end)
+            Stopwatch clock = Stopwatch.StartNew();
+            long idleSince = -1;
+            while (clock.ElapsedMilliseconds < timeoutMillis)
             {
                 if (CrashException != null)
                 {
                     return true;
                 }
 
-                idleChecks = Looper.IsIdle ? idleChecks + 1 : 0;
-                if (idleChecks >= 4)
+                if (!Looper.IsIdle)
+                {
+                    idleSince = -1;
+                }
+                else if (idleSince < 0)
+                {
+                    idleSince = clock.ElapsedMilliseconds;
+                }
+                else if (clock.ElapsedMilliseconds - idleSince >= 150)
                 {
                     return true;
                 }
@@ -602,7 +622,8 @@ namespace Android.Runtime
         /// </summary>
         public static bool AnswerPermissions(bool grant)
         {
-            bool answered = Query(() => Answer(grant));
+            bool answered = false;
+            RunOnUi(() => answered = Answer(grant));
             WaitForIdle();
             return answered;
         }
@@ -705,16 +726,11 @@ namespace Android.Runtime
         /// </summary>
         public static bool PressDialogButton(string which)
         {
-            bool pressed = Query(() =>
+            bool pressed = false;
+            RunOnUi(() =>
             {
-                AlertDialog dialog = TopDialog() as AlertDialog;
-                if (dialog == null)
-                {
-                    return false;
-                }
-
                 int button = which == "positive" ? AlertDialog.ButtonPositive : which == "negative" ? AlertDialog.ButtonNegative : which == "neutral" ? AlertDialog.ButtonNeutral : 0;
-                return dialog.Press(button);
+                pressed = (TopDialog() as AlertDialog)?.Press(button) == true;
             });
             WaitForIdle();
             return pressed;
