@@ -1,5 +1,3 @@
-using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using SQLite;
@@ -13,54 +11,15 @@ namespace zenroVia.Tests
     /// </summary>
     public class StartJobTests
     {
-        /// <summary>
-        /// Runs the device on a script in its own process; the backend settings point at a closed
-        /// local port, so nothing leaves this machine.
-        /// </summary>
-        private static string runDevice(string deviceDir, params string[] commands)
-        {
-            string script = Path.Combine(deviceDir, "..", Path.GetFileName(deviceDir) + "." + Guid.NewGuid().ToString("N") + ".txt");
-            File.WriteAllLines(script, commands);
-            ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
-            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Device.dll"));
-            start.ArgumentList.Add(script);
-            start.Environment["DEVICE_DIR"] = deviceDir;
-            start.Environment["FENNORIO_BASE_URI"] = "http://127.0.0.1:1/talnotecServiceFENNORIO/Main/";
-            start.Environment["FENNORIO_CYSANIX_URI"] = "http://127.0.0.1:1/CustomerSuccess/LogCustomerSuccess";
-            using (Process device = Process.Start(start))
-            {
-                System.Threading.Tasks.Task<string> errors = device.StandardError.ReadToEndAsync();
-                string output = device.StandardOutput.ReadToEnd();
-                Assert.True(device.WaitForExit(60000), "the device did not end");
-                Assert.True(device.ExitCode == 0, output + errors.Result);
-                return output;
-            }
-        }
-
-        private static int indexAfter(string output, string text, int from)
-        {
-            int index = output.IndexOf(text, from, StringComparison.Ordinal);
-            Assert.True(index >= 0, "expected \"" + text + "\" after position " + from + " in:\n" + output);
-            return index + text.Length;
-        }
-
         [Fact]
         public void FreshInstallAsksForPermissionsSetsUpTheDatabaseAndOpensLogin_SecondStartWithoutNetworkQuits()
         {
-            string deviceDir = Path.Combine(Path.GetTempPath(), "zenroVia.StartJob." + Guid.NewGuid().ToString("N"));
+            string deviceDir = DeviceScript.NewDeviceDir("StartJob");
 
-            string first = runDevice(deviceDir, "tap btnGotIt", "screen", "permissions deny", "screen", "permissions grant", "wait 4", "screen", "quit");
+            string first = DeviceScript.Run(deviceDir, null, "tap btnGotIt", "screen", "permissions deny", "screen", "permissions grant", "wait 4", "screen", "quit");
 
-            int at = indexAfter(first, "[shows viewSplash]", 0);
-            at = indexAfter(first, "[shows viewPermissions]", at);
-            at = indexAfter(first, "> tap btnGotIt", at);
-            at = indexAfter(first, "[shows viewSplash]", at);
-            at = indexAfter(first, "[permission request]", at);
-            at = indexAfter(first, "> permissions deny", at);
-            at = indexAfter(first, "[permission request]", at);
-            at = indexAfter(first, "> permissions grant", at);
-            at = indexAfter(first, "[shows viewLogin]", at);
-            indexAfter(first, "== viewLogin ==", at);
+            DeviceScript.InOrder(first, "[shows viewSplash]", "[shows viewPermissions]", "> tap btnGotIt", "[shows viewSplash]", "[permission request]",
+                "> permissions deny", "[permission request]", "> permissions grant", "[shows viewLogin]", "== viewLogin ==");
             string database = Path.Combine(deviceDir, "sdcard", "Talnotec", "FENNORIO", "FENNORIO_001.db");
             using (SQLiteConnection connection = new SQLiteConnection(database, true))
             {
@@ -69,13 +28,10 @@ namespace zenroVia.Tests
                 Assert.False(connection.Table<clsTableState>().Single().IsInitialized);
             }
 
-            string second = runDevice(deviceDir, "network off", "wait 4", "screen", "dialog neutral", "screen");
+            string second = DeviceScript.Run(deviceDir, null, "network off", "wait 4", "screen", "dialog neutral", "screen");
 
             Assert.DoesNotContain("viewPermissions", second);
-            at = indexAfter(second, "== viewSplash ==", 0);
-            at = indexAfter(second, "[dialog]", at);
-            at = indexAfter(second, "neutral \"Quit\"", at);
-            at = indexAfter(second, "> dialog neutral", at);
+            int at = DeviceScript.InOrder(second, "== viewSplash ==", "[dialog]", "neutral \"Quit\"", "> dialog neutral");
             Assert.Equal("[app exits]", second.Substring(at).Trim());
         }
     }
