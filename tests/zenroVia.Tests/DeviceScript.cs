@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -84,6 +85,29 @@ namespace zenroVia.Tests
     /// </summary>
     public static class DeviceScript
     {
+        /// <summary>
+        /// A fresh install's first start up to the login screen: the permission explanation, the
+        /// permission request granted, the splash's wait.
+        /// </summary>
+        public static readonly string[] FirstStart = { "tap btnGotIt", "permissions grant", "wait 4" };
+
+        /// <summary>
+        /// Signs in on the login screen (the "_error" boxes are the ones shown until a wrong input)
+        /// and waits for the requests.
+        /// </summary>
+        public static string[] LogIn(string user, string password)
+        {
+            return new[] { "type viewLogin_ib_username_error " + user, "type viewLogin_ib_password_error " + password, "tap viewLogin_button_continue", "wait 4" };
+        }
+
+        /// <summary>
+        /// Joins script parts, e.g. Script(FirstStart, LogIn("demo", "demo123"), new[] { "screen" }).
+        /// </summary>
+        public static string[] Script(params string[][] parts)
+        {
+            return parts.SelectMany(p => p).ToArray();
+        }
+
         /// <summary>
         /// A new, empty device folder: a fresh install.
         /// </summary>
