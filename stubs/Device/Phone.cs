@@ -263,9 +263,9 @@ namespace FennorioDevice
         #region screen
 
         /// <summary>
-        /// The current activity's name, its visible views depth first (type, #id, "text",
-        /// [x]/[ ] checked, image=, background=, list rows, maps), then a shown dialog or the
-        /// pending permission request.
+        /// The current activity's name, its visible views depth first (type, #id, "text" and its
+        /// highlighted parts, [x]/[ ] checked, image=, background=, list rows, maps), then a shown
+        /// dialog, the soft keyboard or the pending permission request.
         /// </summary>
         public void PrintScreen()
         {
@@ -296,6 +296,11 @@ namespace FennorioDevice
                 lines.Add("  buttons: " + string.Join(", ", dialog.Buttons.Select(b => b.Key + " " + Quote(b.Value))));
             }
 
+            if (AndroidHost.Query(() => AndroidHost.KeyboardShown))
+            {
+                lines.Add("[keyboard]");
+            }
+
             string[] permissions = AndroidHost.Query(() => AndroidHost.PendingPermissions);
             if (permissions != null)
             {
@@ -319,6 +324,10 @@ namespace FennorioDevice
             if (!string.IsNullOrEmpty(node.Text))
             {
                 text += " " + Quote(node.Text);
+                if (node.Highlights != null && node.Highlights.Count > 0)
+                {
+                    text += " highlight " + string.Join(", ", node.Highlights.Select(Quote));
+                }
             }
             else if (!string.IsNullOrEmpty(node.Hint))
             {

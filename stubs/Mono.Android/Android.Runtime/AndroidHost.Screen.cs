@@ -44,6 +44,11 @@ namespace Android.Runtime
             public string Hint { get; internal set; }
 
             /// <summary>
+            /// The parts of the text marked with a background colour (a search match), else null.
+            /// </summary>
+            public IReadOnlyList<string> Highlights { get; internal set; }
+
+            /// <summary>
             /// The checked state of a CompoundButton (ToggleButton, Switch), else null.
             /// </summary>
             public bool? Checked { get; internal set; }
@@ -132,6 +137,8 @@ namespace Android.Runtime
             {
                 node.Text = textView.Text;
                 node.Hint = textView._hint;
+                node.Highlights = textView._spanned?._spans.Where(span => span.What is Android.Text.Style.BackgroundColorSpan && span.Start < span.End && span.End <= textView.Text.Length)
+                    .Select(span => textView.Text.Substring(span.Start, span.End - span.Start)).ToList();
             }
 
             if (view is CompoundButton compound)
@@ -214,6 +221,17 @@ namespace Android.Runtime
             return VisibleViews().Where(n => n.View.Id == id.Value).Select(n => n.View).Skip(index).FirstOrDefault();
         }
 
+        /// <summary>
+        /// True while the soft keyboard is up on the current activity: a tap on a text field or
+        /// typing into it brings it up, InputMethodManager.HideSoftInputFromWindow takes it down.
+        /// </summary>
+        public static bool KeyboardShown
+        {
+            get { return _keyboardOwner != null && _keyboardOwner == CurrentActivity; }
+        }
+
+        internal static Android.App.Activity _keyboardOwner;
+
         #endregion
 
         #region touches and keys
@@ -234,6 +252,7 @@ namespace Android.Runtime
                 if (view is EditText)
                 {
                     view.RequestFocus();
+                    _keyboardOwner = WindowOwner(view);
                 }
 
                 View target = view;
@@ -260,6 +279,7 @@ namespace Android.Runtime
             RunOnUi(() =>
             {
                 view.RequestFocus();
+                _keyboardOwner = WindowOwner(view);
                 textView.Text = text;
             });
             WaitForIdle();

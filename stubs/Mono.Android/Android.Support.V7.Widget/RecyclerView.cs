@@ -11,8 +11,8 @@ namespace Android.Support.V7.Widget
     /// <summary>
     /// Binds EVERY row of its adapter (ItemCount, GetItemViewType, OnCreateViewHolder,
     /// OnBindViewHolder) at the next layout after SetAdapter/SwapAdapter/Notify*, and keeps the
-    /// holders it made for reuse by view type, like Android's recycling. All rows count as visible;
-    /// the first visible position is the one scrolled to.
+    /// holders it made for reuse by view type, like Android's recycling. The first visible position
+    /// is the one scrolled to; the last is the last row that starts within the list's height.
     /// </summary>
     public class RecyclerView : Android.Views.ViewGroup
     {
@@ -266,9 +266,26 @@ namespace Android.Support.V7.Widget
             return Count == 0 ? -1 : Math.Min(_firstPosition, Count - 1);
         }
 
+        /// <summary>
+        /// The last row, from the first visible one on, that starts within the list's height (a
+        /// row cut off at the bottom counts, as on Android); every row when the list has no height.
+        /// </summary>
         public int FindLastVisibleItemPosition()
         {
-            return Count - 1;
+            int first = FindFirstVisibleItemPosition();
+            int height = first < 0 ? 0 : _recyclerView.Height;
+            if (height <= 0)
+            {
+                return Count - 1;
+            }
+
+            int last = first;
+            for (int top = _recyclerView.Holders[first].ItemView.Height; last + 1 < Count && top < height; last++)
+            {
+                top += _recyclerView.Holders[last + 1].ItemView.Height;
+            }
+
+            return last;
         }
 
         public void ScrollToPosition(int position)

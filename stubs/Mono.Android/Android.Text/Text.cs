@@ -6,12 +6,13 @@ using System.Text;
 namespace Android.Text
 {
     /// <summary>
-    /// Text with spans; the device shows its plain text.
+    /// Text with spans (each with its range); the device shows its plain text and marks the parts
+    /// with a background colour.
     /// </summary>
     public class SpannableString : Java.Lang.Object, Java.Lang.ICharSequence
     {
         readonly string _text;
-        internal readonly List<Java.Lang.Object> _spans = new List<Java.Lang.Object>();
+        internal readonly List<(Java.Lang.Object What, int Start, int End)> _spans = new List<(Java.Lang.Object What, int Start, int End)>();
 
         public SpannableString(string source)
         {
@@ -25,7 +26,7 @@ namespace Android.Text
                 throw new IndexOutOfRangeException("setSpan (" + start + " ... " + end + ") ends beyond length " + _text.Length);
             }
 
-            _spans.Add(what);
+            _spans.Add((what, start, end));
         }
 
         public override string ToString()
@@ -40,15 +41,26 @@ namespace Android.Text
         {
         }
 
+        /// <summary>
+        /// The parts one after the other, keeping the spans of spanned parts at their new places.
+        /// </summary>
         public static Java.Lang.ICharSequence ConcatFormatted(params Java.Lang.ICharSequence[] text)
         {
             StringBuilder builder = new StringBuilder();
+            List<(Java.Lang.Object What, int Start, int End)> spans = new List<(Java.Lang.Object What, int Start, int End)>();
             foreach (Java.Lang.ICharSequence part in text)
             {
+                if (part is SpannableString spanned)
+                {
+                    spanned._spans.ForEach(span => spans.Add((span.What, builder.Length + span.Start, builder.Length + span.End)));
+                }
+
                 builder.Append(part?.ToString());
             }
 
-            return new SpannableString(builder.ToString());
+            SpannableString result = new SpannableString(builder.ToString());
+            result._spans.AddRange(spans);
+            return result;
         }
     }
 

@@ -1,4 +1,5 @@
-// Stand-in for the Android host: android.view.inputmethod (there is no on-screen keyboard).
+// Stand-in for the Android host: android.view.inputmethod (the soft keyboard is only a state the
+// device shows, AndroidHost.KeyboardShown).
 namespace Android.Views.InputMethods
 {
     public class InputMethodManager : Java.Lang.Object
@@ -7,9 +8,19 @@ namespace Android.Views.InputMethods
         {
         }
 
+        /// <summary>
+        /// Takes the keyboard down for a window's token (a view's WindowToken, null once detached).
+        /// </summary>
         public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags)
         {
-            return windowToken != null;
+            if (windowToken == null)
+            {
+                return false;
+            }
+
+            bool shown = Android.Runtime.AndroidHost.KeyboardShown;
+            Android.Runtime.AndroidHost._keyboardOwner = null;
+            return shown;
         }
     }
 

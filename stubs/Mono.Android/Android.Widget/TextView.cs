@@ -14,6 +14,7 @@ namespace Android.Widget
     public class TextView : View
     {
         string _text = string.Empty;
+        internal Android.Text.SpannableString _spanned;
         internal string _hint;
         internal float _textSize = 14f;
         internal Android.Graphics.Typeface _typeface;
@@ -37,6 +38,7 @@ namespace Android.Widget
             set
             {
                 _text = value ?? string.Empty;
+                _spanned = null;
                 TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs());
             }
         }
@@ -54,9 +56,13 @@ namespace Android.Widget
             set { _textSize = value; }
         }
 
+        /// <summary>
+        /// Keeps the spans of spanned text until the text is set again.
+        /// </summary>
         public void SetText(Java.Lang.ICharSequence text, BufferType type)
         {
             Text = text?.ToString();
+            _spanned = text as Android.Text.SpannableString;
         }
 
         public void SetTextSize(ComplexUnitType unit, float size)
