@@ -64,7 +64,7 @@ namespace zenroVia
                         if (originalState.SelectedFleet.Length >= 2)
                         {
                             selectedObjectType = originalState.SelectedFleet.Substring(0, 1);
-                            selectedObjectId = originalState.SelectedFleet.Substring(1);
+                            selectedObjectId = originalState.SelectedFleet.Substring(1).TrimStart(':'); // saved as "u:7" by viewSearch
                             int testId = 0;
                             int.TryParse(selectedObjectId, out testId);
 
@@ -84,6 +84,7 @@ namespace zenroVia
 
                 // set last login user name for the state management system
                 await clsSystem.DBManager.updateState(newState);
+                clsSystem.State = newState; // later saves (viewSearch) keep IsInitialized
 
                 clsSystem.UserCommandsAuthorizationEnabled = await webAPIManager.GetPolicy();
 
