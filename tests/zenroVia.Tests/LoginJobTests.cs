@@ -1,0 +1,205 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using SQLite;
+using Xunit;
+
+namespace zenroVia.Tests
+{
+    /// <summary>
+    /// The login jobs (issue 8) as the text-mode device drives them against the replacement
+    /// backend: log in, auto-login, forgot / expired password, forced upgrade, log out and leaving
+    /// the app.
+    /// </summary>
+    public class LoginJobTests
+    {
+        private const string RESET_PAGE = "/UserAuthentication/Default_UserAuthentication?issuer=fennorio]";
+
+        /// <summary>
+        /// What the device printed after the n-th (from 0) run of the command, up to the next
+        /// command.
+        /// </summary>
+        private static string after(string output, string command, int n = 0)
+        {
+            int start = -1;
+            for (int i = 0; i <= n; i++)
+            {
+                start = output.IndexOf("> " + command + "\n", start + 1, StringComparison.Ordinal);
+                Assert.True(start >= 0, "no " + (n + 1) + " runs of \"" + command + "\" in:\n" + output);
+            }
+
+            start += command.Length + 3;
+            int end = output.IndexOf("\n> ", start, StringComparison.Ordinal);
+            return end < 0 ? output.Substring(start) : output.Substring(start, end + 1 - start);
+        }
+
+        private static clsTableState savedState(string deviceDir)
+        {
+            using (SQLiteConnection connection = new SQLiteConnection(Path.Combine(deviceDir, "sdcard", "Talnotec", "FENNORIO", "FENNORIO_001.db"), true))
+            {
+                return connection.Table<clsTableState>().Single();
+            }
+        }
+
+        private static string savedPassword(string deviceDir)
+        {
+            string file = Path.Combine(deviceDir, "securestorage.json");
+            return File.Exists(file) ? File.ReadAllText(file) : string.Empty;
+        }
+
+        /// <summary>
+        /// The two counters of the analytics tab (spent, saved).
+        /// </summary>
+        private static string[] analyticsCounters(string screen)
+        {
+            return Regex.Matches(screen, "#CounterControl_lblCounter \"([^\"]*)\"").Select(m => m.Groups[1].Value).Take(2).ToArray();
+        }
+
+        [Fact]
+        public void LogIn_ContinueWaitsForBothFields_WrongPasswordShowsWrongInput_RightOneOpensSearchAndIsKept()
+        {
+            using (BackendServer server = new BackendServer())
+            {
+                string deviceDir = DeviceScript.NewDeviceDir("LogIn");
+
+                string output = DeviceScript.Run(deviceDir, server, DeviceScript.Script(DeviceScript.FirstStart, new[] {
+                    "screen", "type viewLogin_ib_username_error demo", "screen",
+                    "type viewLogin_ib_password_error wrong", "tap viewLogin_button_continue", "wait 3", "screen",
+                    "type viewLogin_ib_password_input demo123", "key viewLogin_ib_password_error enter", "wait 4", "screen", "quit" }));
+
+                string empty = after(output, "screen");
+                Assert.Contains("EditText #viewLogin_ib_password_error hint \"Password\"", empty);
+                Assert.Contains("Button #viewLogin_button_continue \"Continue\" (disabled)", empty);
+                Assert.Contains("Button #viewLogin_button_continue \"Continue\" (disabled)", after(output, "screen", 1));
+
+                string wrong = after(output, "screen", 2);
+                Assert.Contains("EditText #viewLogin_ib_username_input \"demo\"", wrong);
+                Assert.Contains("EditText #viewLogin_ib_password_input \"wrong\"", wrong);
+                Assert.DoesNotContain("_error", wrong);
+                Assert.Contains("Button #viewLogin_button_continue \"Continue\"\n", wrong);
+
+                DeviceScript.InOrder(output, "> key viewLogin_ib_password_error enter", "[shows viewSearch]", "== viewSearch ==",
+                    "TextView #cellFleet_Header \"North Region\"", "TextView #cellUnitSearch_Header \"Harbour Gen A\"");
+                Assert.Contains("\"demo123\"", savedPassword(deviceDir));
+                clsTableState state = savedState(deviceDir);
+                Assert.Equal("demo", state.Username);
+                Assert.True(state.IsInitialized);
+            }
+        }
+
+        [Fact]
+        public void AutoLogin_SecondStartOpensSearch_OrTheMainFrameWithTheUnitChosenBefore_BackThereAsksToClose()
+        {
+            using (BackendServer server = new BackendServer())
+            {
+                string searchDir = DeviceScript.NewDeviceDir("AutoLogin");
+                DeviceScript.InOrder(DeviceScript.Run(searchDir, server, DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("demo", "demo123"), new[] { "quit" })),
+                    "[shows viewSearch]");
+
+                string search = DeviceScript.Run(searchDir, server, "wait 2", "screen", "quit");
+
+                Assert.DoesNotContain("viewLogin", search);
+                DeviceScript.InOrder(search, "[shows viewSplash]", "[shows viewSearch]", "== viewSearch ==", "TextView #cellUnitSearch_Header \"Harbour Gen A\"");
+
+                string unitDir = DeviceScript.NewDeviceDir("AutoLogin");
+                string first = DeviceScript.Run(unitDir, server, DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("demo", "demo123"),
+                    new[] { "tap cellUnitSearch_Header 1", "wait 3", "tap imgHomeText", "wait 1", "screen", "quit" }));
+
+                DeviceScript.InOrder(first, "[shows viewSearch]", "> tap cellUnitSearch_Header 1", "[shows viewMainFrame]");
+                string[] chosen = analyticsCounters(after(first, "screen"));
+                Assert.Equal(2, chosen.Length);
+
+                string second = DeviceScript.Run(unitDir, server, "wait 2", "tap imgHomeText", "wait 1", "screen",
+                    "back", "screen", "dialog neutral", "screen", "back", "dialog negative", "screen");
+
+                Assert.DoesNotContain("viewLogin", second);
+                Assert.DoesNotContain("viewSearch", second);
+                DeviceScript.InOrder(second, "[shows viewSplash]", "[shows viewMainFrame]", "== viewMainFrame ==", "#lblTitleSelectedFleet \"Harbour Gen B\"");
+                Assert.Equal(chosen, analyticsCounters(after(second, "screen")));
+                Assert.Contains("[dialog] \"Do you want to close the app?\"", after(second, "screen", 1));
+                Assert.Contains("== viewMainFrame ==", after(second, "screen", 2));
+                Assert.Contains("== no activity (home screen) ==", after(second, "screen", 3));
+                clsTableState state = savedState(unitDir);
+                Assert.True(state.IsInitialized);
+                Assert.Equal("u:102", state.SelectedFleet);
+            }
+        }
+
+        [Fact]
+        public void ExpiredPasswordShowsTheExpiryDialogWhoseButtonOpensTheResetPage_AsForgotPasswordDoes()
+        {
+            using (BackendServer server = new BackendServer())
+            {
+                string deviceDir = DeviceScript.NewDeviceDir("Expired");
+
+                string output = DeviceScript.Run(deviceDir, server, DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("expired", "expired123"),
+                    new[] { "screen", "dialog positive", "screen", "tap viewLogin_forgotPassword", "quit" }));
+
+                string expired = after(output, "screen");
+                Assert.Contains("== viewLogin ==", expired);
+                Assert.Contains("[dialog] \"Password expired\"", expired);
+                Assert.Contains("positive \"Reset password\"", expired);
+                Assert.EndsWith(RESET_PAGE, after(output, "dialog positive").Trim());
+                Assert.DoesNotContain("[dialog]", after(output, "screen", 1));
+                Assert.EndsWith(RESET_PAGE, after(output, "tap viewLogin_forgotPassword").Trim());
+                Assert.DoesNotContain("expired123", savedPassword(deviceDir));
+                Assert.False(savedState(deviceDir).IsInitialized);
+            }
+        }
+
+        [Fact]
+        public void ForcedUpgrade_FromLoginAndFromAutoLogin_UpgradeOpensTheStoreAndDismissEndsTheApp()
+        {
+            string deviceDir = DeviceScript.NewDeviceDir("Upgrade");
+            using (BackendServer server = new BackendServer())
+            {
+                DeviceScript.InOrder(DeviceScript.Run(deviceDir, server, DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("demo", "demo123"), new[] { "quit" })),
+                    "[shows viewSearch]");
+            }
+
+            using (BackendServer server = new BackendServer("--MinAppVersion", "1.03"))
+            {
+                string login = DeviceScript.Run(DeviceScript.NewDeviceDir("Upgrade"), server, DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("demo", "demo123"), new[] { "screen", "quit" }));
+                DeviceScript.InOrder(login, "> tap viewLogin_button_continue", "[shows viewForceUpgrade]", "== viewForceUpgrade ==", "Button #buttonUpgrade \"Upgrade\"", "Button #buttonDismiss \"Dismiss\"");
+
+                string auto = DeviceScript.Run(deviceDir, server, "wait 2", "screen", "tap buttonUpgrade", "screen", "tap buttonDismiss", "screen");
+
+                Assert.DoesNotContain("viewLogin", auto);
+                DeviceScript.InOrder(auto, "[shows viewSplash]", "[shows viewForceUpgrade]", "== viewForceUpgrade ==");
+                Assert.StartsWith("[app opens android.intent.action.VIEW market://details?id=", after(auto, "tap buttonUpgrade").Trim());
+                Assert.Contains("== viewForceUpgrade ==", after(auto, "screen", 1));
+                Assert.Equal("[app exits]", after(auto, "tap buttonDismiss").Trim());
+            }
+        }
+
+        [Fact]
+        public void LogOut_ReturnsToLogin_BackThereAsksToClose_TheNextStartDoesNotLogInByItself()
+        {
+            using (BackendServer server = new BackendServer())
+            {
+                string deviceDir = DeviceScript.NewDeviceDir("LogOut");
+
+                string output = DeviceScript.Run(deviceDir, server, DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("demo", "demo123"), new[] {
+                    "tap cellUnitSearch_Header 0", "wait 3", "tap btnOnScreen", "tap btnLogout", "screen", "dialog negative", "wait 1", "screen",
+                    "back", "screen", "dialog neutral", "screen", "back", "dialog negative" }));
+
+                Assert.Contains("[dialog] \"Do you want to log out?\"", after(output, "screen"));
+                Assert.Contains("[shows viewLogin]", after(output, "dialog negative"));
+                Assert.Contains("== viewLogin ==", after(output, "screen", 1));
+                Assert.Contains("[dialog] \"Do you want to close the app?\"", after(output, "screen", 2));
+                string declined = after(output, "screen", 3);
+                Assert.Contains("== viewLogin ==", declined);
+                Assert.DoesNotContain("[dialog]", declined);
+                Assert.EndsWith("> back\n> dialog negative\n[app exits]", output.Trim());
+                Assert.DoesNotContain("demo123", savedPassword(deviceDir));
+
+                string next = DeviceScript.Run(deviceDir, server, "wait 2", "screen", "quit");
+
+                Assert.DoesNotContain("viewSearch", next);
+                Assert.DoesNotContain("viewMainFrame", next);
+                DeviceScript.InOrder(next, "[shows viewSplash]", "[shows viewLogin]", "== viewLogin ==", "EditText #viewLogin_ib_username_input \"demo\"");
+            }
+        }
+    }
+}
