@@ -274,7 +274,7 @@ namespace zenroVia
       /// </summary>
       async void sendAction(string action)
       {
-         if (await clsSystem.showDialogWithMessageAsync(Activity, GetString(Resource.String.showGeneretorActionMessage), GetString(Resource.String.yes), GetString(Resource.String.no)))
+         if (await clsSystem.showDialogWithMessageAsync(Activity, GetString(Resource.String.showGeneretorActionMessage), GetString(Resource.String.no), GetString(Resource.String.yes)))
          {
              // Only a true result counts as success; false shows the error message.
              if (await webAPIManager.SendAction(clsSystem.TransfterLive.Live.ID, action) == true)

@@ -177,7 +177,7 @@ namespace zenroVia
          _cellShowMore = new cellViewAll(eCellViewAllAction.unitDetailsExpand);
          _cellShowLess = new cellViewAll(eCellViewAllAction.unitDetailsCollapse);
 
-         _listData.Add(_cellShowMore);
+         _listData.Add(_isMetaDataExpanded ? _cellShowLess : _cellShowMore);
 
          _panelName = new cellViewAllCollapsed(cellViewAllCollapsed.eCellViewAllCollapsedInfo.panelName, clsSystem.TransfterLive.Live.PanelTypeName);
          _model = new cellViewAllCollapsed(cellViewAllCollapsed.eCellViewAllCollapsedInfo.model, clsSystem.TransfterLive.Live.ModelDesription);
@@ -208,7 +208,7 @@ namespace zenroVia
 
 
          // On a rebuild while expanded, the five detail cells go at indices 2 to 6, after the
-         // show-more cell at 1.
+         // show-less cell at 1.
          if (_isMetaDataExpanded)
          {
             _listData.Insert(2, _panelName);

@@ -469,7 +469,7 @@ namespace zenroVia
                             case 2: break;
                             case 3: _controlManager.ImageView(Resource.Id.imgSandwatch).SetImageBitmap(sBitmap.img_sand_watch2); break;
                             case 4: break;
-                            case 5: _controlManager.ImageView(Resource.Id.imgSandwatch).SetImageBitmap(sBitmap.img_sand_watch2); break;
+                            case 5: _controlManager.ImageView(Resource.Id.imgSandwatch).SetImageBitmap(sBitmap.img_sand_watch3); break;
                             case 6: break;
                             case 7: _controlManager.ImageView(Resource.Id.imgSandwatch).SetImageBitmap(sBitmap.img_sand_watch4); break;
                             case 8: break;

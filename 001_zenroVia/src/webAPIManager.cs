@@ -321,7 +321,7 @@ namespace zenroVia
 
             Uri baseUri = createBaseUri();
 
-            var getLiveURI = new Uri(baseUri, RELATIVE_LIVE + unitIDToSearch + unitIDValue + "&lastUpdateTime=" + "&newesetAlertIndex=" + alertIndex);
+            var getLiveURI = new Uri(baseUri, RELATIVE_LIVE + unitIDToSearch + unitIDValue + "&lastUpdateTime=" + unitUpdateTimeStamp + "&newesetAlertIndex=" + alertIndex);
             try
             {
                 var httpResponseMessage = await clsSystem.Client.GetAsync(getLiveURI);
