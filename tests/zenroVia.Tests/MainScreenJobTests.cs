@@ -624,7 +624,7 @@ namespace zenroVia.Tests
     public class MainScreenRuleTests
     {
         [Fact]
-        public void GetLiveAsksForTheHeldUnitWithItsUpdateTimeAndNewestAlertIndex()
+        public async Task GetLiveAsksForTheHeldUnitWithItsUpdateTimeAndNewestAlertIndex()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -652,8 +652,8 @@ namespace zenroVia.Tests
                     clsSystem.SelectedUnittId = "101";
                     clsSystem.TransfterLive = new transferLive { Live = new liveAsset { ID = 101, UpdateTime = "2026-01-02 03:04:05", NewesetAlertIndex = 7 } };
 
-                    Assert.Equal(clsEnums.eGetLiveResult.noUpdate, webAPIManager.GetLive().Result);
-                    Assert.Equal("/talnotecServiceFENNORIO/Main/getLive?assetID=u101&lastUpdateTime=2026-01-02%2003:04:05&newesetAlertIndex=7", asked.Result);
+                    Assert.Equal(clsEnums.eGetLiveResult.noUpdate, await webAPIManager.GetLive());
+                    Assert.Equal("/talnotecServiceFENNORIO/Main/getLive?assetID=u101&lastUpdateTime=2026-01-02%2003:04:05&newesetAlertIndex=7", await asked);
                 }
                 finally
                 {
