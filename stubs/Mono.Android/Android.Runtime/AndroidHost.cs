@@ -238,6 +238,9 @@ namespace Android.Runtime
             {
                 CrashException = ex;
                 Looper.Stop();
+                // As on Android, an exception no handler took goes on to the app domain's
+                // UnhandledException handlers and ends the process.
+                ExceptionDispatchInfo.Capture(ex).Throw();
             }
         }
 
