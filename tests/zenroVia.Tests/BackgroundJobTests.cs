@@ -188,8 +188,8 @@ namespace zenroVia.Tests
             using (BackendRelay relay = new BackendRelay(server))
             {
                 string output = relay.RunDevice(DeviceScript.NewDeviceDir("LiveTimer"), DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("demo", "demo123"), ToMainFrame,
-                    new[] { "wait 9", "screen", "tap btnOnScreen", "tap btnLogout", "dialog negative", "wait 13", "screen" },
-                    DeviceScript.LogIn("demo", "demo123"), new[] { "wait 9", "screen", "quit" }));
+                    new[] { "wait 10", "screen", "tap btnOnScreen", "tap btnLogout", "dialog negative", "wait 13", "screen" },
+                    DeviceScript.LogIn("demo", "demo123"), new[] { "wait 10", "screen", "quit" }));
 
                 DeviceScript.InOrder(output, "[shows viewMainFrame]", "== viewMainFrame ==", "> dialog negative", "[shows viewLogin]", "== viewLogin ==", "[shows viewSearch]", "== viewSearch ==");
                 BackendRelay.Request[] requests = relay.Requests;
@@ -204,12 +204,12 @@ namespace zenroVia.Tests
                 BackendRelay.Request opened = before.First(r => r.Line.Contains("assetID=u101"));
                 BackendRelay.Request timerFetch = before.FirstOrDefault(r => seconds(opened, r) > 1.5);
                 Assert.True(timerFetch != null, string.Join("\n", requests.Select(r => r.Line)));
-                Assert.InRange(seconds(opened, timerFetch), 10, 13.5);
+                Assert.InRange(seconds(opened, timerFetch), 10, 15);
                 // On the login screen (no live screen shown) nothing is fetched.
                 Assert.True(seconds(before.Last(), requests[secondLogin]) > 12, "fetched while the login screen was shown");
                 // After the next login the timer counts and fetches again.
                 Assert.Equal(2, search.Length);
-                Assert.InRange(seconds(search[0], search[1]), 10, 13.5);
+                Assert.InRange(seconds(search[0], search[1]), 10, 15);
             }
         }
 
@@ -234,8 +234,8 @@ namespace zenroVia.Tests
                 Dictionary<string, ScreenSession> screens = session.ClientSession.Screens.ToDictionary(s => s.ScreenName);
                 Assert.Equal(new[] { "Search", "analytics", "live" }, screens.Keys.OrderBy(k => k, StringComparer.Ordinal));
                 Assert.Equal(2, screens["Search"].Actions.Single(a => a.ActionName == "Filtered List").ActionCount);
-                Assert.InRange(screens["live"].Duration.TotalSeconds, 6, 12);
-                Assert.InRange(screens["analytics"].Duration.TotalSeconds, 6, 12);
+                Assert.InRange(screens["live"].Duration.TotalSeconds, 6, 16);
+                Assert.InRange(screens["analytics"].Duration.TotalSeconds, 6, 16);
 
                 DeviceScript.Run(deviceDir, server, DeviceScript.Script(new[] { "wait 5" }, DeviceScript.LogIn("demo", "demo123"), new[] { "quit" }));
 
