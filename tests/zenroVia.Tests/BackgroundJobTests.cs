@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading.Tasks;
 using Android.Runtime;
 using jalleLio;
 using Newtonsoft.Json.Linq;
@@ -17,165 +12,11 @@ using Xunit;
 namespace zenroVia.Tests
 {
     /// <summary>
-    /// The address the app is given for its backend, in front of a BackendServer: every request is
-    /// recorded (time, request line, which backend answered) and passed on over a connection of
-    /// its own. RestartAt hands the address over to another backend from a chosen request on, as
-    /// if the backend restarted just then (a restarted backend knows none of the tokens issued
-    /// before).
-    /// </summary>
-    public sealed class BackendRelay : IDisposable
-    {
-        public sealed class Request
-        {
-            public DateTime Time;
-            public string Line;
-            public BackendServer Backend;
-        }
-
-        private readonly TcpListener _listener;
-        private readonly List<Request> _requests = new List<Request>();
-        private BackendServer _backend;
-        private BackendServer _restarted;
-        private string _restartAt;
-
-        public string BaseUri { get; }
-        public string CustomerSuccessUri { get; }
-
-        public BackendRelay(BackendServer backend)
-        {
-            _backend = backend;
-            _listener = new TcpListener(IPAddress.Loopback, 0);
-            _listener.Start();
-            string root = "http://127.0.0.1:" + ((IPEndPoint)_listener.LocalEndpoint).Port;
-            BaseUri = root + new Uri(backend.BaseUri).AbsolutePath;
-            CustomerSuccessUri = root + new Uri(backend.CustomerSuccessUri).AbsolutePath;
-            Task.Run(acceptAll);
-        }
-
-        /// <summary>
-        /// From the first request whose line contains requestPart on, requests go to restarted.
-        /// </summary>
-        public void RestartAt(string requestPart, BackendServer restarted)
-        {
-            lock (_requests)
-            {
-                _restartAt = requestPart;
-                _restarted = restarted;
-            }
-        }
-
-        public Request[] Requests
-        {
-            get
-            {
-                lock (_requests)
-                {
-                    return _requests.ToArray();
-                }
-            }
-        }
-
-        /// <summary>
-        /// DeviceScript.Run with the app pointed at this relay.
-        /// </summary>
-        public string RunDevice(string deviceDir, params string[] commands)
-        {
-            string script = deviceDir + "." + Guid.NewGuid().ToString("N") + ".txt";
-            File.WriteAllLines(script, commands);
-            ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
-            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Device.dll"));
-            start.ArgumentList.Add(script);
-            start.Environment["DEVICE_DIR"] = deviceDir;
-            start.Environment["FENNORIO_BASE_URI"] = BaseUri;
-            start.Environment["FENNORIO_CYSANIX_URI"] = CustomerSuccessUri;
-            using (Process device = Process.Start(start))
-            {
-                Task<string> errors = device.StandardError.ReadToEndAsync();
-                string output = device.StandardOutput.ReadToEnd();
-                Assert.True(device.WaitForExit(120000), "the device did not end");
-                Assert.True(device.ExitCode == 0, output + errors.Result);
-                return output;
-            }
-        }
-
-        private async Task acceptAll()
-        {
-            while (true)
-            {
-                TcpClient client;
-                try
-                {
-                    client = await _listener.AcceptTcpClientAsync();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-
-                _ = Task.Run(() => pass(client)).ContinueWith(t => t.Exception);
-            }
-        }
-
-        /// <summary>
-        /// Reads the request head, asks the backend to close the connection after its answer (so
-        /// each request picks its backend anew), sends the head and the rest (a form body) on and
-        /// the answer back.
-        /// </summary>
-        private void pass(TcpClient client)
-        {
-            using (client)
-            {
-                NetworkStream fromApp = client.GetStream();
-                StringBuilder head = new StringBuilder();
-                while (head.Length < 4 || head.ToString(head.Length - 4, 4) != "\r\n\r\n")
-                {
-                    int b = fromApp.ReadByte();
-                    if (b < 0)
-                    {
-                        return;
-                    }
-                    head.Append((char)b);
-                }
-
-                string[] lines = head.ToString().Split("\r\n");
-                Request request = new Request { Time = DateTime.UtcNow, Line = lines[0] };
-                lock (_requests)
-                {
-                    if (_restartAt != null && request.Line.Contains(_restartAt))
-                    {
-                        _backend = _restarted;
-                        _restartAt = null;
-                    }
-                    request.Backend = _backend;
-                    _requests.Add(request);
-                }
-
-                string forwarded = string.Join("\r\n", lines.Where(l => l.Length > 0 && !l.StartsWith("Connection:", StringComparison.OrdinalIgnoreCase))) + "\r\nConnection: close\r\n\r\n";
-                using (TcpClient backend = new TcpClient())
-                {
-                    backend.Connect(IPAddress.Loopback, new Uri(request.Backend.BaseUri).Port);
-                    NetworkStream toBackend = backend.GetStream();
-                    toBackend.Write(Encoding.Latin1.GetBytes(forwarded));
-                    fromApp.CopyToAsync(toBackend).ContinueWith(t => t.Exception);
-                    toBackend.CopyTo(fromApp);
-                }
-            }
-        }
-
-        public void Dispose()
-        {
-            _listener.Stop();
-        }
-    }
-
-    /// <summary>
     /// The jobs that run by themselves (issue 11) as the text-mode device drives the app against
     /// the replacement backend: the live-update timer, the usage report and the forced logout.
     /// </summary>
     public class BackgroundJobTests
     {
-        private static readonly string[] ToMainFrame = { "tap cellUnitSearch_Header 0", "wait 4" };
-
         private static double seconds(BackendRelay.Request from, BackendRelay.Request to)
         {
             return (to.Time - from.Time).TotalSeconds;
@@ -187,7 +28,7 @@ namespace zenroVia.Tests
             using (BackendServer server = new BackendServer())
             using (BackendRelay relay = new BackendRelay(server))
             {
-                string output = relay.RunDevice(DeviceScript.NewDeviceDir("LiveTimer"), DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("demo", "demo123"), ToMainFrame,
+                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("LiveTimer"), relay, DeviceScript.Script(DeviceScript.OpenUnit(0),
                     new[] { "wait 10", "screen", "tap btnOnScreen", "tap btnLogout", "dialog negative", "wait 13", "screen" },
                     DeviceScript.LogIn("demo", "demo123"), new[] { "wait 10", "screen", "quit" }));
 
@@ -220,13 +61,13 @@ namespace zenroVia.Tests
             {
                 string deviceDir = DeviceScript.NewDeviceDir("UsageReport");
                 string first = DeviceScript.Run(deviceDir, server, DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("demo", "demo123"),
-                    new[] { "tap btnAddFilter", "tap btnFilterShowOffUnits", "tap btnFilterShowOffUnits", "tap btnApply" }, ToMainFrame,
+                    new[] { "tap btnAddFilter", "tap btnFilterShowOffUnits", "tap btnFilterShowOffUnits", "tap btnApply", "tap cellUnitSearch_Header 0", "wait 4" },
                     new[] { "wait 4", "tap imgHomeText", "wait 8", "tap imgTripsText", "wait 10", "screen", "quit" }));
 
                 DeviceScript.InOrder(first, "[shows viewSearch]", "> tap btnFilterShowOffUnits", "[shows viewMainFrame]", "> tap imgHomeText", "> tap imgTripsText", "== viewMainFrame ==");
                 Assert.False(File.Exists(server.CustomerSuccessLog));
                 string saved;
-                using (SQLiteConnection connection = new SQLiteConnection(Path.Combine(deviceDir, "sdcard", "Talnotec", "FENNORIO", "FENNORIO_001.db"), true))
+                using (SQLiteConnection connection = new SQLiteConnection(DeviceScript.Database(deviceDir), true))
                 {
                     saved = connection.Table<clsTableKeyValueDictionary>().Single(r => r.Property == "CustomerSuccess").Value;
                 }
@@ -263,14 +104,14 @@ namespace zenroVia.Tests
                 relay.RestartAt("/getAnalytics?assetType=u", restarted);
                 string deviceDir = DeviceScript.NewDeviceDir("ForcedLogout");
 
-                string output = relay.RunDevice(deviceDir, DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("demo", "demo123"), new[] { "tap cellUnitSearch_Header 0", "wait 2", "screen", "quit" }));
+                string output = DeviceScript.Run(deviceDir, relay, DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("demo", "demo123"), new[] { "tap cellUnitSearch_Header 0", "wait 2", "screen", "quit" }));
 
                 // At once, not after the main frame's "Failed to gather info" (3 s).
                 int at = DeviceScript.InOrder(output, "[shows viewSearch]", "> tap cellUnitSearch_Header 0", "[shows viewMainFrame]", "[shows viewLogin]", "== viewLogin ==");
                 Assert.DoesNotContain("[shows", output.Substring(at));
                 Assert.Contains(relay.Requests, r => r.Line.Contains("/getAnalytics?assetType=u&assetID=101") && r.Backend == restarted);
-                Assert.Contains("\"SECURE_PASS_ANDROID_FENNORIO\":\"\"", File.ReadAllText(Path.Combine(deviceDir, "securestorage.json")).Replace(" ", ""));
-                using (SQLiteConnection connection = new SQLiteConnection(Path.Combine(deviceDir, "sdcard", "Talnotec", "FENNORIO", "FENNORIO_001.db"), true))
+                Assert.Contains("\"SECURE_PASS_ANDROID_FENNORIO\":\"\"", DeviceScript.SecureStorage(deviceDir).Replace(" ", ""));
+                using (SQLiteConnection connection = new SQLiteConnection(DeviceScript.Database(deviceDir), true))
                 {
                     Assert.Equal("\"-1\"", connection.Table<clsTableKeyValueDictionary>().Single(r => r.Property == "SelectedItemID").Value);
                 }

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using SQLite;
@@ -16,36 +14,12 @@ namespace zenroVia.Tests
     {
         private const string RESET_PAGE = "/UserAuthentication/Default_UserAuthentication?issuer=fennorio]";
 
-        /// <summary>
-        /// What the device printed after the n-th (from 0) run of the command, up to the next
-        /// command.
-        /// </summary>
-        private static string after(string output, string command, int n = 0)
-        {
-            int start = -1;
-            for (int i = 0; i <= n; i++)
-            {
-                start = output.IndexOf("> " + command + "\n", start + 1, StringComparison.Ordinal);
-                Assert.True(start >= 0, "no " + (n + 1) + " runs of \"" + command + "\" in:\n" + output);
-            }
-
-            start += command.Length + 3;
-            int end = output.IndexOf("\n> ", start, StringComparison.Ordinal);
-            return end < 0 ? output.Substring(start) : output.Substring(start, end + 1 - start);
-        }
-
         private static clsTableState savedState(string deviceDir)
         {
-            using (SQLiteConnection connection = new SQLiteConnection(Path.Combine(deviceDir, "sdcard", "Talnotec", "FENNORIO", "FENNORIO_001.db"), true))
+            using (SQLiteConnection connection = new SQLiteConnection(DeviceScript.Database(deviceDir), true))
             {
                 return connection.Table<clsTableState>().Single();
             }
-        }
-
-        private static string savedPassword(string deviceDir)
-        {
-            string file = Path.Combine(deviceDir, "securestorage.json");
-            return File.Exists(file) ? File.ReadAllText(file) : string.Empty;
         }
 
         /// <summary>
@@ -68,12 +42,12 @@ namespace zenroVia.Tests
                     "type viewLogin_ib_password_error wrong", "tap viewLogin_button_continue", "wait 3", "screen",
                     "type viewLogin_ib_password_input demo123", "key viewLogin_ib_password_error enter", "wait 4", "screen", "quit" }));
 
-                string empty = after(output, "screen");
+                string empty = DeviceScript.After(output, "screen");
                 Assert.Contains("EditText #viewLogin_ib_password_error hint \"Password\"", empty);
                 Assert.Contains("Button #viewLogin_button_continue \"Continue\" (disabled)", empty);
-                Assert.Contains("Button #viewLogin_button_continue \"Continue\" (disabled)", after(output, "screen", 1));
+                Assert.Contains("Button #viewLogin_button_continue \"Continue\" (disabled)", DeviceScript.After(output, "screen", 1));
 
-                string wrong = after(output, "screen", 2);
+                string wrong = DeviceScript.After(output, "screen", 2);
                 Assert.Contains("EditText #viewLogin_ib_username_input \"demo\"", wrong);
                 Assert.Contains("EditText #viewLogin_ib_password_input \"wrong\"", wrong);
                 Assert.DoesNotContain("_error", wrong);
@@ -81,7 +55,7 @@ namespace zenroVia.Tests
 
                 DeviceScript.InOrder(output, "> key viewLogin_ib_password_error enter", "[shows viewSearch]", "== viewSearch ==",
                     "TextView #cellFleet_Header \"North Region\"", "TextView #cellUnitSearch_Header \"Harbour Gen A\"");
-                Assert.Contains("\"demo123\"", savedPassword(deviceDir));
+                Assert.Contains("\"demo123\"", DeviceScript.SecureStorage(deviceDir));
                 clsTableState state = savedState(deviceDir);
                 Assert.Equal("demo", state.Username);
                 Assert.True(state.IsInitialized);
@@ -107,7 +81,7 @@ namespace zenroVia.Tests
                     new[] { "tap cellUnitSearch_Header 1", "wait 3", "tap imgHomeText", "wait 1", "screen", "quit" }));
 
                 DeviceScript.InOrder(first, "[shows viewSearch]", "> tap cellUnitSearch_Header 1", "[shows viewMainFrame]");
-                string[] chosen = analyticsCounters(after(first, "screen"));
+                string[] chosen = analyticsCounters(DeviceScript.After(first, "screen"));
                 Assert.Equal(2, chosen.Length);
 
                 string second = DeviceScript.Run(unitDir, server, "wait 2", "tap imgHomeText", "wait 1", "screen",
@@ -116,10 +90,10 @@ namespace zenroVia.Tests
                 Assert.DoesNotContain("viewLogin", second);
                 Assert.DoesNotContain("viewSearch", second);
                 DeviceScript.InOrder(second, "[shows viewSplash]", "[shows viewMainFrame]", "== viewMainFrame ==", "#lblTitleSelectedFleet \"Harbour Gen B\"");
-                Assert.Equal(chosen, analyticsCounters(after(second, "screen")));
-                Assert.Contains("[dialog] \"Do you want to close the app?\"", after(second, "screen", 1));
-                Assert.Contains("== viewMainFrame ==", after(second, "screen", 2));
-                Assert.Contains("== no activity (home screen) ==", after(second, "screen", 3));
+                Assert.Equal(chosen, analyticsCounters(DeviceScript.After(second, "screen")));
+                Assert.Contains("[dialog] \"Do you want to close the app?\"", DeviceScript.After(second, "screen", 1));
+                Assert.Contains("== viewMainFrame ==", DeviceScript.After(second, "screen", 2));
+                Assert.Contains("== no activity (home screen) ==", DeviceScript.After(second, "screen", 3));
                 clsTableState state = savedState(unitDir);
                 Assert.True(state.IsInitialized);
                 Assert.Equal("u:102", state.SelectedFleet);
@@ -136,14 +110,14 @@ namespace zenroVia.Tests
                 string output = DeviceScript.Run(deviceDir, server, DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("expired", "expired123"),
                     new[] { "screen", "dialog positive", "screen", "tap viewLogin_forgotPassword", "quit" }));
 
-                string expired = after(output, "screen");
+                string expired = DeviceScript.After(output, "screen");
                 Assert.Contains("== viewLogin ==", expired);
                 Assert.Contains("[dialog] \"Password expired\"", expired);
                 Assert.Contains("positive \"Reset password\"", expired);
-                Assert.EndsWith(RESET_PAGE, after(output, "dialog positive").Trim());
-                Assert.DoesNotContain("[dialog]", after(output, "screen", 1));
-                Assert.EndsWith(RESET_PAGE, after(output, "tap viewLogin_forgotPassword").Trim());
-                Assert.DoesNotContain("expired123", savedPassword(deviceDir));
+                Assert.EndsWith(RESET_PAGE, DeviceScript.After(output, "dialog positive").Trim());
+                Assert.DoesNotContain("[dialog]", DeviceScript.After(output, "screen", 1));
+                Assert.EndsWith(RESET_PAGE, DeviceScript.After(output, "tap viewLogin_forgotPassword").Trim());
+                Assert.DoesNotContain("expired123", DeviceScript.SecureStorage(deviceDir));
                 Assert.False(savedState(deviceDir).IsInitialized);
             }
         }
@@ -167,9 +141,9 @@ namespace zenroVia.Tests
 
                 Assert.DoesNotContain("viewLogin", auto);
                 DeviceScript.InOrder(auto, "[shows viewSplash]", "[shows viewForceUpgrade]", "== viewForceUpgrade ==");
-                Assert.StartsWith("[app opens android.intent.action.VIEW market://details?id=", after(auto, "tap buttonUpgrade").Trim());
-                Assert.Contains("== viewForceUpgrade ==", after(auto, "screen", 1));
-                Assert.Equal("[app exits]", after(auto, "tap buttonDismiss").Trim());
+                Assert.StartsWith("[app opens android.intent.action.VIEW market://details?id=", DeviceScript.After(auto, "tap buttonUpgrade").Trim());
+                Assert.Contains("== viewForceUpgrade ==", DeviceScript.After(auto, "screen", 1));
+                Assert.Equal("[app exits]", DeviceScript.After(auto, "tap buttonDismiss").Trim());
             }
         }
 
@@ -184,15 +158,15 @@ namespace zenroVia.Tests
                     "tap cellUnitSearch_Header 0", "wait 3", "tap btnOnScreen", "tap btnLogout", "screen", "dialog negative", "wait 1", "screen",
                     "back", "screen", "dialog neutral", "screen", "back", "dialog negative" }));
 
-                Assert.Contains("[dialog] \"Do you want to log out?\"", after(output, "screen"));
-                Assert.Contains("[shows viewLogin]", after(output, "dialog negative"));
-                Assert.Contains("== viewLogin ==", after(output, "screen", 1));
-                Assert.Contains("[dialog] \"Do you want to close the app?\"", after(output, "screen", 2));
-                string declined = after(output, "screen", 3);
+                Assert.Contains("[dialog] \"Do you want to log out?\"", DeviceScript.After(output, "screen"));
+                Assert.Contains("[shows viewLogin]", DeviceScript.After(output, "dialog negative"));
+                Assert.Contains("== viewLogin ==", DeviceScript.After(output, "screen", 1));
+                Assert.Contains("[dialog] \"Do you want to close the app?\"", DeviceScript.After(output, "screen", 2));
+                string declined = DeviceScript.After(output, "screen", 3);
                 Assert.Contains("== viewLogin ==", declined);
                 Assert.DoesNotContain("[dialog]", declined);
                 Assert.EndsWith("> back\n> dialog negative\n[app exits]", output.Trim());
-                Assert.DoesNotContain("demo123", savedPassword(deviceDir));
+                Assert.DoesNotContain("demo123", DeviceScript.SecureStorage(deviceDir));
 
                 string next = DeviceScript.Run(deviceDir, server, "wait 2", "screen", "quit");
 

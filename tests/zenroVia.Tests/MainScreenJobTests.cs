@@ -1,47 +1,19 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Http;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using x_commonFENNORIO;
 using Xunit;
 
 namespace zenroVia.Tests
 {
     /// <summary>
-    /// Helpers of the main-screen job tests (issue 10): the backend as a second client sees it,
-    /// a device run that can act on the backend between its commands, a proxy that fails one
-    /// request, and reading the printed screens.
+    /// Reads the main screen's views out of the device's `screen` output (issue 10).
     /// </summary>
     internal static class MainScreen
     {
-        /// <summary>
-        /// A fresh install signs in as demo and taps the N-th unit row of the search screen
-        /// (0 Harbour Gen A on, 1 Harbour Gen B off with an alarm, 4 Mall Gen 2 disconnected,
-        /// 5 Farm Pump Gen without commands).
-        /// </summary>
-        public static string[] OpenUnit(int row, string user = "demo", string password = "demo123")
-        {
-            return DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn(user, password), new[] { "tap cellUnitSearch_Header " + row, "wait 4" });
-        }
-
-        /// <summary>
-        /// The text of every "screen" command, in order.
-        /// </summary>
-        public static List<string> Screens(string output)
-        {
-            return output.Replace("\r\n", "\n").Split("\n> ").Where(chunk => chunk.StartsWith("screen\n", StringComparison.Ordinal)).ToList();
-        }
-
         /// <summary>
         /// The printed lines of the views with that id name, trimmed.
         /// </summary>
@@ -55,218 +27,6 @@ namespace zenroVia.Tests
             List<string> lines = Lines(screen, idName);
             Assert.True(lines.Count > index, "no view #" + idName + " " + index + " in:\n" + screen);
             return lines[index];
-        }
-
-        /// <summary>
-        /// Runs the device on standard input; an Action among the commands runs once every
-        /// command before it has been carried out (e.g. a second client changes the backend).
-        /// </summary>
-        public static string RunWithSteps(string deviceDir, string baseUri, string customerSuccessUri, params object[] steps)
-        {
-            const string MARK = "wait 0.2";
-            ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
-            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Device.dll"));
-            start.Environment["DEVICE_DIR"] = deviceDir;
-            start.Environment["FENNORIO_BASE_URI"] = baseUri;
-            start.Environment["FENNORIO_CYSANIX_URI"] = customerSuccessUri;
-            StringBuilder output = new StringBuilder();
-            using (Process device = Process.Start(start))
-            {
-                device.OutputDataReceived += (s, e) =>
-                {
-                    if (e.Data != null)
-                    {
-                        lock (output)
-                        {
-                            output.Append(e.Data).Append('\n');
-                        }
-                    }
-                };
-                device.BeginOutputReadLine();
-                Task<string> errors = device.StandardError.ReadToEndAsync();
-                int marks = 0;
-                foreach (object step in steps)
-                {
-                    if (step is string command)
-                    {
-                        device.StandardInput.WriteLine(command);
-                        continue;
-                    }
-
-                    marks++;
-                    device.StandardInput.WriteLine(MARK);
-                    device.StandardInput.Flush();
-                    DateTime until = DateTime.UtcNow.AddSeconds(120);
-                    while (true)
-                    {
-                        string text;
-                        lock (output)
-                        {
-                            text = output.ToString();
-                        }
-
-                        int seen = text.Split('\n').Count(line => line == "> " + MARK);
-                        Assert.True(!device.HasExited && DateTime.UtcNow < until || seen >= marks, "the device did not get to step " + marks + ":\n" + text);
-                        if (seen >= marks)
-                        {
-                            break;
-                        }
-
-                        Thread.Sleep(50);
-                    }
-
-                    ((Action)step)();
-                }
-
-                device.StandardInput.Close();
-                Assert.True(device.WaitForExit(120000), "the device did not end");
-                device.WaitForExit();
-                lock (output)
-                {
-                    Assert.True(device.ExitCode == 0, output + errors.Result);
-                    return output.ToString();
-                }
-            }
-        }
-    }
-
-    /// <summary>
-    /// The replacement backend as a second client sees it: signs in and reads or commands units.
-    /// </summary>
-    internal sealed class BackendClient : IDisposable
-    {
-        private readonly HttpClient _client = new HttpClient();
-        private readonly string _baseUri;
-
-        public BackendClient(string baseUri, string user, string password)
-        {
-            _baseUri = baseUri;
-            string login = _client.GetStringAsync(baseUri + "Login?username=" + user + "&password=" + password + "&platform=android&deviceUUID=tests&appVersion=1.02&mobileVersion=10&localization=eng").Result;
-            _client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", (string)JObject.Parse(login)["Token"]);
-        }
-
-        public transferSummary Analytics(string assetType, int id)
-        {
-            return JsonConvert.DeserializeObject<transferSummary>(_client.GetStringAsync(_baseUri + "getAnalytics?assetType=" + assetType + "&assetID=" + id).Result);
-        }
-
-        public transferLive Live(int unitId)
-        {
-            return JsonConvert.DeserializeObject<transferLive>(_client.GetStringAsync(_baseUri + "getLive?assetID=u" + unitId + "&lastUpdateTime=&newesetAlertIndex=-1").Result);
-        }
-
-        public void Command(int unitId, string cmd)
-        {
-            using (HttpResponseMessage response = _client.GetAsync(_baseUri + "userCommand?unitId=" + unitId + "&cmd=" + cmd).Result)
-            {
-                Assert.True(response.IsSuccessStatusCode, cmd + " gave " + response.StatusCode);
-            }
-        }
-
-        public void Dispose()
-        {
-            _client.Dispose();
-        }
-    }
-
-    /// <summary>
-    /// Passes every request on to the backend, except getAnalytics for one asset id, which it
-    /// answers with HTTP 500 after a delay.
-    /// </summary>
-    internal sealed class FailingAnalyticsProxy : IDisposable
-    {
-        private readonly HttpListener _listener = new HttpListener();
-        private readonly HttpClient _client = new HttpClient();
-        private readonly string _target;
-        private readonly string _failedAssetId;
-
-        public string BaseUri { get; }
-
-        public FailingAnalyticsProxy(BackendServer server, string failedAssetId)
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-
-            string root = "http://127.0.0.1:" + port + "/";
-            BaseUri = root + "talnotecServiceFENNORIO/Main/";
-            _target = server.BaseUri.Substring(0, server.BaseUri.IndexOf("/talnotecServiceFENNORIO/", StringComparison.Ordinal));
-            _failedAssetId = failedAssetId;
-            _listener.Prefixes.Add(root);
-            _listener.Start();
-            Task.Run(serve);
-        }
-
-        private async Task serve()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = await _listener.GetContextAsync();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-
-                _ = Task.Run(() => pass(context));
-            }
-        }
-
-        private async Task pass(HttpListenerContext context)
-        {
-            try
-            {
-                string rawUrl = context.Request.RawUrl;
-                if (rawUrl.Contains("/getAnalytics?") && rawUrl.EndsWith("&assetID=" + _failedAssetId, StringComparison.Ordinal))
-                {
-                    await Task.Delay(2000);
-                    context.Response.StatusCode = 500;
-                    context.Response.Close();
-                    return;
-                }
-
-                using (HttpRequestMessage request = new HttpRequestMessage(new HttpMethod(context.Request.HttpMethod), _target + rawUrl))
-                {
-                    if (context.Request.Headers["Authorization"] != null)
-                    {
-                        request.Headers.TryAddWithoutValidation("Authorization", context.Request.Headers["Authorization"]);
-                    }
-                    if (context.Request.HasEntityBody)
-                    {
-                        MemoryStream body = new MemoryStream();
-                        await context.Request.InputStream.CopyToAsync(body);
-                        request.Content = new ByteArrayContent(body.ToArray());
-                        request.Content.Headers.TryAddWithoutValidation("Content-Type", context.Request.ContentType);
-                    }
-
-                    using (HttpResponseMessage response = await _client.SendAsync(request))
-                    {
-                        byte[] bytes = await response.Content.ReadAsByteArrayAsync();
-                        context.Response.StatusCode = (int)response.StatusCode;
-                        if (response.Content.Headers.ContentType != null)
-                        {
-                            context.Response.ContentType = response.Content.Headers.ContentType.ToString();
-                        }
-                        await context.Response.OutputStream.WriteAsync(bytes, 0, bytes.Length);
-                        context.Response.Close();
-                    }
-                }
-            }
-            catch (Exception)
-            {
-                context.Response.Abort();
-            }
-        }
-
-        public void Dispose()
-        {
-            _listener.Stop();
-            _listener.Close();
-            _client.Dispose();
         }
     }
 
@@ -282,17 +42,17 @@ namespace zenroVia.Tests
         {
             using (BackendServer server = new BackendServer())
             {
-                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainTabs"), server, DeviceScript.Script(MainScreen.OpenUnit(0), new[]
+                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainTabs"), server, DeviceScript.Script(DeviceScript.OpenUnit(0), new[]
                 {
                     "screen", "tap imgHomeText", "wait 1", "screen", "tap imgGenActionText", "screen", "tap imgAlertText", "screen", "tap imgTripsText", "screen"
                 }));
 
-                List<string> screens = MainScreen.Screens(output);
+                List<string> screens = DeviceScript.Screens(output);
                 string[] toggles = { "imgTrips", "imgHome", "imgGenActions", "imgAlerts", "imgTrips" };
                 string[] content = { "#appbarLayout", "#analytics_scrollView", "#tvTitleUnitName \"Harbour Gen A\"", "#frgAssetEvents_AlertsList", "#appbarLayout" };
                 for (int i = 0; i < 5; i++)
                 {
-                    Assert.StartsWith("screen\n== viewMainFrame ==", screens[i]);
+                    Assert.StartsWith("== viewMainFrame ==", screens[i]);
                     Assert.Contains("#lblTitleSelectedFleet \"Harbour Gen A\"", screens[i]);
                     Assert.Contains(content[i], screens[i]);
                     foreach (string toggle in new[] { "imgHome", "imgTrips", "imgGenActions", "imgAlerts" })
@@ -320,14 +80,14 @@ namespace zenroVia.Tests
                     summary = client.Analytics("u", 101);
                 }
 
-                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainAnalytics"), server, DeviceScript.Script(MainScreen.OpenUnit(0), new[]
+                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainAnalytics"), server, DeviceScript.Script(DeviceScript.OpenUnit(0), new[]
                 {
                     "tap imgHomeText", "wait 1", "screen", "tap btnTimeSpan", "screen", "tap btnSeven", "wait 1", "screen",
                     "tap btnTimeSpan", "tap btnThirty", "wait 1", "screen", "tap analytics_btnSaved", "tap analytics_btnSpend",
                     "scroll ctrlHorizontalScrollView -100", "wait 1", "screen"
                 }));
 
-                List<string> screens = MainScreen.Screens(output);
+                List<string> screens = DeviceScript.Screens(output);
                 // The hints of the chosen unit, not of the whole organisation fetched at login.
                 List<string> hints = MainScreen.Lines(screens[0], "cellHint_Header");
                 Assert.Equal(summary.Hints.Select(h => "TextView #cellHint_Header \"" + h.Hint + "\"").ToList(), hints);
@@ -373,14 +133,14 @@ namespace zenroVia.Tests
                     summary = client.Analytics("u", 102);
                 }
 
-                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainSearch"), server, DeviceScript.Script(MainScreen.OpenUnit(0), new[]
+                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainSearch"), server, DeviceScript.Script(DeviceScript.OpenUnit(0), new[]
                 {
                     "tap lblTitleMessage", "wait 1", "screen", "tap cellUnitSearch_Header 1", "wait 3", "screen", "tap imgHomeText", "wait 1", "screen"
                 }));
 
-                List<string> screens = MainScreen.Screens(output);
+                List<string> screens = DeviceScript.Screens(output);
                 DeviceScript.InOrder(output, "> tap lblTitleMessage", "[shows viewSearch]", "> tap cellUnitSearch_Header 1", "[shows viewMainFrame]");
-                Assert.StartsWith("screen\n== viewSearch ==", screens[0]);
+                Assert.StartsWith("== viewSearch ==", screens[0]);
                 Assert.Contains("#cellUnitSearch_Header \"Harbour Gen B\"", screens[0]);
                 Assert.Contains("#lblTitleSelectedFleet \"Harbour Gen B\"", screens[1]);
                 Assert.Contains("icon pin_minimize_yellow", screens[1]);
@@ -393,21 +153,22 @@ namespace zenroVia.Tests
         public void AnalyticsThatCannotBeFetchedAfterChoosingAUnitShowTheFailureAndGoBack()
         {
             using (BackendServer server = new BackendServer())
-            using (FailingAnalyticsProxy proxy = new FailingAnalyticsProxy(server, "102"))
+            using (BackendRelay relay = new BackendRelay(server))
             {
-                string output = MainScreen.RunWithSteps(DeviceScript.NewDeviceDir("MainAnalyticsFailure"), proxy.BaseUri, server.CustomerSuccessUri, DeviceScript.Script(MainScreen.OpenUnit(0), new[]
+                relay.Fail("/getAnalytics?assetType=u&assetID=102 ", 500, TimeSpan.FromSeconds(2));
+                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainAnalyticsFailure"), relay, DeviceScript.Script(DeviceScript.OpenUnit(0), new[]
                 {
                     "tap lblTitleMessage", "wait 1", "tap cellUnitSearch_Header 1", "wait 1", "screen", "wait 2.2", "screen", "wait 4", "screen"
-                }).Cast<object>().ToArray());
+                }));
 
-                List<string> screens = MainScreen.Screens(output);
+                List<string> screens = DeviceScript.Screens(output);
                 Assert.Contains("#lblTitleSelectedFleet \"Harbour Gen B\"", screens[0]);
                 Assert.Contains("#progressGatherInfo \"Gathering analytics..\"", screens[0]);
                 Assert.Contains("#progressGatherInfo \"Failed to gather info\"", screens[1]);
                 // The failed screen closed itself without asking; the one it was opened from
                 // (through search) is shown again.
                 int at = DeviceScript.InOrder(output, "[shows viewMainFrame]", "[shows viewSearch]", "[shows viewMainFrame]", "> wait 2.2", "[shows viewMainFrame]", "> screen");
-                Assert.StartsWith("screen\n== viewMainFrame ==", screens[2]);
+                Assert.StartsWith("== viewMainFrame ==", screens[2]);
                 Assert.Empty(MainScreen.Lines(screens[2], "progressGatherInfo"));
                 Assert.DoesNotContain("[dialog]", screens[2]);
                 Assert.DoesNotContain("[shows", output.Substring(at));
@@ -427,16 +188,16 @@ namespace zenroVia.Tests
         {
             using (BackendServer server = new BackendServer())
             using (BackendClient client = new BackendClient(server.BaseUri, "demo", "demo123"))
+            using (DeviceSession device = new DeviceSession(DeviceScript.NewDeviceDir("MainLive"), server))
             {
-                List<object> steps = DeviceScript.Script(MainScreen.OpenUnit(1), new[]
+                string output = device.Send(DeviceScript.Script(DeviceScript.OpenUnit(1), new[]
                 {
                     "screen", "tap btndashboard_map_button", "screen", "tap btndashboard_map_button", "screen", "tap textViewLabelResult", "screen"
-                }).Cast<object>().ToList();
-                steps.Add((Action)(() => client.Command(102, "engine_start")));
-                steps.AddRange(new object[] { "wait 15", "screen", "tap textViewLabelResult", "screen", "tap lockOnUnit", "screen" });
-                string output = MainScreen.RunWithSteps(DeviceScript.NewDeviceDir("MainLive"), server.BaseUri, server.CustomerSuccessUri, steps.ToArray());
+                }));
+                client.Command(102, "engine_start");
+                output += device.Send("wait 15", "screen", "tap textViewLabelResult", "screen", "tap lockOnUnit", "screen") + device.End();
 
-                List<string> screens = MainScreen.Screens(output);
+                List<string> screens = DeviceScript.Screens(output);
                 string[] details = { "DSE 7320", "Volta/G200 (2014)", "NR-1102", "Standby for berth 3" };
                 Assert.Contains("map normal, camera (53.5452, 9.9702) zoom 10 bearing 0, 1 markers", screens[0]);
                 Assert.Contains("marker (53.5452, 9.9702) icon pin_minimize_yellow", screens[0]);
@@ -478,13 +239,13 @@ namespace zenroVia.Tests
         {
             using (BackendServer server = new BackendServer())
             {
-                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainActions"), server, DeviceScript.Script(MainScreen.OpenUnit(0), new[]
+                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainActions"), server, DeviceScript.Script(DeviceScript.OpenUnit(0), new[]
                 {
                     "tap imgGenActionText", "wait 1", "screen", "tap buttonModeManual", "screen", "dialog neutral",
                     "tap buttonControlOff", "screen", "dialog negative", "wait 15", "screen"
                 }));
 
-                List<string> screens = MainScreen.Screens(output);
+                List<string> screens = DeviceScript.Screens(output);
                 Assert.Contains("#tvTitleUnitName \"Harbour Gen A\"", screens[0]);
                 Assert.Equal("ImageView #imgAuto image=_6_generator_actions_auto_selected", MainScreen.Line(screens[0], "imgAuto"));
                 Assert.Equal("ImageView #imgModeManual image=_6_generator_actions_manual_unselected", MainScreen.Line(screens[0], "imgModeManual"));
@@ -519,12 +280,12 @@ namespace zenroVia.Tests
         {
             using (BackendServer server = new BackendServer())
             {
-                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainActionsOff"), server, DeviceScript.Script(MainScreen.OpenUnit(row, user, password), new[]
+                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainActionsOff"), server, DeviceScript.Script(DeviceScript.OpenUnit(row, user, password), new[]
                 {
                     "tap imgGenActionText", "wait 1", "screen", "tap buttonControlOn", "screen"
                 }));
 
-                List<string> screens = MainScreen.Screens(output);
+                List<string> screens = DeviceScript.Screens(output);
                 Assert.Contains("#tvTitleUnitName \"" + unitName + "\"", screens[0]);
                 Assert.Equal("ImageView #imgAuto image=_6_generator_actions_auto_disconnected", MainScreen.Line(screens[0], "imgAuto"));
                 Assert.Equal("ImageView #imgControlOn image=_6_generator_actions_on_disconnected", MainScreen.Line(screens[0], "imgControlOn"));
@@ -542,14 +303,14 @@ namespace zenroVia.Tests
         {
             using (BackendServer server = new BackendServer())
             using (BackendClient client = new BackendClient(server.BaseUri, "demo", "demo123"))
+            using (DeviceSession device = new DeviceSession(DeviceScript.NewDeviceDir("MainAlerts"), server))
             {
                 List<alertsLogEntry> alerts = client.Live(101).Alerts;
-                List<object> steps = DeviceScript.Script(MainScreen.OpenUnit(0), new[] { "tap imgAlertText", "wait 1", "screen" }).Cast<object>().ToList();
-                steps.Add((Action)(() => client.Command(101, "alarms_reset")));
-                steps.AddRange(new object[] { "wait 15", "screen" });
-                string output = MainScreen.RunWithSteps(DeviceScript.NewDeviceDir("MainAlerts"), server.BaseUri, server.CustomerSuccessUri, steps.ToArray());
+                string output = device.Send(DeviceScript.Script(DeviceScript.OpenUnit(0), new[] { "tap imgAlertText", "wait 1", "screen" }));
+                client.Command(101, "alarms_reset");
+                output += device.Send("wait 15", "screen") + device.End();
 
-                List<string> screens = MainScreen.Screens(output);
+                List<string> screens = DeviceScript.Screens(output);
                 Assert.Equal("ImageView #cellListHeader_Icon image=_6_icon_alert", MainScreen.Line(screens[0], "cellListHeader_Icon"));
                 Assert.Equal("TextView #cellListHeader_Header \"Latest alerts\"", MainScreen.Line(screens[0], "cellListHeader_Header"));
                 Dictionary<alertsLogEntry.eAlertSeverity, string> icons = new Dictionary<alertsLogEntry.eAlertSeverity, string>
@@ -578,18 +339,19 @@ namespace zenroVia.Tests
         {
             using (BackendServer server = new BackendServer())
             using (BackendClient client = new BackendClient(server.BaseUri, "demo", "demo123"))
+            using (DeviceSession device = new DeviceSession(DeviceScript.NewDeviceDir("MainRefresh"), server))
             {
                 // Opening the unit fetches live data, so the timer's next fetch is about 11 s away.
-                List<object> steps = DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("demo", "demo123"), new[] { "tap cellUnitSearch_Header 0", "wait 2", "screen" }).Cast<object>().ToList();
-                steps.Add((Action)(() => client.Command(101, "engine_stop")));
-                steps.AddRange(new object[] { "screen", "tap btnSandwatch", "wait 1.5", "screen" });
+                string output = device.Send(DeviceScript.Script(DeviceScript.FirstStart, DeviceScript.LogIn("demo", "demo123"), new[] { "tap cellUnitSearch_Header 0", "wait 2", "screen" }));
+                client.Command(101, "engine_stop");
+                List<string> rest = new List<string> { "screen", "tap btnSandwatch", "wait 1.5", "screen" };
                 for (int i = 0; i < 13; i++)
                 {
-                    steps.AddRange(new object[] { "wait 1", "screen" });
+                    rest.AddRange(new[] { "wait 1", "screen" });
                 }
-                string output = MainScreen.RunWithSteps(DeviceScript.NewDeviceDir("MainRefresh"), server.BaseUri, server.CustomerSuccessUri, steps.ToArray());
+                output += device.Send(rest.ToArray()) + device.End();
 
-                List<string> screens = MainScreen.Screens(output);
+                List<string> screens = DeviceScript.Screens(output);
                 Assert.Contains("#live_generator_txtContact \"On\"", screens[1]);
                 Assert.Contains("#live_generator_txtContact \"Off\"", screens[2]);
                 Assert.Contains("icon pin_minimize_yellow", screens[2]);
@@ -626,10 +388,7 @@ namespace zenroVia.Tests
         [Fact]
         public async Task GetLiveAsksForTheHeldUnitWithItsUpdateTimeAndNewestAlertIndex()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            string root = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-            probe.Stop();
+            string root = "http://127.0.0.1:" + BackendServer.FreePort() + "/";
             string previous = Environment.GetEnvironmentVariable("FENNORIO_BASE_URI");
             using (HttpListener listener = new HttpListener())
             {

@@ -1,13 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading;
 using SQLite;
 using Xunit;
 
@@ -148,8 +142,7 @@ namespace zenroVia.Tests
 
                 int at = DeviceScript.InOrder(output, "> tap cellUnitSearch_Header 1", "[shows viewMainFrame]", "== viewMainFrame ==");
                 Assert.Contains("#lblTitleSelectedFleet \"Harbour Gen B\"", output.Substring(at));
-                string database = Path.Combine(deviceDir, "sdcard", "Talnotec", "FENNORIO", "FENNORIO_001.db");
-                using (SQLiteConnection connection = new SQLiteConnection(database, true))
+                using (SQLiteConnection connection = new SQLiteConnection(DeviceScript.Database(deviceDir), true))
                 {
                     Assert.Equal("u:102", connection.Table<clsTableState>().Single().SelectedFleet);
                     Assert.Equal("\"102\"", connection.Table<clsTableKeyValueDictionary>().Single(r => r.Property == "SelectedItemID").Value);
@@ -174,8 +167,11 @@ namespace zenroVia.Tests
                 Assert.Contains("#cellUnitSearch_txtUnitStatus \"Off\"", SearchScreen.Row(start, "Harbour Gen B"));
                 Assert.Contains("#cellUnitSearch_txtUnitStatus \"On\"", SearchScreen.Row(start, "Mall Gen 1"));
 
-                sendCommand(server, 102, "engine_start");
-                sendCommand(server, 104, "engine_stop");
+                using (BackendClient client = new BackendClient(server.BaseUri, "demo", "demo123"))
+                {
+                    client.Command(102, "engine_start");
+                    client.Command(104, "engine_stop");
+                }
 
                 string screen = null;
                 DateTime until = DateTime.UtcNow.AddSeconds(30);
@@ -239,17 +235,6 @@ namespace zenroVia.Tests
                 DeviceScript.InOrder(screen, "#imgViewShadow image=_6_filter_icon_activated", "#etSearchQuery hint \"Search\"");
             }
         }
-
-        private static void sendCommand(BackendServer server, int unitId, string cmd)
-        {
-            using (HttpClient client = new HttpClient())
-            {
-                string login = client.GetStringAsync(server.BaseUri + "Login?username=demo&password=demo123&platform=android&deviceUUID=test&appVersion=1.02").Result;
-                client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Regex.Match(login, "\"Token\":\"(\\w+)\"").Groups[1].Value);
-                HttpResponseMessage response = client.GetAsync(server.BaseUri + "userCommand?unitId=" + unitId + "&cmd=" + cmd).Result;
-                Assert.True(response.IsSuccessStatusCode, cmd + " on " + unitId + ": " + response.StatusCode);
-            }
-        }
     }
 
     /// <summary>
@@ -257,9 +242,14 @@ namespace zenroVia.Tests
     /// </summary>
     internal static class SearchScreen
     {
+        private const string HEADER = "== viewSearch ==";
+
+        /// <summary>
+        /// Each printed search screen below its header.
+        /// </summary>
         public static string[] All(string output)
         {
-            return output.Split("== viewSearch ==").Skip(1).Select(s => s.Split("\n> ")[0]).ToArray();
+            return DeviceScript.Screens(output).Where(s => s.Contains(HEADER)).Select(s => s.Substring(s.IndexOf(HEADER, StringComparison.Ordinal) + HEADER.Length)).ToArray();
         }
 
         public static string Last(string output)
@@ -297,82 +287,6 @@ namespace zenroVia.Tests
         public static string[] Counts(string screen, string name)
         {
             return Regex.Matches(Row(screen, name), "#cell(?:Fleet|Group)_txt\\w+Counts? \"(\\d+)\"").Select(m => m.Groups[1].Value).ToArray();
-        }
-    }
-
-    /// <summary>
-    /// The text-mode device as a child process fed one batch of commands at a time on its standard
-    /// input, for jobs where something has to happen between two steps (a change on the server).
-    /// </summary>
-    internal sealed class DeviceSession : IDisposable
-    {
-        private const string Done = "wait 0.01";
-        private readonly Process _process;
-        private readonly StringBuilder _output = new StringBuilder();
-        private int _read;
-
-        public DeviceSession(string deviceDir, BackendServer server)
-        {
-            ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
-            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Device.dll"));
-            start.Environment["DEVICE_DIR"] = deviceDir;
-            start.Environment["FENNORIO_BASE_URI"] = server.BaseUri;
-            start.Environment["FENNORIO_CYSANIX_URI"] = server.CustomerSuccessUri;
-            _process = Process.Start(start);
-            _process.OutputDataReceived += (s, e) =>
-            {
-                lock (_output)
-                {
-                    _output.Append(e.Data).Append('\n');
-                    Monitor.PulseAll(_output);
-                }
-            };
-            _process.ErrorDataReceived += (s, e) => { };
-            _process.BeginOutputReadLine();
-            _process.BeginErrorReadLine();
-        }
-
-        /// <summary>
-        /// Sends the commands and returns what the device printed for them, once it has carried
-        /// them all out.
-        /// </summary>
-        public string Send(params string[] commands)
-        {
-            foreach (string command in commands.Append(Done))
-            {
-                _process.StandardInput.WriteLine(command);
-            }
-
-            _process.StandardInput.Flush();
-            DateTime until = DateTime.UtcNow.AddSeconds(120);
-            lock (_output)
-            {
-                int end;
-                while ((end = _output.ToString(_read, _output.Length - _read).IndexOf("\n> " + Done + "\n", StringComparison.Ordinal)) < 0)
-                {
-                    Assert.True(DateTime.UtcNow < until && !_process.HasExited, "the device did not finish:\n" + _output);
-                    Monitor.Wait(_output, 500);
-                }
-
-                string batch = _output.ToString(_read, end + 1);
-                _read += end + Done.Length + 4;
-                return batch;
-            }
-        }
-
-        public void Dispose()
-        {
-            if (!_process.HasExited)
-            {
-                _process.StandardInput.WriteLine("quit");
-                _process.StandardInput.Close();
-                if (!_process.WaitForExit(30000))
-                {
-                    _process.Kill(true);
-                }
-            }
-
-            _process.Dispose();
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using SQLite;
 using Xunit;
@@ -20,8 +19,7 @@ namespace zenroVia.Tests
 
             DeviceScript.InOrder(first, "[shows viewSplash]", "[shows viewPermissions]", "> tap btnGotIt", "[shows viewSplash]", "[permission request]",
                 "> permissions deny", "[permission request]", "> permissions grant", "[shows viewLogin]", "== viewLogin ==");
-            string database = Path.Combine(deviceDir, "sdcard", "Talnotec", "FENNORIO", "FENNORIO_001.db");
-            using (SQLiteConnection connection = new SQLiteConnection(database, true))
+            using (SQLiteConnection connection = new SQLiteConnection(DeviceScript.Database(deviceDir), true))
             {
                 Assert.Equal("\"-1\"", connection.Table<clsTableKeyValueDictionary>().Single(r => r.Property == "SelectedItemID").Value);
                 Assert.Equal("1080", connection.Table<clsTableKeyValueDictionary>().Single(r => r.Property == "ScreenWidth").Value);
