@@ -1,5 +1,5 @@
 // Stand-in for the Android host: android.view.LayoutInflater, building view trees from the app's
-// Resources/layout/NAME.xml (format: /work/layout_conventions.md).
+// Resources/layout/NAME.xml (the layouts under 001_zenroVia/Resources/layout/).
 using System;
 using System.Globalization;
 using System.Linq;
