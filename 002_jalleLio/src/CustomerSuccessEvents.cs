@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
@@ -104,9 +105,9 @@ namespace jalleLio
 			mySession.ScreenResolution = session.ClientSession.ClientMetaData.ScreenResolution;
 			mySession.Platform = platform;
 			float appVersionAsFloat;
-			// If parsing fails, Version stays 0. Parsing uses the current culture, so "1.5" may
-			// not parse where the decimal separator is a comma.
-			float.TryParse(appVersion, out appVersionAsFloat);
+			// If parsing fails, Version stays 0. The version is read with a dot, whatever the
+			// device's culture.
+			float.TryParse(appVersion, NumberStyles.Float, CultureInfo.InvariantCulture, out appVersionAsFloat);
 			mySession.Version = appVersionAsFloat;
 			mySession.UserInfo.UserType = session.ServerMetaData.UserType;
 			mySession.UserInfo.Organization = session.ServerMetaData.OrganizationName;
@@ -178,7 +179,7 @@ namespace jalleLio
 			mySession.ScreenResolution = session.ClientSession.ClientMetaData.ScreenResolution;
 			mySession.Platform = platform;
 			float appVersionAsFloat;
-			float.TryParse(appVersion, out appVersionAsFloat);
+			float.TryParse(appVersion, NumberStyles.Float, CultureInfo.InvariantCulture, out appVersionAsFloat);
 			mySession.Version = appVersionAsFloat;
 			mySession.UserInfo.UserType = session.ServerMetaData.UserType;
 			mySession.UserInfo.Organization = session.ServerMetaData.OrganizationName;
@@ -244,7 +245,7 @@ namespace jalleLio
 			mySession.ScreenResolution = session.ClientSession.ClientMetaData.ScreenResolution;
 			mySession.Platform = platform;
 			float appVersionAsFloat;
-			float.TryParse(appVersion, out appVersionAsFloat);
+			float.TryParse(appVersion, NumberStyles.Float, CultureInfo.InvariantCulture, out appVersionAsFloat);
 			mySession.Version = appVersionAsFloat;
 			mySession.UserInfo.UserType = session.ServerMetaData.UserType;
 			mySession.UserInfo.Organization = session.ServerMetaData.OrganizationName;
@@ -588,11 +589,9 @@ namespace jalleLio
 			Dictionary<string, int> screenActionNCount = null;
 			if (_screenActions.TryGetValue(screenName, out screenActionNCount))
 			{
-				// The starting value of 1 is overwritten by TryGetValue, which sets counter to 0
-				// when the button is missing. Only the true branch replaces it with the old count
-				// plus one.
+				// A button's first click counts 1; a known button's count goes up by one.
 				int counter = 1;
-				if (screenActionNCount.TryGetValue(btnName, out counter))
+				if (screenActionNCount.ContainsKey(btnName))
 				{
 					counter = _screenActions[screenName][btnName] + 1;
 				}
@@ -639,16 +638,17 @@ namespace jalleLio
 			sessionClient.ClientMetaData.ScreenResolution = _screenResolution;
 			TimeSpan totalDurationScreens = new TimeSpan();
 			sessionClient.Screens = new List<ScreenSession>();
+			List<DurationEvent> durationEvents = new List<DurationEvent>(_durationEvents);
 			try
 			{
-				// Screens that are still open are folded into the list before grouping, so an
-				// unfinished visit still counts once Finalize gives it an end time. The catch
+				// Screens that are still open are folded into a copy of the list before grouping,
+				// so an unfinished visit still counts once Finalize gives it an end time. The catch
 				// swallows the null-reference thrown when no screen or app event has ever created
-				// the dictionary, so an empty tracker still yields a session. The open events are
-				// not removed from the dictionary, so each call adds them to the list again.
+				// the dictionary, so an empty tracker still yields a session. The copy keeps a
+				// later call or the screen's own leave from counting them again.
 				foreach (DurationEvent de in _durationEventsDict.Values)
 				{
-					_durationEvents.Add(de);
+					durationEvents.Add(de);
 				}
 			}
 			catch { }
@@ -656,7 +656,7 @@ namespace jalleLio
 			// Grouping is by key, so every visit to the same screen name collapses into one
 			// ScreenSession. For example, two visits of 2 and 3 minutes give Duration 5 minutes
 			// and AppearCount 2.
-			var queryScreens = _durationEvents.GroupBy(dEvent => dEvent.Key);
+			var queryScreens = durationEvents.GroupBy(dEvent => dEvent.Key);
 			foreach (var screensGroup in queryScreens)
 			{
 				ScreenSession screenSession = new ScreenSession();
@@ -771,8 +771,7 @@ namespace jalleLio
 		}
 
 		/// <summary>
-		/// Always finalizes open screens, so their end time becomes the moment of this call. Each
-		/// call re-adds the still-open events, so calling it twice counts them again.
+		/// Always finalizes open screens, so their end time becomes the moment of this call.
 		/// </summary>
 		public string GetSessionJson()
 		{

@@ -152,6 +152,16 @@ namespace zenroVia.Tests
             Assert.Contains("\"ScreenResolution\":\"1080 x 1920\"", report);
             Assert.Contains("\"Platform\":\"Android\"", report);
             Assert.Contains("\"UUID\":\"" + session.ClientSession.ClientMetaData.UserUUID + "\"", report);
+
+            // Each button counts its own clicks from 1; a session asked for twice counts the
+            // still open Search once.
+            tracker.AddBtnClick("live", "Map");
+            tracker.AddBtnClick("live", "Map");
+            tracker.AddBtnClick("live", "Refresh");
+            tracker.GetSession(true);
+            Session again = tracker.GetSession(true);
+            Assert.Equal(new[] { ("Map", 2), ("Refresh", 1) }, again.ClientSession.Screens.Single(s => s.ScreenName == "live").Actions.Select(a => (a.ActionName, a.ActionCount)));
+            Assert.Equal(1, again.ClientSession.Screens.Single(s => s.ScreenName == "Search").AppearCount);
         }
     }
 }
