@@ -53,7 +53,7 @@ namespace zenroVia {
 			if (File.Exists(folderPath + @"/FENNORIO.db")) {
 				File.Delete(folderPath + @"/FENNORIO.db");
 			}
-			Stream input = clsApplication.AppContext.Assets.Open(@"FENNORIO_001.db");
+			using Stream input = clsApplication.AppContext.Assets.Open(@"FENNORIO_001.db");
 			byte[] buffer = new byte[16*1024];
 			byte[] readBytes;
 			using ( MemoryStream ms = new MemoryStream()) {

@@ -60,12 +60,12 @@ namespace zenroVia
         }
 
         /// <summary>
-        /// This disposes the icon bitmap passed in at construction. That bitmap comes from sBitmap
-        /// and may be shared with other cells.
+        /// This drops the cell's reference to its icon. That bitmap comes from sBitmap and is
+        /// shared with other cells, so it is not disposed here.
         /// </summary>
         public override void Dispose()
         {
-            _icon.Dispose();
+            _icon = null;
             GC.Collect();
         }
     }

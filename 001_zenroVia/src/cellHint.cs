@@ -51,11 +51,12 @@ namespace zenroVia
             return holder;           
         }
         /// <summary>
-        /// Icon may be null, because hints without an icon are allowed.
+        /// Icon may be null, because hints without an icon are allowed. It comes from sBitmap and
+        /// is shared, so only the reference is dropped.
         /// </summary>
         public override void Dispose()
         {
-            Icon?.Dispose();
+            Icon = null;
             GC.Collect();
         }
     }

@@ -48,9 +48,9 @@ namespace zenroVia
 
         public override void Dispose()
         {
-            // This disposes the bitmap from sBitmap that was passed in. The same bitmap may be
-            // used elsewhere.
-            _icon.Dispose();
+            // The bitmap from sBitmap that was passed in is shared with other cells, so only the
+            // reference is dropped.
+            _icon = null;
             GC.Collect();
         }
     }

@@ -58,11 +58,11 @@ namespace zenroVia
         }
 
         /// <summary>
-        /// This is a no-op until GetHolder has run, so updates that arrive before the row is first
-        /// created are dropped.
+        /// Keeps the reading for a holder built later and passes it to the current holder, if any.
         /// </summary>
         public void replace (zenroVia.Data.liveUnits unitData)
         {
+            LiveUnit = unitData;
             if (HolderView != null)
             {
                 HolderView.Replace(unitData);

@@ -56,9 +56,10 @@ namespace zenroVia
             h.EndAddress.Text = EndAddress;
             h.Distance.Text = Distance;
 
-            // Every bind swaps the holder's route for this cell's trip points, so a recycled
-            // holder draws the route of the current row.
+            // Every bind swaps the holder's route for this cell's trip points and asks for the map
+            // again, so a recycled holder redraws the route of the current row.
             h.Trip = Trip;
+            (h.ItemView.FindViewById(Resource.Id.mapView) as Android.Gms.Maps.MapView).GetMapAsync(h);
         }
 
         public override AbstractCellHolder GetHolder(ViewGroup parent, GridManager gridLayout, Action<int> OnClick)
@@ -67,12 +68,11 @@ namespace zenroVia
         }
 
         /// <summary>
-        /// CellIcon is disposed unconditionally here, so a bitmap shared with other cells becomes
-        /// unusable for them too.
+        /// CellIcon may be shared with other cells, so only the reference is dropped.
         /// </summary>
         public override void Dispose()
         {
-            CellIcon.Dispose();
+            CellIcon = null;
             System.GC.Collect();
         }
     }

@@ -137,6 +137,9 @@ namespace zenroVia
         /// </summary>
         void IOnMapReadyCallback.OnMapReady(GoogleMap googleMap)
         {
+            // A recycled holder's map still shows the previous trip.
+            googleMap.Clear();
+
             //markers
             MarkerOptions ic_green_map_marker = new MarkerOptions().SetIcon(BitmapDescriptorFactory.FromResource(Resource.Drawable.ic_green_map_marker)).Anchor(.5f, .5f);
             // No Anchor call here, so this marker uses the map's default anchor and not the

@@ -109,11 +109,12 @@ namespace zenroVia
                 _controlManager.SetFont("label", sTypeface.FontRegular);
                 var textViewLabelResult = _controlManager.TextView(Resource.Id.textViewLabelResult);
 
-				// Only the alerts, gauges and unit details Collapse actions show the close text
-				// with an up arrow. Every other action, including engineStatesCollapse and
-				// sitesCollapse, shows the open text with a down arrow.
+				// Every Collapse action shows the close text with an up arrow; every Expand action
+				// shows the open text with a down arrow.
 				if (_cellAction == eCellViewAllAction.alertsCollapse ||
                     _cellAction == eCellViewAllAction.gaugesCollapse || 
+                    _cellAction == eCellViewAllAction.engineStatesCollapse ||
+                    _cellAction == eCellViewAllAction.sitesCollapse ||
                     _cellAction == eCellViewAllAction.unitDetailsCollapse )
 				{
 					textViewLabelResult.Text = clsApplication.AppContext.GetString(Resource.String.viewAll_cell_close) + "  ▲";

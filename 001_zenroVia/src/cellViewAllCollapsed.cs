@@ -67,11 +67,11 @@ namespace zenroVia
         }
 
         /// <summary>
-        /// Updates only the visible holder and does not change _labelResult, so a later rebind
-        /// restores the text given to the constructor.
+        /// Updates the visible holder and keeps the text for a later rebind.
         /// </summary>
         public void SetText(string label)
         {
+            _labelResult = label;
             _cellHolder?.SetLabel(label);
         }
 

@@ -79,7 +79,10 @@ namespace zenroVia
             if (_dict == null)
             {
                 bool bTst = InitDict();
-
+                if (!bTst)
+                {
+                    return string.Empty;
+                }
             }
             _dict.TryGetValue(key, out string info);
 

@@ -375,6 +375,7 @@ namespace zenroVia
                 if (_analyticsHints == null)
                 {
                     analyticsHint h = new analyticsHint(0, "", "");
+                    _analyticsHints = new List<analyticsHint>();
                 }
 
                 return _analyticsHints;
@@ -520,7 +521,8 @@ namespace zenroVia
                 _updateCounter++;
 
                 // Lets subscribers show a countdown: Tick goes 1 to 10 between fetches.
-                _liveTimerElapsed(null, new UpdateLiveEventsArgs(eGetLiveResult.noUpdate, _updateCounter));
+                // Read once, so subscribers cleared on another thread are not invoked as null.
+                _liveTimerElapsed?.Invoke(null, new UpdateLiveEventsArgs(eGetLiveResult.noUpdate, _updateCounter));
             }
             else
             {
@@ -552,7 +554,7 @@ namespace zenroVia
                 return;
             }
 
-            _liveTimerElapsed(null, new UpdateLiveEventsArgs(tempRes, _updateCounter));
+            _liveTimerElapsed?.Invoke(null, new UpdateLiveEventsArgs(tempRes, _updateCounter));
 
             _backupCounter++;
             // BackUpCustomerSuccess resets the counter itself, so the reset is skipped if the call
@@ -863,8 +865,8 @@ namespace zenroVia
 
         /// <summary>
         /// Polls every 50 ms until a button is pressed. Neutral returns false, negative returns
-        /// true. An empty doneCatption shows only the cancel button. A dialog dismissed without a
-        /// button keeps this waiting.
+        /// true. An empty doneCatption shows only the cancel button. A dialog cancelled without a
+        /// button (back) returns false.
         /// </summary>
         public static async Task<bool> showDialogWithMessageAsync(Activity context, string msg, string cancelCaption, string doneCatption)
         {
@@ -900,7 +902,11 @@ namespace zenroVia
 
             context.RunOnUiThread(() =>
             {
-                userInputDialog.Show();
+                userInputDialog.Show().CancelEvent += (s, ev) =>
+                {
+                    result = false;
+                    should_wait = false;
+                };
             });
 
 
@@ -918,6 +924,7 @@ namespace zenroVia
         public static async void showBreifMessage(Activity context, string msg)
         {
             Android.App.AlertDialog.Builder userInputDialog = new Android.App.AlertDialog.Builder(context, Resource.Style.dialogTheme);
+            Android.App.AlertDialog shownDialog = null;
 
             bool show_dialog = true;
 
@@ -925,7 +932,7 @@ namespace zenroVia
 
             context.RunOnUiThread(() =>
             {
-                userInputDialog.Show();
+                shownDialog = userInputDialog.Show();
             });
 
             // The loop body runs exactly once: the condition is cleared after the first pass.
@@ -935,6 +942,7 @@ namespace zenroVia
 
                 context.RunOnUiThread(() =>
                 {
+                    shownDialog?.Dismiss();
                     userInputDialog.Dispose();
                 });
             }
@@ -961,7 +969,7 @@ namespace zenroVia
             {
                 // MAX_FUEL_LEVEL is used only as the 100 scale factor. Convert.ToInt32 rounds
                 // halves to even.
-                int level = Convert.ToInt32((Convert.ToDouble(strLevel) / constMaxLevel) * MAX_FUEL_LEVEL);
+                int level = Convert.ToInt32((Convert.ToDouble(strLevel, System.Globalization.CultureInfo.InvariantCulture) / constMaxLevel) * MAX_FUEL_LEVEL);
 
                 if (level > 100)
                 {

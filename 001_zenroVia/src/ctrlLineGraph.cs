@@ -228,8 +228,8 @@ namespace zenroVia
         }
         private void loadScalesTextLabels()
         {
-            // The default enum value (the state before any Toggle) uses month labels, but spent30
-            // does not, so the two 30-day graphs label differently.
+            // The default enum value (the state before any Toggle) is spent30, so both 30-day
+            // graphs use month labels and both 7-day graphs use day/month labels.
             if (_currentGraph == eToggleGraphs.saved30 || _currentGraph == default(eToggleGraphs))
             {
                 // Labels run right to left, newest first: index 0 is now and each step goes one

@@ -93,6 +93,12 @@ namespace zenroVia
         public override void OnDestroyView()
         {
             base.OnDestroyView();
+            // The main frame outlives this view, so the span handler subscribed in
+            // registerControlsToEvents is removed with it.
+            if (viewMainFrame.viewMainFrameRef != null)
+            {
+                viewMainFrame.viewMainFrameRef.OnTimeSpanChange -= ViewMainFrame_OnTimeSpanChange;
+            }
             // Request a collection once the view is gone, so the view tree and child fragments
             // just dropped can be reclaimed.
             GC.Collect();

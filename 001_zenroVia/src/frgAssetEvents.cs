@@ -50,6 +50,12 @@ namespace zenroVia
             return _view;
         }
 
+        public override void OnDestroyView()
+        {
+            base.OnDestroyView();
+            clsSystem.LiveTimerElapsed -= UpdateUI;
+        }
+
         void addControls()
         {
             _controlManager = new ControlsManager(clsSystem.LayoutGrid);

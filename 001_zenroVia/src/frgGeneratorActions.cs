@@ -50,7 +50,7 @@ namespace zenroVia
       public override void OnDestroyView()
       {
          base.OnDestroyView();
-    
+         clsSystem.LiveTimerElapsed -= refresh;
 
       }
 
@@ -86,8 +86,7 @@ namespace zenroVia
 
          }));
 
-         // This subscription is never removed in OnDestroyView or Dispose, so refresh can still
-         // run after the view is gone; it guards only on Activity being null.
+         // Removed again in OnDestroyView.
          clsSystem.LiveTimerElapsed += refresh;
 
          return _view;
@@ -277,7 +276,12 @@ namespace zenroVia
          if (await clsSystem.showDialogWithMessageAsync(Activity, GetString(Resource.String.showGeneretorActionMessage), GetString(Resource.String.no), GetString(Resource.String.yes)))
          {
              // Only a true result counts as success; false shows the error message.
-             if (await webAPIManager.SendAction(clsSystem.TransfterLive.Live.ID, action) == true)
+             bool sent = await webAPIManager.SendAction(clsSystem.TransfterLive.Live.ID, action) == true;
+             // The user may have left this screen meanwhile; a detached fragment has no activity
+             // or strings for the message.
+             if (Activity == null)
+               return;
+             if (sent)
                clsSystem.showBreifMessage(Activity, GetString(Resource.String.generatorActionSuccefulMessage));
             else
             clsSystem.showBreifMessage(Activity, GetString(Resource.String.generatorActionErrorMessage));

@@ -77,7 +77,7 @@ namespace zenroVia
          registerControlsToEvents();
          initMap();
          initMainList();
-         // Never unsubscribed, so UpdateUI may run after the view is destroyed.
+         // Removed again in OnDestroyView.
          clsSystem.LiveTimerElapsed += UpdateUI;
 
          return _view;
@@ -87,7 +87,7 @@ namespace zenroVia
       public override void OnDestroyView()
       {
          base.OnDestroyView();
-
+         clsSystem.LiveTimerElapsed -= UpdateUI;
       }
       #endregion
 
@@ -266,7 +266,7 @@ namespace zenroVia
             {
                var markerlatlon = convertLatLng(clsSystem.TransfterLive.Live.Location);
                // Requires OnMapReady to have run; before that _locationMarker and _cameraPosition
-               // are null and the exception is swallowed below.
+               // are null and the exception is swallowed below, and the list is still rebuilt.
                _locationMarker.Position = markerlatlon;
                clsSystem.TransfterLive.Live.Location = clsSystem.TransfterLive.Live.Location;
                // Charging uses the green pin like Working; DataError and unknown statuses use the
@@ -305,7 +305,12 @@ namespace zenroVia
                   CameraUpdate update = CameraUpdateFactory.NewCameraPosition(_cameraPosition);
                   _map.AnimateCamera(update);
                }
-
+            }
+            catch (Exception)
+            {
+            }
+            try
+            {
                // The detail cells are recreated, so cells replaced here lose any state held by the
                // previous objects.
                BuildList();
@@ -372,6 +377,9 @@ namespace zenroVia
       void lockOnUnit_Click(object sender, EventArgs e)
       {
          _isLockedOnUnit = true;
+         // Before the map is ready there is no camera yet; OnMapReady centres on the unit.
+         if (_cameraPosition == null)
+            return;
          _cameraPosition.Target = convertLatLng(clsSystem.TransfterLive.Live.Location);
 
          if (_isLockedOnUnit == true)
@@ -389,7 +397,7 @@ namespace zenroVia
          Android.Support.V4.App.FragmentTransaction tx = ChildFragmentManager.BeginTransaction();
 
          // _mapFragment is created only when TransfterLive and Live are set; otherwise it stays
-         // null and GetMapAsync below throws.
+         // null, no map is asked for and _map stays null.
          if (_mapFragment == null)
          {
             // Map type 1 is the normal map; scroll gestures are off so only zoom moves the view.
@@ -421,7 +429,7 @@ namespace zenroVia
             }
          }
          // OnMapReady is called back when the map is ready.
-         _mapFragment.GetMapAsync(this);
+         _mapFragment?.GetMapAsync(this);
       }
 
       public void OnMapReady(GoogleMap googleMap)
@@ -509,6 +517,9 @@ namespace zenroVia
       /// </summary>
       void Toggle_Click(object sender, EventArgs e)
       {
+         // No map yet to switch.
+         if (_map == null)
+            return;
          switch (currentMap)
          {
             case toggleOptions.normal:

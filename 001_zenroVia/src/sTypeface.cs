@@ -365,12 +365,17 @@ namespace zenroVia
 		}
 
 		/// <summary>
-		/// Only the draw pass is overridden, so the font affects drawing but not the measure pass
-		/// done through UpdateMeasureState.
+		/// The draw pass and the measure pass both use the font, so text is laid out with the
+		/// widths it is drawn with.
 		/// </summary>
 		public override void UpdateDrawState(TextPaint ds)
 		{
 			applyTypeFace(ds, _font);
+		}
+
+		public override void UpdateMeasureState(TextPaint paint)
+		{
+			applyTypeFace(paint, _font);
 		}
 
 	}

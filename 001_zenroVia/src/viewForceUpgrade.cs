@@ -43,8 +43,8 @@ namespace zenroVia
         private void ViewForceUpgrade_ClickUpdate(object sender, EventArgs e)
         {
             string appPackageName = ApplicationContext.PackageName;
-            // Starting the activity throws when no app handles market URIs; the exception is
-            // swallowed and the tap does nothing.
+            // Starting the activity throws when no app handles market URIs; the store's web page
+            // is opened instead.
             try
             {
                 var uri = Android.Net.Uri.Parse("market://details?id=" + appPackageName);
@@ -52,7 +52,10 @@ namespace zenroVia
                 intent.SetData(uri);
                 StartActivity(intent);
             }
-            catch {}
+            catch
+            {
+                StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://play.google.com/store/apps/details?id=" + appPackageName)));
+            }
         }
 
         /// <summary>

@@ -325,7 +325,6 @@ namespace zenroVia
 
         private async void startLoginProcess()
         {
-            _flaggedContinueButtonPressed = false;
             _controlManager.ImageView(Resource.Id.viewLogin_imageView).StartAnimation(AnimationManager.Rotation);
 
             if (await Login(this))
@@ -355,6 +354,8 @@ namespace zenroVia
                     _flaggedWrongInput = true;
                 }
 
+                // Cleared only once the login has answered, so inputs stay disabled meanwhile.
+                _flaggedContinueButtonPressed = false;
                 validateControls();
             }
         }
@@ -465,7 +466,9 @@ namespace zenroVia
 
         private void click_forgotPassword(object sender, EventArgs e)
         {
-            string language = Java.Util.Locale.Default.ISO3Language.Remove(2);
+            // The two-letter code of the language tag (e.g. "es" for "es-ES", "he" for Hebrew);
+            // the three-letter code does not always start with it ("spa").
+            string language = Java.Util.Locale.Default.ToLanguageTag().Split('-')[0];
 
 #if DEBUG
             string loginUrl = LOGIN_BASE_URL_STAGING;
@@ -488,7 +491,11 @@ namespace zenroVia
             {
                 if ((keyCode == Keycode.DpadCenter) || (keyCode == Keycode.Enter))
                 {
-                    click_btnContinue(this, new EventArgs());
+                    // As the button: not with an empty field nor while a login runs.
+                    if (_controlManager.Button(Resource.Id.viewLogin_button_continue).Enabled && !_flaggedContinueButtonPressed)
+                    {
+                        click_btnContinue(this, new EventArgs());
+                    }
                     return true;
                 }
             }

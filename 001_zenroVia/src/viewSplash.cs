@@ -93,10 +93,9 @@ namespace zenroVia
                     // affect whether startup continues.
                     if (grantResults.Length > 0 && grantResults[0] == Android.Content.PM.Permission.Granted)
                     {
+                        // The system resumes the activity after this result, and that resume
+                        // runs the flow on with the data set up here.
                         clsApplication.AppContext.setupData();
-                        // Re-runs the resume flow by hand, since the permission dialog result
-                        // arrives without a new resume of its own.
-                        OnResume();
                     }
                     break;
             }

@@ -59,14 +59,15 @@ namespace zenroVia
                 }
                 else
                     pass = clsSystem.Password;
-                var fullPath = new Uri(baseUri, RELATIVE_LOGIN + "username=" + HttpUtility.UrlEncode(state.Username)
-                                                   + "&password=" + HttpUtility.UrlEncode(pass) +
-                                                   "&platform=android" +
+                // The credentials go in the form body of a POST, so they stay out of the address
+                // that servers and proxies log.
+                var fullPath = new Uri(baseUri, RELATIVE_LOGIN + "platform=android" +
                                                    "&deviceUUID=" + uuid +
                                                    "&appVersion=1.02" +
                                                    "&mobileVersion=" + androidVersion +
                                                    "&localization=" + Java.Util.Locale.Default.ISO3Language);
-                var httpResponseMessage = await clsSystem.Client.GetAsync(fullPath);
+                var credentials = new FormUrlEncodedContent(new Dictionary<string, string> { { "username", state.Username }, { "password", pass } });
+                var httpResponseMessage = await clsSystem.Client.PostAsync(fullPath, credentials);
                 if (httpResponseMessage.IsSuccessStatusCode)
                 {
                     try
@@ -393,7 +394,7 @@ namespace zenroVia
         {
             Uri baseUri = createBaseUri();
 
-            var updateLive = new Uri(baseUri, RELATIVE_LIVE + objectType + "&assetID=" + unitID);
+            var updateLive = new Uri(baseUri, RELATIVE_LIVE + objectType + unitID);
             try
             {
                 var httpResponseMessage = await clsSystem.Client.GetAsync(updateLive);
@@ -564,7 +565,7 @@ namespace zenroVia
         {
             Uri baseUri = createBaseUri();
 
-            var updateLive = new Uri(baseUri, RELATIVE_LIVE + objectType + "&assetID=" + unitID);
+            var updateLive = new Uri(baseUri, RELATIVE_LIVE + objectType + unitID);
             try
             {
                 var httpResponseMessage = await clsSystem.Client.GetAsync(updateLive);

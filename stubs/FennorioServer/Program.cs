@@ -49,7 +49,7 @@ namespace FennorioServer
             Console.WriteLine("  minimum app version : " + _minAppVersion.ToString(CultureInfo.InvariantCulture));
             Console.WriteLine("  customer-success log: " + _logPath);
 
-            app.MapGet(BASE_PATH + "Login", login);
+            app.MapPost(BASE_PATH + "Login", login);
             app.MapGet(BASE_PATH + "GetConrtolPolicy", getControlPolicy);
             app.MapGet(BASE_PATH + "GetStructure", getStructure);
             app.MapGet(BASE_PATH + "getSearchUpdate", getSearchUpdate);
@@ -159,16 +159,17 @@ namespace FennorioServer
         #region Endpoints
 
         /// <summary>
-        /// Login?username=&amp;password=&amp;appVersion=... An app older than the minimum gets
-        /// IsVersionSupported false (and no token); then a wrong user or password 400, an expired
-        /// password 300, else 200 with a new token.
+        /// POST Login?appVersion=... with username and password in the form body. An app older
+        /// than the minimum gets IsVersionSupported false (and no token); then a wrong user or
+        /// password 400, an expired password 300, else 200 with a new token.
         /// </summary>
-        private static IResult login(HttpRequest request)
+        private static async Task<IResult> login(HttpRequest request)
         {
             transferLogin login = new transferLogin();
             login.ResultMessage = string.Empty;
-            string username = request.Query["username"].ToString();
-            string password = request.Query["password"].ToString();
+            IFormCollection form = await request.ReadFormAsync();
+            string username = form["username"].ToString();
+            string password = form["password"].ToString();
             decimal appVersion;
 
             lock (_lock)

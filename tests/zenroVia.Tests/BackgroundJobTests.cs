@@ -162,5 +162,32 @@ namespace zenroVia.Tests
             Assert.Contains(lines.Skip(2), l => l.Contains("showBreifMessage"));
             Assert.Equal(2, AndroidHost.Query(() => 1 + 1));
         }
+
+        [Fact]
+        public void AFaultedTaskNobodyWaitedForIsLoggedWithItsCause()
+        {
+            string folder = clsApplication.AppContext.GetFolderPath();
+            string crashLog = Path.Combine(folder, "crash.log");
+            syroNex.Classes.System.clsAppCrashLogger.InitAppCrashLogger(folder);
+
+            leaveFaultedTask();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+
+            string[] lines = File.ReadAllLines(crashLog);
+            int cause = Array.IndexOf(lines, "The unit did not answer");
+            Assert.True(cause > 0, string.Join("\n", lines));
+            Assert.Contains(nameof(leaveFaultedTask), lines[cause + 1]);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void leaveFaultedTask()
+        {
+            System.Threading.Tasks.Task task = System.Threading.Tasks.Task.Run(() => throw new TimeoutException("The unit did not answer"));
+            while (!task.IsCompleted)
+            {
+                System.Threading.Thread.Sleep(10);
+            }
+        }
     }
 }

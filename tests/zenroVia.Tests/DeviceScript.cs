@@ -276,7 +276,8 @@ namespace zenroVia.Tests
         public BackendClient(string baseUri, string user, string password)
         {
             _baseUri = baseUri;
-            string login = _client.GetStringAsync(baseUri + "Login?username=" + user + "&password=" + password + "&platform=android&deviceUUID=tests&appVersion=1.02&mobileVersion=10&localization=eng").Result;
+            FormUrlEncodedContent credentials = new FormUrlEncodedContent(new Dictionary<string, string> { { "username", user }, { "password", password } });
+            string login = _client.PostAsync(baseUri + "Login?platform=android&deviceUUID=tests&appVersion=1.02&mobileVersion=10&localization=eng", credentials).Result.Content.ReadAsStringAsync().Result;
             _client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", (string)JObject.Parse(login)["Token"]);
         }
 
@@ -388,9 +389,23 @@ namespace zenroVia.Tests
         /// </summary>
         public static string Run(string deviceDir, IBackend backend, params string[] commands)
         {
+            return RunInLanguage(null, deviceDir, backend, commands);
+        }
+
+        /// <summary>
+        /// Run on a device whose language is the locale (LANG, e.g. "es_ES.UTF-8"; null keeps the
+        /// test process's).
+        /// </summary>
+        public static string RunInLanguage(string locale, string deviceDir, IBackend backend, params string[] commands)
+        {
             string script = deviceDir + "." + Guid.NewGuid().ToString("N") + ".txt";
             File.WriteAllLines(script, commands);
             ProcessStartInfo start = Device(deviceDir, backend);
+            if (locale != null)
+            {
+                start.Environment["LANG"] = locale;
+                start.Environment["LC_ALL"] = locale;
+            }
             start.RedirectStandardInput = false;
             start.ArgumentList.Add(script);
             using (Process device = Process.Start(start))

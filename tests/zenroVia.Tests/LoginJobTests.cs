@@ -34,10 +34,11 @@ namespace zenroVia.Tests
         public void LogIn_ContinueWaitsForBothFields_WrongPasswordShowsWrongInput_RightOneOpensSearchAndIsKept()
         {
             using (BackendServer server = new BackendServer())
+            using (BackendRelay relay = new BackendRelay(server))
             {
                 string deviceDir = DeviceScript.NewDeviceDir("LogIn");
 
-                string output = DeviceScript.Run(deviceDir, server, DeviceScript.Script(DeviceScript.FirstStart, new[] {
+                string output = DeviceScript.Run(deviceDir, relay, DeviceScript.Script(DeviceScript.FirstStart, new[] {
                     "screen", "type viewLogin_ib_username_error demo", "screen",
                     "type viewLogin_ib_password_error wrong", "tap viewLogin_button_continue", "wait 3", "screen",
                     "type viewLogin_ib_password_input demo123", "key viewLogin_ib_password_error enter", "wait 4", "screen", "quit" }));
@@ -59,6 +60,9 @@ namespace zenroVia.Tests
                 clsTableState state = savedState(deviceDir);
                 Assert.Equal("demo", state.Username);
                 Assert.True(state.IsInitialized);
+                // The credentials travel in the body of a POST, not in the logged address.
+                Assert.Equal(2, relay.Requests.Count(r => r.Line.StartsWith("POST ") && r.Line.Contains("/Login?")));
+                Assert.DoesNotContain(relay.Requests, r => r.Line.Contains("password") || r.Line.Contains("demo123"));
             }
         }
 
@@ -119,6 +123,10 @@ namespace zenroVia.Tests
                 Assert.EndsWith(RESET_PAGE, DeviceScript.After(output, "tap viewLogin_forgotPassword").Trim());
                 Assert.DoesNotContain("expired123", DeviceScript.SecureStorage(deviceDir));
                 Assert.False(savedState(deviceDir).IsInitialized);
+
+                // The page is in the device's language, by its two-letter code.
+                string spanish = DeviceScript.RunInLanguage("es_ES.UTF-8", DeviceScript.NewDeviceDir("Expired"), server, DeviceScript.Script(DeviceScript.FirstStart, new[] { "tap viewLogin_forgotPassword", "quit" }));
+                Assert.EndsWith("/es" + RESET_PAGE, DeviceScript.After(spanish, "tap viewLogin_forgotPassword").Trim());
             }
         }
 

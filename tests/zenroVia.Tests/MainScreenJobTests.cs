@@ -80,9 +80,12 @@ namespace zenroVia.Tests
                     summary = client.Analytics("u", 101);
                 }
 
+                // The span is chosen on the analytics tab opened a second time: the first one's
+                // view is gone by then.
                 string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainAnalytics"), server, DeviceScript.Script(DeviceScript.OpenUnit(0), new[]
                 {
-                    "tap imgHomeText", "wait 1", "screen", "tap btnTimeSpan", "screen", "tap btnSeven", "wait 1", "screen",
+                    "tap imgHomeText", "wait 1", "screen", "tap imgTripsText", "wait 1", "tap imgHomeText", "wait 1",
+                    "tap btnTimeSpan", "screen", "tap btnSeven", "wait 1", "screen",
                     "tap btnTimeSpan", "tap btnThirty", "wait 1", "screen", "tap analytics_btnSaved", "tap analytics_btnSpend",
                     "scroll ctrlHorizontalScrollView -100", "wait 1", "screen"
                 }));
@@ -238,11 +241,15 @@ namespace zenroVia.Tests
         public void AGeneratorCommandAsksFirst_NoSendsNothing_YesSendsItAndTheNextLiveUpdateShowsIt()
         {
             using (BackendServer server = new BackendServer())
+            using (BackendRelay relay = new BackendRelay(server))
             {
-                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainActions"), server, DeviceScript.Script(DeviceScript.OpenUnit(0), new[]
+                // The last command answers after the user has gone to the alerts tab.
+                relay.Fail("cmd=mode_auto", 500, TimeSpan.FromSeconds(2));
+                string output = DeviceScript.Run(DeviceScript.NewDeviceDir("MainActions"), relay, DeviceScript.Script(DeviceScript.OpenUnit(0), new[]
                 {
                     "tap imgGenActionText", "wait 1", "screen", "tap buttonModeManual", "screen", "dialog neutral",
-                    "tap buttonControlOff", "screen", "dialog negative", "wait 15", "screen"
+                    "tap buttonControlOff", "screen", "dialog negative", "wait 15", "screen",
+                    "tap buttonAuto", "dialog negative", "tap imgAlertText", "wait 3", "screen"
                 }));
 
                 List<string> screens = DeviceScript.Screens(output);
@@ -262,6 +269,9 @@ namespace zenroVia.Tests
                 Assert.Equal("ImageView #imgAuto image=_6_generator_actions_auto_selected", MainScreen.Line(screens[3], "imgAuto"));
                 Assert.NotEqual(MainScreen.Line(screens[0], "tvLabelLastSuccessfulUpdate"), MainScreen.Line(screens[3], "tvLabelLastSuccessfulUpdate"));
                 Assert.DoesNotContain("[dialog]", screens[3]);
+                Assert.Contains("#frgAssetEvents_AlertsList", screens[4]);
+                Assert.DoesNotContain("[dialog]", screens[4]);
+                Assert.DoesNotContain("[app error", output);
 
                 using (BackendClient client = new BackendClient(server.BaseUri, "demo", "demo123"))
                 {
@@ -454,13 +464,29 @@ namespace zenroVia.Tests
             Assert.Equal(3.25, formatted.Location.Longitude);
             Assert.Equal(eUnitStatus.disconnected, formatted.Status);
 
-            zenroVia.Data.liveUnits noFuel = new zenroVia.Data.liveUnits(7, "t1", "t2", "unknown", "Gen A", "Dan", "-", "90", "-", "7.5", "Main st 1");
+            zenroVia.Data.liveUnits noFuel = new zenroVia.Data.liveUnits(7, "t1", "t2", "unknown", "Gen A", "Dan", "-", "90", "-", "-", "Main st 1");
             Assert.Equal("-", noFuel.FuelLevelLabel);
             Assert.Equal(0, noFuel.FuelLevelGaugeLevel);
+            Assert.Equal("-", noFuel.BatteryVoltageLabel);
+            Assert.Equal(0, noFuel.BatteryGaugeLevel);
             Assert.Equal(0, noFuel.RPMGaugeLevel);
             Assert.Equal(50, noFuel.SpeedGaugeLevel);
             Assert.Equal(0, noFuel.Location.Latitude);
             Assert.Equal(0, noFuel.Location.Longitude);
+
+            // Readings come with a dot, whatever the device's culture.
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                zenroVia.Data.liveUnits german = new zenroVia.Data.liveUnits(7, "t1", "t2", "(50.5,3.25)", "Gen A", "Dan", "5000", "200", "12.5", "12.5", "Main st 1");
+                Assert.Equal((50.5, 3.25), (german.Location.Latitude, german.Location.Longitude));
+                Assert.Equal((25, 83), (german.FuelLevelGaugeLevel, german.BatteryGaugeLevel));
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
 
             zenroVia.Data.liveUnits asSent = new zenroVia.Data.liveUnits(7, "t1", "t2", "(50.5,3.25)", "Gen A", "Dan", "1500", "0", " - ", "12.5", "Main st 1", eUnitStatus.on);
             Assert.Equal(" - ", asSent.FuelLevelLabel);
@@ -523,13 +549,16 @@ namespace zenroVia.Tests
         }
 
         [Fact]
-        public void AFlatSpentHistoryGivesNoGraphPoints()
+        public void AFlatSpentHistoryStillGivesAllGraphPointsAndBitmaps()
         {
             clsSystem.LayoutGrid = new x_Android.GridManager(12, 12, 1080, 1920);
             new zenroVia.Data.analyticsGraphData(Enumerable.Range(0, 40).Select(k => new zenroVia.Data.analyticsGraphDataSetEntry("d" + k, 0, k)).ToList());
 
-            Assert.Empty(zenroVia.Data.analyticsGraphData.ThirtyDaysDataSet);
-            Assert.Empty(zenroVia.Data.analyticsGraphData.SevenDaysDataSet);
+            Assert.Equal(240, zenroVia.Data.analyticsGraphData.ThirtyDaysDataSet.Count);
+            Assert.Equal(56, zenroVia.Data.analyticsGraphData.SevenDaysDataSet.Count);
+            Assert.Equal(Enumerable.Range(0, 30).Sum(), zenroVia.Data.analyticsGraphData.ThirtyDaysDataSet[239].SecondaryValue);
+            Assert.NotNull(zenroVia.Data.analyticsGraphData.SpentThirtyBitmap);
+            Assert.NotNull(zenroVia.Data.analyticsGraphData.SavedSevenBitmap);
         }
     }
 }

@@ -19,6 +19,8 @@ namespace zenroVia.Tests
 
             DeviceScript.InOrder(first, "[shows viewSplash]", "[shows viewPermissions]", "> tap btnGotIt", "[shows viewSplash]", "[permission request]",
                 "> permissions deny", "[permission request]", "> permissions grant", "[shows viewLogin]", "== viewLogin ==");
+            // The grant resumes the splash once, so its flow runs once.
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(first, @"\[shows viewLogin\]"));
             using (SQLiteConnection connection = new SQLiteConnection(DeviceScript.Database(deviceDir), true))
             {
                 Assert.Equal("\"-1\"", connection.Table<clsTableKeyValueDictionary>().Single(r => r.Property == "SelectedItemID").Value);

@@ -159,8 +159,8 @@ namespace zenroVia.Data
                 }
             }
 
-            // Each call reverses the shared list again. A second Init from a lazy getter sees the
-            // readings in the opposite order.
+            // Each call reverses the shared list again. Init always sets the data sets and
+            // bitmaps, so the lazy getters do not run it a second time.
             rawDataSet.Reverse();
             ThirtyDaysDataSet = new List<analyticsGraphPoint>();
             SevenDaysDataSet = new List<analyticsGraphPoint>();
@@ -182,11 +182,6 @@ namespace zenroVia.Data
             double YMaxSavedVal = YValsSaved.Max();
             double YSpentRange = YMaxSpentVal - YMinSpentVal;
             double YSavedRange = YMaxSavedVal - YMinSavedVal;
-
-            // When every spent value is equal, this returns before any point, X step or bitmap is
-            // set. The data sets stay empty and the bitmaps stay null.
-            if (YSpentRange == 0)
-                return;
 
 
             for (int i = 0; i < 240; i++)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 using Android.Gms.Maps.Model;
 using Newtonsoft.Json;
@@ -95,7 +96,7 @@ namespace zenroVia.Data
                     {
                         //Split string into coordinate parts
                         string[] _coordinates = part.Split(new string[] { "," }, StringSplitOptions.None);
-                        Trip.Add(new LatLng(Convert.ToDouble(_coordinates[0]), Convert.ToDouble(_coordinates[1])));
+                        Trip.Add(new LatLng(Convert.ToDouble(_coordinates[0], CultureInfo.InvariantCulture), Convert.ToDouble(_coordinates[1], CultureInfo.InvariantCulture)));
                     }
                     catch { }
                 }

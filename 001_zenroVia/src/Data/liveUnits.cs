@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Android.Gms.Maps.Model;
 using Newtonsoft.Json;
 using x_commonFENNORIO;
@@ -117,10 +118,17 @@ namespace zenroVia.Data
             }
             else
             {
-                FuelLevelLabel = string.Format("{0:n2}", Convert.ToDouble(fuelLevel));
+                FuelLevelLabel = string.Format("{0:n2}", Convert.ToDouble(fuelLevel, CultureInfo.InvariantCulture));
                     FuelLevelGaugeLevel = getGaugeLevel(fuelLevel, MAX_FUEL_LEVEL);
             }
-            BatteryVoltageLabel = string.Format("{0:n2}", Convert.ToDouble(batteryVoltage));
+            if (batteryVoltage == "" || batteryVoltage == "-")
+            {
+                BatteryVoltageLabel = batteryVoltage;
+            }
+            else
+            {
+                BatteryVoltageLabel = string.Format("{0:n2}", Convert.ToDouble(batteryVoltage, CultureInfo.InvariantCulture));
+            }
             BatteryGaugeLevel = getGaugeLevel(batteryVoltage, MAX_BATTERY_VOLTAGE_LEVEL);
             Address = address;
         }
@@ -209,7 +217,7 @@ namespace zenroVia.Data
                 location = location.Remove(0, 1);
                 location = location.Remove(location.Length - 1, 1);
                 string[] cLoc = location.Split(new string[] { "," }, StringSplitOptions.None);
-                Location = new LatLng(Convert.ToDouble(cLoc[0]), Convert.ToDouble(cLoc[1]));
+                Location = new LatLng(Convert.ToDouble(cLoc[0], CultureInfo.InvariantCulture), Convert.ToDouble(cLoc[1], CultureInfo.InvariantCulture));
             }
             catch(Exception)
             {
@@ -230,7 +238,7 @@ namespace zenroVia.Data
             try
             {
 
-                int nLevel = Convert.ToInt32((Convert.ToDouble(strLevel) / constMaxLevel) * 100);
+                int nLevel = Convert.ToInt32((Convert.ToDouble(strLevel, CultureInfo.InvariantCulture) / constMaxLevel) * 100);
                 if (nLevel > 100 || nLevel < 0)
                     return 0;
                 return nLevel;

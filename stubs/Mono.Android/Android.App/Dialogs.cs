@@ -19,14 +19,25 @@ namespace Android.App
             _owner = context as Activity;
         }
 
+        /// <summary>
+        /// Raised when the dialog is closed without a button (the back button).
+        /// </summary>
+        public event EventHandler CancelEvent;
+
         public void Show()
         {
             AndroidHost.ShowDialog(this);
         }
 
-        internal void Dismiss()
+        public void Dismiss()
         {
             AndroidHost.DismissDialog(this);
+        }
+
+        internal void Cancel()
+        {
+            CancelEvent?.Invoke(this, EventArgs.Empty);
+            Dismiss();
         }
     }
 
@@ -62,7 +73,6 @@ namespace Android.App
         public class Builder : Java.Lang.Object
         {
             readonly Context _context;
-            readonly List<AlertDialog> _created = new List<AlertDialog>();
             string _title;
             string _message;
             readonly SortedDictionary<int, KeyValuePair<string, EventHandler<DialogClickEventArgs>>> _buttons = new SortedDictionary<int, KeyValuePair<string, EventHandler<DialogClickEventArgs>>>();
@@ -117,7 +127,6 @@ namespace Android.App
                     dialog._buttons[button.Key] = button.Value;
                 }
 
-                _created.Add(dialog);
                 return dialog;
             }
 
@@ -126,20 +135,6 @@ namespace Android.App
                 AlertDialog dialog = Create();
                 dialog.Show();
                 return dialog;
-            }
-
-            /// <summary>
-            /// Releasing the builder also closes the dialogs it showed (the app's brief messages
-            /// rely on this to disappear).
-            /// </summary>
-            protected override void Dispose(bool disposing)
-            {
-                foreach (AlertDialog dialog in _created)
-                {
-                    dialog.Dismiss();
-                }
-
-                base.Dispose(disposing);
             }
         }
     }

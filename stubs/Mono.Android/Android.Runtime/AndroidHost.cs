@@ -518,7 +518,7 @@ namespace Android.Runtime
         }
 
         /// <summary>
-        /// The back button: closes a shown dialog or the permission request (denying it), else
+        /// The back button: cancels a shown dialog or the permission request (denying it), else
         /// goes to the focused view's key listener, else to the activity's OnBackPressed.
         /// </summary>
         public static void Back()
@@ -528,7 +528,7 @@ namespace Android.Runtime
                 Dialog dialog = TopDialog();
                 if (dialog != null)
                 {
-                    dialog.Dismiss();
+                    dialog.Cancel();
                     return;
                 }
 

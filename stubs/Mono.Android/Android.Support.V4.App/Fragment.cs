@@ -47,8 +47,17 @@ namespace Android.Support.V4.App
             }
         }
 
+        /// <summary>
+        /// As on Android, a fragment that is not attached to an activity has no context to read
+        /// strings from.
+        /// </summary>
         public string GetString(int resId)
         {
+            if (_activity == null)
+            {
+                throw new InvalidOperationException("Fragment " + GetType().Name + " not attached to a context.");
+            }
+
             return Resources.GetString(resId);
         }
 
@@ -109,7 +118,7 @@ namespace Android.Support.V4.App
             _parent = parent;
         }
 
-        FragmentActivity HostActivity
+        internal FragmentActivity HostActivity
         {
             get { return _activity ?? _parent._activity; }
         }
@@ -197,7 +206,8 @@ namespace Android.Support.V4.App
 
     /// <summary>
     /// Operations are carried out after the current message of the UI thread, as Commit does on
-    /// Android.
+    /// Android. Committing on the child fragments of a fragment that is not attached throws, as
+    /// there.
     /// </summary>
     public class FragmentTransaction : Java.Lang.Object
     {
@@ -223,6 +233,11 @@ namespace Android.Support.V4.App
 
         public int Commit()
         {
+            if (_manager.HostActivity == null)
+            {
+                throw new InvalidOperationException("FragmentManager has been destroyed");
+            }
+
             List<Action> operations = new List<Action>(_operations);
             AndroidHost.Looper.Post(() =>
             {

@@ -45,5 +45,9 @@ namespace Android.Text.Style
         public override void UpdateDrawState(Android.Text.TextPaint ds)
         {
         }
+
+        public virtual void UpdateMeasureState(Android.Text.TextPaint paint)
+        {
+        }
     }
 }

@@ -78,9 +78,12 @@ namespace syroNex.Classes.System
         /// </summary>
         private static void OnTaskSchedulerUnobservedTaskException(object sender, UnobservedTaskExceptionEventArgs e)
         {
-            // Stays subscribed, so each unobserved task exception appends its own entry; the
-            // exception is not marked observed here.
-            createCrashLog(e.Exception);
+            // Stays subscribed, so each unobserved task exception appends an entry for each of
+            // its causes; the exception is not marked observed here.
+            foreach (Exception cause in e.Exception.Flatten().InnerExceptions)
+            {
+                createCrashLog(cause);
+            }
         }
 
         private static void createCrashLog(Exception ex)
