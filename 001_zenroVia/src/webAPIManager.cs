@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Net.Http;
 using System.Threading.Tasks;
 using zenroVia.Data;
-using System.Web;
 using jalleLio;
 using Newtonsoft.Json;
 using static zenroVia.clsEnums;
