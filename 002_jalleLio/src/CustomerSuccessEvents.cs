@@ -836,8 +836,7 @@ namespace jalleLio
 
 					// Only hours, minutes and seconds are shown, so a span of a day or more loses
 					// its days.
-					string elapsed = elapsedTime.Hours.ToString("00") + ":" + elapsedTime.Minutes.ToString("00") + ":" + elapsedTime.Seconds.ToString("00");
-					return elapsed;
+					return elapsedTime.Hours.ToString("00") + ":" + elapsedTime.Minutes.ToString("00") + ":" + elapsedTime.Seconds.ToString("00");
 				}
 				return string.Empty;
 			}

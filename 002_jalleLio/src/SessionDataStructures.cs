@@ -14,23 +14,23 @@ namespace jalleLio
         /// Copies the app name, screen resolution, fleet/group/unit counts, organisation, user
         /// type, hashed user id and culture into Meta; ServerMetaData must be set or this throws.
         /// </summary>
-        public void SetMetaFromCustomerSuccess(CustomerSucess customerSucess)
+        public void SetMetaFromCustomerSuccess(CustomerSucess customerSuccess)
         {
             Meta.App = "ZonMax";
-            Meta.ScreenResolution = customerSucess._screenResolution;
+            Meta.ScreenResolution = customerSuccess._screenResolution;
             Meta.Struct = new Struct()
             {
-                FleetsCount = customerSucess.ServerMetaData.FleetsCount,
-                GroupsCount = customerSucess.ServerMetaData.GroupsCount,
-                UnitsCount = customerSucess.ServerMetaData.UnitsCount
+                FleetsCount = customerSuccess.ServerMetaData.FleetsCount,
+                GroupsCount = customerSuccess.ServerMetaData.GroupsCount,
+                UnitsCount = customerSuccess.ServerMetaData.UnitsCount
             };
             Meta.UserInfo = new UserInfo()
             {
-                Organization = customerSucess.ServerMetaData.OrganizationName,
-                UserType = customerSucess.ServerMetaData.UserType,
-                UUID = customerSucess._hashedUserNameUUID
+                Organization = customerSuccess.ServerMetaData.OrganizationName,
+                UserType = customerSuccess.ServerMetaData.UserType,
+                UUID = customerSuccess._hashedUserNameUUID
             };
-            Meta.Culture = customerSucess.Culture;
+            Meta.Culture = customerSuccess.Culture;
         }
     }
 
@@ -80,21 +80,21 @@ namespace jalleLio
         /// Fills the same Meta fields as the dashboard version except Culture, which is not
         /// assigned here.
         /// </summary>
-        public void SetMetaFromCustomerSuccess(CustomerSucess customerSucess)
+        public void SetMetaFromCustomerSuccess(CustomerSucess customerSuccess)
         {
             Meta.App = "ZonMax";
-            Meta.ScreenResolution = customerSucess._screenResolution;
+            Meta.ScreenResolution = customerSuccess._screenResolution;
             Meta.Struct = new Struct()
             {
-                FleetsCount = customerSucess.ServerMetaData.FleetsCount,
-                GroupsCount = customerSucess.ServerMetaData.GroupsCount,
-                UnitsCount = customerSucess.ServerMetaData.UnitsCount
+                FleetsCount = customerSuccess.ServerMetaData.FleetsCount,
+                GroupsCount = customerSuccess.ServerMetaData.GroupsCount,
+                UnitsCount = customerSuccess.ServerMetaData.UnitsCount
             };
             Meta.UserInfo = new UserInfo()
             {
-                Organization = customerSucess.ServerMetaData.OrganizationName,
-                UserType = customerSucess.ServerMetaData.UserType,
-                UUID = customerSucess._hashedUserNameUUID
+                Organization = customerSuccess.ServerMetaData.OrganizationName,
+                UserType = customerSuccess.ServerMetaData.UserType,
+                UUID = customerSuccess._hashedUserNameUUID
             };
         }
     }
@@ -127,12 +127,12 @@ namespace jalleLio
         /// The rowCount and executionResult given by the caller are stored as they are.
         /// </summary>
         public customerSuccessReports(DateTime timestamp, DateTime reportRangeStartTime, DateTime reportRangeEndTime,
-            string reportTemplate, string commaSeperatedFields, string nodeReportScope,
+            string reportTemplate, string commaSeparatedFields, string nodeReportScope,
             double reportExecutionDuration, string executionResult, long rowCount)
         {
             TimeStamp = clsSystem.DateTimeByElasticFormat(timestamp);
             ReportTemplate = reportTemplate;
-            FieldsInUse = commaSeperatedFields;
+            FieldsInUse = commaSeparatedFields;
             ReportScope = nodeReportScope;
             TimeMeta = new TimeMeta(reportRangeStartTime, reportRangeEndTime, reportExecutionDuration);
             ReportExecutionResult = executionResult;
