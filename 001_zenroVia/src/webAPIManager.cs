@@ -72,7 +72,7 @@ namespace zenroVia
                     try
                     {
                         var responseJson = await httpResponseMessage.Content.ReadAsStringAsync();
-                        transferLogin login = clsJson.Desiralize<transferLogin>(responseJson);
+                        transferLogin login = clsJson.Deserialize<transferLogin>(responseJson);
                         clsSystem.IsVersionSupported = login.IsVersionSupported;
                         if (!clsSystem.IsVersionSupported)
                             return login;
@@ -125,17 +125,17 @@ namespace zenroVia
                     {
                         var responseJson = await httpResponseMessage.Content.ReadAsStringAsync();
                         var str = clsJson.ToStringFromWeb(responseJson);
-                        var desiralized = clsJson.DesiralizeStructure(str) as transferStructure;
-                        foreach (var treeNode in desiralized.Tree)
+                        var deserialized = clsJson.DeserializeStructure(str) as transferStructure;
+                        foreach (var treeNode in deserialized.Tree)
                         {
                             if (treeNode.CellType == eCellSearchType.fleet)
                             {
                                 ((x_commonFENNORIO.treeFleet)treeNode).FinishSerialization();
                             }
                         }
-                        zonTreeManager.SetData(desiralized.Tree);
+                        zonTreeManager.SetData(deserialized.Tree);
                         zonTreeManager.RefreshDynamicTreeList(String.Empty, true, true, true);
-                        clsSystem.CustomerSucess.ServerMetaData = desiralized.ServerMetaData;
+                        clsSystem.CustomerSucess.ServerMetaData = deserialized.ServerMetaData;
                         
                         return true;
                     }
@@ -159,7 +159,7 @@ namespace zenroVia
                     string sessionJson;
                     if (dic.TryGetValue("CustomerSuccess", out sessionJson)) 
                     {
-                        Session session = clsJson.Desiralize<Session>(sessionJson, typeof(Session)) as Session;
+                        Session session = clsJson.Deserialize<Session>(sessionJson, typeof(Session)) as Session;
                         string sessionFennorioJson = jalleLio.CustomerSucess.ConvertToSessionGENETOJSON(session, "Android", "1.02");
 
                         if (!string.IsNullOrEmpty(sessionFennorioJson))
@@ -522,9 +522,9 @@ namespace zenroVia
                         var responseJson = await httpResponseMessage.Content.ReadAsStringAsync();
 
                         var str = x_commonFENNORIO.clsJson.ToStringFromWeb(responseJson);
-                        var desiralized = x_commonFENNORIO.clsJson.Desiralize<List<x_commonFENNORIO.treeNode>>(str,
+                        var deserialized = x_commonFENNORIO.clsJson.Deserialize<List<x_commonFENNORIO.treeNode>>(str,
                             typeof(x_commonFENNORIO.treeFleet), typeof(x_commonFENNORIO.treeGroup), typeof(x_commonFENNORIO.treeUnit)) as List<x_commonFENNORIO.treeNode>;
-                        foreach (x_commonFENNORIO.treeNode singleNode in desiralized)
+                        foreach (x_commonFENNORIO.treeNode singleNode in deserialized)
                         {
                             switch ((x_commonFENNORIO.eCellSearchType)singleNode.CellType)
                             {

@@ -78,10 +78,9 @@ namespace x_commonFENNORIO
             {
                 return _columns;
             }
-            List<string> ret = new List<string> { "eventslogid", "recordtime", "eventName", "eventSeverity", "eventValue", "eventText", "eventid" };
-            _columns = ret;
+            _columns = new List<string> { "eventslogid", "recordtime", "eventName", "eventSeverity", "eventValue", "eventText", "eventid" };
 
-            return ret;
+            return _columns;
         }
     }
 }

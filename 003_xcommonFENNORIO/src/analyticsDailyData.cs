@@ -19,7 +19,7 @@ namespace x_commonFENNORIO
         /// The eighth argument sets FuelConsumedValue; the values are taken as given, with no range
         /// or sign check.
         /// </summary>
-        public analyticsDailyData(string date, float spentValue, float savedValue, float distanceValue, float drivingTimeValue, float idleTimeValue, float fuelComnsumedValue, float fuelDropsValue)
+        public analyticsDailyData(string date, float spentValue, float savedValue, float distanceValue, float drivingTimeValue, float idleTimeValue, float fuelConsumedValue, float fuelDropsValue)
         {
             Date = date;
             SpentValue = spentValue;
@@ -27,7 +27,7 @@ namespace x_commonFENNORIO
             DistanceValue = distanceValue;
             DrivingTimeValue = drivingTimeValue;
             IdleTimeValue = idleTimeValue;
-            FuelConsumedValue = fuelComnsumedValue;
+            FuelConsumedValue = fuelConsumedValue;
             FuelDropsValue = fuelDropsValue;
         }
     }

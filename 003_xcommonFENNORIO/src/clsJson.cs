@@ -58,10 +58,6 @@ namespace x_commonFENNORIO
         /// </summary>
         public static string Serialize<T>(DataContractJsonSerializer serializer, T obj)
         {
-            Type[] knownTypes = new Type[] { typeof(treeFleet), typeof(treeGroup), typeof(treeUnit) };
-
-            DataContractJsonSerializer serializer2 = new DataContractJsonSerializer(typeof(List<treeNode>), knownTypes);
-
             MemoryStream memoryStream = new MemoryStream();
 
             serializer.WriteObject(memoryStream, obj);
@@ -75,8 +71,7 @@ namespace x_commonFENNORIO
         public static string ToStringFromWeb(string json)
         {
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(string));
-            string JsonToString = serializer.ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(json))) as string;
-            return JsonToString;
+            return serializer.ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(json))) as string;
 
         }
 
@@ -84,22 +79,21 @@ namespace x_commonFENNORIO
         /// The known types let the polymorphic tree inside a transferStructure be read back as
         /// fleets, groups and units. Input of another shape yields null through the as cast.
         /// </summary>
-        public static object DesiralizeStructure(string json)
+        public static object DeserializeStructure(string json)
         {
             Type[] knownTypes = new Type[] { typeof(SessionServerMetaData), typeof(transferStructure), typeof(treeFleet), typeof(treeGroup), typeof(treeUnit) };
 
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(transferStructure), knownTypes);
 
-            var obj = serializer.ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(json))) as transferStructure;
-            return obj;
+            return serializer.ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(json))) as transferStructure;
         }
 
-        public static object Desiralize(string json, DataContractJsonSerializer serializer)
+        public static object Deserialize(string json, DataContractJsonSerializer serializer)
         {
             return serializer.ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(json)));
         }
 
-        public static object Desiralize<T>(string json, params Type[] types)
+        public static object Deserialize<T>(string json, params Type[] types)
         {
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(T), types);
             return serializer.ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(json)));
@@ -108,7 +102,7 @@ namespace x_commonFENNORIO
         /// <summary>
         /// The cast throws if the JSON root does not read as T.
         /// </summary>
-        public static T Desiralize<T>(string json)
+        public static T Deserialize<T>(string json)
         {
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(T));
             return (T) serializer.ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(json)));

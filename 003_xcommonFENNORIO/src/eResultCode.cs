@@ -1,4 +1,3 @@
-using Newtonsoft.Json;
 namespace x_commonFENNORIO
 {
   public enum eResultCode

@@ -1,6 +1,3 @@
-using System;
-
-
 namespace x_commonFENNORIO
 {
     /// <summary>

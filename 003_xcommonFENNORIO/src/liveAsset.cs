@@ -79,7 +79,7 @@ namespace x_commonFENNORIO
             FleetID = Convert.ToInt32(row["fleetid"]);
             UpdateTime = Convert.ToString(row["recordtime"]);
 
-            Location = Location = "(" + Convert.ToString(row["lat"]) + "," + Convert.ToString(row["lng"]) + ")";
+            Location = "(" + Convert.ToString(row["lat"]) + "," + Convert.ToString(row["lng"]) + ")";
             Address = Convert.ToString(row["address"]);
             SignalQuality = Convert.ToString(row["signalQuality"]);
             // The status column is cast straight to the enum, so a number with no enum name is
@@ -98,9 +98,9 @@ namespace x_commonFENNORIO
         /// Copies every argument as given; PanelTypeName and HasCommandsSupport keep their
         /// defaults.
         /// </summary>
-        public liveAsset(int iD, string name, string description, string modelDesription, string plateNumerDesription, string remarksDesription, string updateTime, int fleetId, string location, string address, string rPM, string load, string fuelLevel, string batteryVoltage, eUnitStatus status, bool isOn, string engineHours, string gpsDescription, eGeneratorMode workingMode, string coolantTemperature, string frequency, string phaseVoltage, string phaseCurrent, string signalQuality, List<generatorAlarm> alarms)
+        public liveAsset(int id, string name, string description, string modelDesription, string plateNumerDesription, string remarksDesription, string updateTime, int fleetId, string location, string address, string rpm, string load, string fuelLevel, string batteryVoltage, eUnitStatus status, bool isOn, string engineHours, string gpsDescription, eGeneratorMode workingMode, string coolantTemperature, string frequency, string phaseVoltage, string phaseCurrent, string signalQuality, List<generatorAlarm> alarms)
         {
-            ID = iD;
+            ID = id;
             Name = name;
             Description = description;
             ModelDesription = modelDesription;
@@ -110,7 +110,7 @@ namespace x_commonFENNORIO
             FleetID = fleetId;
             Location = location;
             Address = address;
-            RPM = rPM;
+            RPM = rpm;
             Load = load;
             FuelLevel = fuelLevel;
             BatteryVoltage = batteryVoltage;

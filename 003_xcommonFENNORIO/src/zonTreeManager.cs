@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Security.Cryptography;
 
 namespace x_commonFENNORIO
 {
@@ -38,26 +37,26 @@ namespace x_commonFENNORIO
         /// <summary>
         /// Every non-generator node must be a collapsableNode; the cast relies on it.
         /// </summary>
-        private static void _ResetVisibilty(List<treeNode> collection)
+        private static void _ResetVisibility(List<treeNode> collection)
         {
-            foreach (treeNode fleet in collection)
+            foreach (treeNode node in collection)
             {
-                fleet.IsVisible = false;
-                if (fleet.CellType != eCellSearchType.generator)
+                node.IsVisible = false;
+                if (node.CellType != eCellSearchType.generator)
                 {
-                    _ResetVisibilty(((collapsableNode)fleet).Children);
+                    _ResetVisibility(((collapsableNode)node).Children);
                 }              
             }
         }
 
         private static void _ResetCollapse(List<treeNode> collection, bool shouldCollapse)
         {
-            foreach (treeNode fleet in collection)
+            foreach (treeNode node in collection)
             {
-                if (fleet.CellType != eCellSearchType.generator)
+                if (node.CellType != eCellSearchType.generator)
                 {
-                    ((collapsableNode)fleet).IsCollapsed = shouldCollapse;
-                    _ResetCollapse(((collapsableNode)fleet).Children, shouldCollapse);
+                    ((collapsableNode)node).IsCollapsed = shouldCollapse;
+                    _ResetCollapse(((collapsableNode)node).Children, shouldCollapse);
                 }
             }
         }
@@ -144,13 +143,13 @@ namespace x_commonFENNORIO
             }
         }
 
-        private static void FillTreeDictrionary()
+        private static void FillTreeDictionary()
         {
             TreeDict = new Dictionary<string, treeNode>();
-            _FillTreeDictrionary(TreeDict, _tree);
+            _FillTreeDictionary(TreeDict, _tree);
         }
 
-        private static void _FillTreeDictrionary(Dictionary<string, treeNode> dict, List<treeNode> collection)
+        private static void _FillTreeDictionary(Dictionary<string, treeNode> dict, List<treeNode> collection)
         {
             foreach (treeNode child in collection)
             {
@@ -159,7 +158,7 @@ namespace x_commonFENNORIO
 
                 if (child.CellType != eCellSearchType.generator)
                 {
-                    _FillTreeDictrionary(dict, ((collapsableNode)child).Children);
+                    _FillTreeDictionary(dict, ((collapsableNode)child).Children);
                 }
             }
         }
@@ -188,7 +187,7 @@ namespace x_commonFENNORIO
             set
             {
                 _tree = value;
-                FillTreeDictrionary();
+                FillTreeDictionary();
             }
         }
 
@@ -230,7 +229,7 @@ namespace x_commonFENNORIO
         /// </summary>
         public static void RefreshDynamicTreeList(string query, bool statusActive, bool statusOff, bool statusDisconnected)
         {
-            _ResetVisibilty(Fleets);
+            _ResetVisibility(Fleets);
             _FlagIsVisibleByQuery(Fleets, query.ToLower(), false); //function updates IsVisible property
 
             _FlagInvisibleByStatusFilter(Fleets, statusActive, statusOff, statusDisconnected);

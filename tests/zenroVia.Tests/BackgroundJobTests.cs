@@ -71,7 +71,7 @@ namespace zenroVia.Tests
                 {
                     saved = connection.Table<clsTableKeyValueDictionary>().Single(r => r.Property == "CustomerSuccess").Value;
                 }
-                Session session = (Session)clsJson.Desiralize<Session>(saved, new[] { typeof(SessionClient), typeof(ScreenSession), typeof(ScreenAction), typeof(SessionClientMetaData) });
+                Session session = (Session)clsJson.Deserialize<Session>(saved, new[] { typeof(SessionClient), typeof(ScreenSession), typeof(ScreenAction), typeof(SessionClientMetaData) });
                 Dictionary<string, ScreenSession> screens = session.ClientSession.Screens.ToDictionary(s => s.ScreenName);
                 Assert.Equal(new[] { "Search", "analytics", "live" }, screens.Keys.OrderBy(k => k, StringComparer.Ordinal));
                 Assert.Equal(2, screens["Search"].Actions.Single(a => a.ActionName == "Filtered List").ActionCount);

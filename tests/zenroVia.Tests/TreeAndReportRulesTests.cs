@@ -117,7 +117,7 @@ namespace zenroVia.Tests
                 + "\"treeUnitLiveFuelLevel\":\"80\",\"treeUnitLiveRPM\":\"1500\",\"treeUnitLiveStatus\":0}}],\"IsCollapsed\":false}],\"IsCollapsed\":false}]}";
             string body = "\"" + inner.Replace("\"", "\\\"") + "\"";
 
-            transferStructure structure = clsJson.DesiralizeStructure(clsJson.ToStringFromWeb(body)) as transferStructure;
+            transferStructure structure = clsJson.DeserializeStructure(clsJson.ToStringFromWeb(body)) as transferStructure;
 
             treeFleet fleet = Assert.IsType<treeFleet>(Assert.Single(structure.Tree));
             treeUnit unit = Assert.IsType<treeUnit>(Assert.Single(Assert.IsType<treeGroup>(Assert.Single(fleet.Children)).Children));

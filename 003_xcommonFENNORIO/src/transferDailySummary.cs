@@ -1,12 +1,11 @@
 using System.Collections.Generic;
-using Newtonsoft.Json;
 
 namespace x_commonFENNORIO
 {
     /// <summary>
     /// Daily-figure summary reply; the lists start null, not empty.
     /// </summary>
-    public class transferSummary2 : _baseTransfer
+    public class transferDailySummary : _baseTransfer
     {      
         public string Name { get; set; }
         /// <summary>
@@ -18,7 +17,7 @@ namespace x_commonFENNORIO
         public List<analyticsDailyData> DailySummary { get; set; }
         public List<analyticsHint> Hints { get; set; }
 
-        public transferSummary2()
+        public transferDailySummary()
         {
         }
     }
