@@ -38,16 +38,15 @@ namespace zenroVia {
 		}
 		// initializing keys
 		public async Task<bool> InitKeys () {
-			bool retVal = await setInitialKeys();
-			return retVal;
+			return await setInitialKeys();
 		}
 		// copying the hardcoded db file to the app folder
 		public static void WriteHardCodedDB () {
 			String folderPath = clsApplication.AppContext.GetFolderPath();
 			//creating the folder if doesn't exist
-			DirectoryInfo k = new DirectoryInfo(folderPath);
-			if (!k.Exists) {
-				k.Create();
+			DirectoryInfo folder = new DirectoryInfo(folderPath);
+			if (!folder.Exists) {
+				folder.Create();
 			}
 			// deleting old file if exists and copying the db from the assets
 			if (File.Exists(folderPath + @"/FENNORIO.db")) {
@@ -77,9 +76,9 @@ namespace zenroVia {
 			if (!string.IsNullOrEmpty(_dbPath)) {
 				// Strips the file name back off to get the folder; this works only while the path
 				// ends in "/" plus the file name.
-				DirectoryInfo k = new DirectoryInfo(_dbPath.Replace(@"/" + _DB_FILE_NAME, string.Empty));
-				if (!k.Exists) {
-					k.Create();
+				DirectoryInfo folder = new DirectoryInfo(_dbPath.Replace(@"/" + _DB_FILE_NAME, string.Empty));
+				if (!folder.Exists) {
+					folder.Create();
 				}
 				FileInfo file = new FileInfo(_dbPath);
 				if (!file.Exists) {
@@ -162,7 +161,6 @@ namespace zenroVia {
 			try {
 				dbSQLiteAsync db = new dbSQLiteAsync(_dbPath);
 				List<object> responseAsList = db.GetDataTable(new TableMapping(typeof(clsTableKeyValueDictionary)), stQuery);
-				clsTableKeyValueDictionary responseCasted = new clsTableKeyValueDictionary();
 				// A later row with the same Property overwrites an earlier one.
 				foreach (clsTableKeyValueDictionary element in responseAsList) {
 					response[element.Property] = element.Value;
@@ -181,7 +179,6 @@ namespace zenroVia {
 			try {
 				dbSQLiteAsync db = new dbSQLiteAsync(_dbPath);
 				List<object> response = db.GetDataTable(new TableMapping(typeof(clsTableKeyValueDictionary)), stQuery, new object[] { propertyKey });
-				clsTableKeyValueDictionary responseCasted = new clsTableKeyValueDictionary();
 				if (response != null && response.Count == 0) {
 					return db.Insert(newEntry, typeof(clsTableKeyValueDictionary));
 				} else {
@@ -274,24 +271,24 @@ namespace zenroVia {
 		/// IsInitialized maps to "1" or "0".
 		/// </summary>
 		public async Task<bool> updateState (clsUserState state) {
-			String clearAuth;
-			String clearFlag = "1";
+			String isInitializedValue;
+			String shouldAutoLoginValue = "1";
 			if (state.IsInitialized) {
-				clearAuth = "1";
+				isInitializedValue = "1";
 			} else {
-				clearAuth = "0";
+				isInitializedValue = "0";
 			}
 			try {
 				String stQuery = "insert or replace into clsTableState(ID, Username, Password, HostProvider, Organization, Language, ShouldAutoLogin, IsInitialized, SelectedFleet) " +
-					"values(1, ?, '', ?, ?, ?, '" + clearFlag + "', '" + clearAuth + "', ?);";
+					"values(1, ?, '', ?, ?, ?, '" + shouldAutoLoginValue + "', '" + isInitializedValue + "', ?);";
 				SQLiteAsyncConnection db = new SQLiteAsyncConnection(_dbPath, true);
 				int rows = await db.ExecuteAsync(stQuery, state.Username, state.Host, state.Organization, state.Language, state.SelectedFleet);
 				if (rows != 0) {
 					return true;
 				}
 				// Only reached when insert-or-replace reports no rows.
-				clsTableState responseTable = new clsTableState(state.Username, "", state.Host, state.Organization, state.Language, true, state.IsInitialized, state.SelectedFleet);
-				int rows2 = await db.InsertAsync(responseTable);
+				clsTableState stateRow = new clsTableState(state.Username, "", state.Host, state.Organization, state.Language, true, state.IsInitialized, state.SelectedFleet);
+				int rows2 = await db.InsertAsync(stateRow);
 				if (rows2 != 0) {
 					return true;
 				}

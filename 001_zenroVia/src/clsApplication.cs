@@ -11,7 +11,6 @@ using Android.Runtime;
 using Android.Support.V7.App;
 
 
-using zenroVia;
 
 
 
@@ -78,8 +77,7 @@ namespace zenroVia
 
             if (_dict == null)
             {
-                bool bTst = InitDict();
-                if (!bTst)
+                if (!InitDict())
                 {
                     return string.Empty;
                 }
@@ -136,7 +134,7 @@ namespace zenroVia
                 updateStateFromDb();
 
 
-                bool bTst = InitDict();
+                InitDict();
 
 
                 {

@@ -56,9 +56,9 @@ namespace zenroVia
     {
         public string ID { get; set; }
 
-        public UpdateSearchEventArgs(string iD)
+        public UpdateSearchEventArgs(string id)
         {
-            ID = iD;
+            ID = id;
         }
     }
 }

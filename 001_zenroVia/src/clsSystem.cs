@@ -9,7 +9,6 @@ using Android.OS;
 using Android.Runtime;
 
 using System.Net.Http;
-using System.Threading.Tasks;
 using Newtonsoft.Json;
 
 using System.Timers;
@@ -374,7 +373,6 @@ namespace zenroVia
             {
                 if (_analyticsHints == null)
                 {
-                    analyticsHint h = new analyticsHint(0, "", "");
                     _analyticsHints = new List<analyticsHint>();
                 }
 
@@ -712,9 +710,7 @@ namespace zenroVia
             {
                 string info = await clsApplication.getValueForKey(key);
 
-                string strLevel = info;
-
-                T result = JsonConvert.DeserializeObject<T>(strLevel);
+                T result = JsonConvert.DeserializeObject<T>(info);
 
                 if (result == null)
                 {
@@ -865,10 +861,10 @@ namespace zenroVia
 
         /// <summary>
         /// Polls every 50 ms until a button is pressed. Neutral returns false, negative returns
-        /// true. An empty doneCatption shows only the cancel button. A dialog cancelled without a
+        /// true. An empty doneCaption shows only the cancel button. A dialog cancelled without a
         /// button (back) returns false.
         /// </summary>
-        public static async Task<bool> showDialogWithMessageAsync(Activity context, string msg, string cancelCaption, string doneCatption)
+        public static async Task<bool> showDialogWithMessageAsync(Activity context, string msg, string cancelCaption, string doneCaption)
         {
             Android.App.AlertDialog.Builder userInputDialog = new Android.App.AlertDialog.Builder(context, Resource.Style.dialogTheme);
 
@@ -888,9 +884,9 @@ namespace zenroVia
 
             });
 
-            if (doneCatption != String.Empty)
+            if (doneCaption != String.Empty)
             {
-                userInputDialog.SetNegativeButton(doneCatption, (s, ev) =>
+                userInputDialog.SetNegativeButton(doneCaption, (s, ev) =>
                 {
                     result = true;
                     userInputDialog.Dispose();

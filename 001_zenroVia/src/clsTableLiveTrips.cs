@@ -11,13 +11,13 @@ namespace zenroVia {
 		public clsTableLiveTrips () {
 		}
 		public clsTableLiveTrips (string startTime, string endTime, string addressStart, string addressEnd,
-							string duration, string tripVerticies ) {
+							string duration, string tripVertices ) {
 			TimestampStart = startTime;
 			TimestampEnd = endTime;
 			AddressStart = addressStart;
 			AddressEnd = addressEnd;
 			Duration = duration;
-			TripVertices = tripVerticies;
+			TripVertices = tripVertices;
 		}
 
 		#endregion

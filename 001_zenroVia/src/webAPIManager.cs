@@ -35,9 +35,7 @@ namespace zenroVia
 
         private static Uri createBaseUri()
         {
-            Uri result = null;
-            result = new Uri(System.Environment.GetEnvironmentVariable("FENNORIO_BASE_URI") ?? BASE_URI_PRODUCTION);
-            return result;
+            return new Uri(System.Environment.GetEnvironmentVariable("FENNORIO_BASE_URI") ?? BASE_URI_PRODUCTION);
         }
 
         public static async Task<transferLogin> AttemptLogin()
@@ -76,7 +74,7 @@ namespace zenroVia
                         clsSystem.IsVersionSupported = login.IsVersionSupported;
                         if (!clsSystem.IsVersionSupported)
                             return login;
-                        if ((int)login.ResultCode == 200)
+                        if (login.ResultCode == eResultCode.Valid)
                         {
                             await SecureStorage.SetAsync(clsSystem.SECURE_PASS_KEY, pass);
                             clsSystem.Token = login.Token;
@@ -212,7 +210,7 @@ namespace zenroVia
                         transferSummary summary = Newtonsoft.Json.JsonConvert.DeserializeObject<transferSummary>(responseJson);
 
                         zenroVia.frgAnalytics.IsAvailable = summary.IsAvailable;
-                        if ((int)summary.ResultCode != 200)
+                        if (summary.ResultCode != eResultCode.Valid)
                         {
                             return false;
                         }
@@ -333,7 +331,7 @@ namespace zenroVia
                         var responseJson = await httpResponseMessage.Content.ReadAsStringAsync();
                         transferLive live = Newtonsoft.Json.JsonConvert.DeserializeObject<transferLive>(responseJson);
 
-                        if ((int)live.ResultCode != 200) //means that something in the server or internet is wrong
+                        if (live.ResultCode != eResultCode.Valid) //means that something in the server or internet is wrong
                         {
                             _currentlyUpdating = false;
                             return eGetLiveResult.noUpdate;
@@ -411,7 +409,7 @@ namespace zenroVia
                         var responseJson = await httpResponseMessage.Content.ReadAsStringAsync();
                         transferLive transferLive = Newtonsoft.Json.JsonConvert.DeserializeObject<transferLive>(responseJson);
 
-                        if ((int)transferLive.ResultCode != 200) //means that something in the server or internet is wrong
+                        if (transferLive.ResultCode != eResultCode.Valid) //means that something in the server or internet is wrong
                         {
                             return false;
                         }
@@ -468,7 +466,7 @@ namespace zenroVia
                             clsSystem.Logout(activity, false);
                             return null;
                         }
-                        else if ((int)transferLive.ResultCode != 200) //means that something in the server or internet is wrong
+                        else if (transferLive.ResultCode != eResultCode.Valid) //means that something in the server or internet is wrong
                         {
                             return null;
                         }
@@ -526,7 +524,7 @@ namespace zenroVia
                             typeof(x_commonFENNORIO.treeFleet), typeof(x_commonFENNORIO.treeGroup), typeof(x_commonFENNORIO.treeUnit)) as List<x_commonFENNORIO.treeNode>;
                         foreach (x_commonFENNORIO.treeNode singleNode in deserialized)
                         {
-                            switch ((x_commonFENNORIO.eCellSearchType)singleNode.CellType)
+                            switch (singleNode.CellType)
                             {
                                 case x_commonFENNORIO.eCellSearchType.fleet:
                                 case x_commonFENNORIO.eCellSearchType.group:
@@ -537,9 +535,9 @@ namespace zenroVia
                                     }
                                     break;
                                 case x_commonFENNORIO.eCellSearchType.generator:
-                                    if (x_commonFENNORIO.zonTreeManager.TreeDict != null && x_commonFENNORIO.zonTreeManager.TreeDict.TryGetValue(singleNode.GetID(), out x_commonFENNORIO.treeNode _treeNodeToUpdate))
+                                    if (x_commonFENNORIO.zonTreeManager.TreeDict != null && x_commonFENNORIO.zonTreeManager.TreeDict.TryGetValue(singleNode.GetID(), out x_commonFENNORIO.treeNode unitNodeToUpdate))
                                     {
-                                        ((x_commonFENNORIO.treeUnit)_treeNodeToUpdate).Live = ((x_commonFENNORIO.treeUnit)singleNode).Live;
+                                        ((x_commonFENNORIO.treeUnit)unitNodeToUpdate).Live = ((x_commonFENNORIO.treeUnit)singleNode).Live;
                                         UpdatedSearch(null, new UpdateSearchEventArgs(singleNode.GetID()));
                                     }
                                     break;
@@ -583,7 +581,7 @@ namespace zenroVia
                         var responseJson = await httpResponseMessage.Content.ReadAsStringAsync();
                         transferLive transferLive = Newtonsoft.Json.JsonConvert.DeserializeObject<transferLive>(responseJson);
 
-                        if ((int)transferLive.ResultCode != 200) //means that something in the server or internet is wrong
+                        if (transferLive.ResultCode != eResultCode.Valid) //means that something in the server or internet is wrong
                         {
                             return false;
                         }

@@ -92,12 +92,12 @@ namespace syroNex.Classes.System
             // Entry layout is local time, message and stack trace on separate lines, so entries
             // read in append order.
             string log = DateTime.Now + Environment.NewLine + ex.Message + Environment.NewLine + ex.StackTrace + Environment.NewLine;
-            DirectoryInfo d = new DirectoryInfo(_Path);
+            DirectoryInfo folder = new DirectoryInfo(_Path);
             // Create the folder on demand so the first crash on a fresh install does not fail on a
             // missing directory.
-            if (!d.Exists)
+            if (!folder.Exists)
             {
-                d.Create();
+                folder.Create();
             }
             File.AppendAllText(fileName, log);
         }
