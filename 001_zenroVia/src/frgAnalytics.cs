@@ -485,14 +485,14 @@ namespace zenroVia
         /// Applies colour and text size to the saved and spent labels and counters, then shows the
         /// graph chosen in _graphToggle.
         /// </summary>
-        private void SetControlFocus(Color saveCounterColor, Color spentCounterCOlor, float saveTextSize, float spentTextSize)
+        private void SetControlFocus(Color saveCounterColor, Color spentCounterColor, float saveTextSize, float spentTextSize)
         {
             _controlManager.TextView(Resource.Id.analytics_lblProductivity).SetTextColor(saveCounterColor);
             _savedCounter.setColor(saveCounterColor);
             _savedCounter.setTextSize(saveTextSize);
 
-            _controlManager.TextView(Resource.Id.analytics_lblDiscipline).SetTextColor(spentCounterCOlor);
-            _spentCounter.setColor(spentCounterCOlor);
+            _controlManager.TextView(Resource.Id.analytics_lblDiscipline).SetTextColor(spentCounterColor);
+            _spentCounter.setColor(spentCounterColor);
             _spentCounter.setTextSize(spentTextSize);
 
             _graph.Toggle(this._graphToggle);
@@ -518,18 +518,18 @@ namespace zenroVia
         private List<AbstractCellData> BuildList()
         {
             Color backgroundColor = sColor.my_white;
-            Color HintImageBackgroundColor = sColor.talnotec_green;
+            Color hintImageBackgroundColor = sColor.talnotec_green;
 
             List<AbstractCellData> content = new List<AbstractCellData>();
 
             if (clsSystem.AnalyticsHints != null && clsSystem.AnalyticsHints.Count > 0)
             {
-                content.Add(new cellHint(this, clsSystem.AnalyticsHints[0].Hint, sBitmap.img_person, HintImageBackgroundColor, backgroundColor));
+                content.Add(new cellHint(this, clsSystem.AnalyticsHints[0].Hint, sBitmap.img_person, hintImageBackgroundColor, backgroundColor));
                 if (clsSystem.AnalyticsHints.Count > 1)
                 {
                     for (int i = 1; i < clsSystem.AnalyticsHints.Count; i++)
                     {
-                        content.Add(new cellHint(this, clsSystem.AnalyticsHints[i].Hint, null, HintImageBackgroundColor, backgroundColor));
+                        content.Add(new cellHint(this, clsSystem.AnalyticsHints[i].Hint, null, hintImageBackgroundColor, backgroundColor));
                     }
                 }
             }

@@ -7,7 +7,6 @@ using Android.Support.V7.Widget;
 using Android.Widget;
 using x_Android;
 using x_AndroidViews;
-using zenroVia;
 
 namespace zenroVia
 {

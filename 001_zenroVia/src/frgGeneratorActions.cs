@@ -159,7 +159,7 @@ namespace zenroVia
          // enabled state.
          if (Activity != null)
          {
-            ((Activity)Activity).RunOnUiThread(new System.Action(() =>
+            Activity.RunOnUiThread(new System.Action(() =>
             {
             // Generator commands
                if (actionsEnabled == true)
@@ -216,7 +216,7 @@ namespace zenroVia
                         break;
                   }
 
-                  ((ImageView)_controlManager.ImageButton(Resource.Id.imgResetAlerts)).SetImageBitmap(sBitmap.img_generator_actions_reset_alerts);
+                  _controlManager.ImageButton(Resource.Id.imgResetAlerts).SetImageBitmap(sBitmap.img_generator_actions_reset_alerts);
                }
                else
                {
@@ -227,7 +227,7 @@ namespace zenroVia
                   _controlManager.ImageView(Resource.Id.imgControlOn).SetImageBitmap(sBitmap.img_generator_actions_on_disconnected);
                   _controlManager.ImageView(Resource.Id.imgControlOff).SetImageBitmap(sBitmap.img_generator_actions_off_disconnected);
 
-                  ((ImageView)_controlManager.ImageButton(Resource.Id.imgResetAlerts)).SetImageBitmap(sBitmap.img_generator_actions_reset_alerts_disconnected);
+                  _controlManager.ImageButton(Resource.Id.imgResetAlerts).SetImageBitmap(sBitmap.img_generator_actions_reset_alerts_disconnected);
 
                }
                // Runs in both branches so the "button"-tagged controls always follow
@@ -327,7 +327,7 @@ namespace zenroVia
          {
             if (Activity != null)
             {
-               ((Activity)Activity).RunOnUiThread(new System.Action(() =>
+               Activity.RunOnUiThread(new System.Action(() =>
                {
                   updateState();
 

@@ -33,12 +33,12 @@ namespace zenroVia
       SupportMapFragment _mapFragment;
       GoogleMap _map;
       toggleOptions currentMap;
-      Android.Gms.Maps.Model.MarkerOptions _marker;
+      Android.Gms.Maps.Model.MarkerOptions _markerOptions;
       Marker _locationMarker;
 
       CameraPosition _cameraPosition;
       List<x_AndroidViews.AbstractCellData> _listData;
-      private liveCellAdapter _listAadapter;
+      private liveCellAdapter _listAdapter;
       private RecyclerView _liveRecView;
       private bool _isMetaDataExpanded;
       /// <summary>
@@ -114,7 +114,7 @@ namespace zenroVia
 
       void disableScrollingOverMap()
       {
-         CoordinatorLayout.LayoutParams layoutParams = (CoordinatorLayout.LayoutParams)((AppBarLayout)_controlManager.AppBarLayout(Resource.Id.appbarLayout)).LayoutParameters;
+         CoordinatorLayout.LayoutParams layoutParams = (CoordinatorLayout.LayoutParams)_controlManager.AppBarLayout(Resource.Id.appbarLayout).LayoutParameters;
          AppBarLayout.Behavior behavior = new AppBarLayout.Behavior();
          // A callback whose CanDrag returns false stops the app bar from being dragged by touches
          // on it.
@@ -157,9 +157,9 @@ namespace zenroVia
          // separately.
          _liveRecView.NestedScrollingEnabled = false;
 
-         _listAadapter = new liveCellAdapter(BuildList(), clsSystem.LayoutGrid, false,this);
-         _listAadapter.OnCell_Click += Cell_Click;
-         _liveRecView.SetAdapter(_listAadapter);
+         _listAdapter = new liveCellAdapter(BuildList(), clsSystem.LayoutGrid, false,this);
+         _listAdapter.OnCell_Click += Cell_Click;
+         _liveRecView.SetAdapter(_listAdapter);
 
          
     
@@ -232,13 +232,13 @@ namespace zenroVia
       void updateAdapter()
       {
          // A new adapter is created on every update instead of notifying the existing one.
-         _listAadapter = new liveCellAdapter(_listData, clsSystem.LayoutGrid, false,this);
-         _listAadapter.OnCell_Click += Cell_Click;
-         _liveRecView.SetAdapter(_listAadapter);
+         _listAdapter = new liveCellAdapter(_listData, clsSystem.LayoutGrid, false,this);
+         _listAdapter.OnCell_Click += Cell_Click;
+         _liveRecView.SetAdapter(_listAdapter);
 
          Activity?.RunOnUiThread(new System.Action(() =>
          {
-            _listAadapter.NotifyDataSetChanged();
+            _listAdapter.NotifyDataSetChanged();
 
          }));
 
@@ -402,7 +402,7 @@ namespace zenroVia
          {
             // Map type 1 is the normal map; scroll gestures are off so only zoom moves the view.
             GoogleMapOptions mapOptions = new GoogleMapOptions()
-                .InvokeMapType(1)
+                .InvokeMapType(GoogleMap.MapTypeNormal)
                 .InvokeZoomControlsEnabled(true)
                 .InvokeScrollGesturesEnabled(false)
                 .InvokeCompassEnabled(false);
@@ -454,43 +454,43 @@ namespace zenroVia
 
          // Clears any earlier markers so a repeated ready callback leaves a single unit pin.
          _map.Clear();
-         _marker = new Android.Gms.Maps.Model.MarkerOptions();
-         _marker.SetPosition(markerlatlon);
+         _markerOptions = new Android.Gms.Maps.Model.MarkerOptions();
+         _markerOptions.SetPosition(markerlatlon);
 
 
          switch (clsSystem.TransfterLive.Live.Status)
          {
             case eUnitStatus.off:
-               _marker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_yellow));
+               _markerOptions.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_yellow));
                break;
 
             case eUnitStatus.on:
-               _marker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_green));
+               _markerOptions.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_green));
                break;
             case eUnitStatus.stop:
-               _marker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_green));
+               _markerOptions.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_green));
                break;
             case eUnitStatus.moving:
-               _marker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_lightBlue));
+               _markerOptions.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_lightBlue));
                break;
             case eUnitStatus.disconnected:
-               _marker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize));
+               _markerOptions.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize));
                break;
 
             default:
-               _marker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize));
+               _markerOptions.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize));
                break;
          }
 
          // The returned Marker is kept so timer updates can move it and change its icon.
-         _locationMarker = _map.AddMarker(_marker);
+         _locationMarker = _map.AddMarker(_markerOptions);
 
 
-         var o = new PolygonOptions();
-         o.Add(new LatLng(50.897778, 3.013333));
-         o.Add(new LatLng(50.8979, 3.0132));
-         o.Add(new LatLng(50.8972, 3.01332));
-         _map.AddPolygon(o);
+         var polygonOptions = new PolygonOptions();
+         polygonOptions.Add(new LatLng(50.897778, 3.013333));
+         polygonOptions.Add(new LatLng(50.8979, 3.0132));
+         polygonOptions.Add(new LatLng(50.8972, 3.01332));
+         _map.AddPolygon(polygonOptions);
          _map.MyLocationEnabled = true;
          _map.UiSettings.MyLocationButtonEnabled = false;
          // Subscribed after the first AnimateCamera, so that programmatic move does not run the

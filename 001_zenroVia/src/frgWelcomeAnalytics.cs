@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using x_Android;
 using Android.Graphics;
-using zenroVia;
 using Android.Graphics.Drawables;
 using Android.Views.Animations;
 
@@ -115,10 +114,10 @@ namespace zenroVia
 
             // The hand moves left by half a column and down by 0.2 row, then reverses back to its
             // start in an endless loop.
-            TranslateAnimation rightMove = new TranslateAnimation(0, (float)-_controlManager.widthBySpan(0.5), 0, (float)_controlManager.heightBySpan(0.2));
-            adjustAnimAttributes(rightMove, POKING_PHONE_DURATION);
+            TranslateAnimation pokeMove = new TranslateAnimation(0, (float)-_controlManager.widthBySpan(0.5), 0, (float)_controlManager.heightBySpan(0.2));
+            adjustAnimAttributes(pokeMove, POKING_PHONE_DURATION);
 
-            _controlManager[Resource.Id.frgWelcomeAnalytics_pointing_hand].StartAnimation(rightMove);
+            _controlManager[Resource.Id.frgWelcomeAnalytics_pointing_hand].StartAnimation(pokeMove);
         }
 
         void startClapping()
@@ -153,10 +152,10 @@ namespace zenroVia
 
             // Passing a duration of 0 keeps the default duration. The fade then gets its own 130
             // ms plus a 20 ms offset, which together equal the 150 ms clap period.
-            AlphaAnimation aa = new AlphaAnimation(1, 0);
-            adjustAnimAttributes(aa, 0);
-            aa.Duration = 130;
-            aa.StartOffset = 20;
+            AlphaAnimation clapLinesFade = new AlphaAnimation(1, 0);
+            adjustAnimAttributes(clapLinesFade, 0);
+            clapLinesFade.Duration = 130;
+            clapLinesFade.StartOffset = 20;
 
             // With shareInterpolator true, the rotate, scale and move animations in each set run
             // together on one interpolator.
@@ -172,7 +171,7 @@ namespace zenroVia
 
             _controlManager.ImageView(Resource.Id.frgWelcomeAnalytics_leftHand).StartAnimation(leftHandAnim);
             _controlManager.ImageView(Resource.Id.frgWelcomeAnalytics_rightHand).StartAnimation(rightHandAnim);
-            _controlManager.ImageView(Resource.Id.frgWelcomeAnalytics_clapLines).StartAnimation(aa);
+            _controlManager.ImageView(Resource.Id.frgWelcomeAnalytics_clapLines).StartAnimation(clapLinesFade);
         }
 
         /// <summary>

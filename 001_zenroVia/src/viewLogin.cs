@@ -41,7 +41,7 @@ namespace zenroVia
 
             transferLogin transfer = await webAPIManager.AttemptLogin();
 
-            if ((transfer != null) && ((int)transfer.ResultCode == 200))
+            if ((transfer != null) && (transfer.ResultCode == eResultCode.Valid))
             {
                 result = true;
                 clsSystem.Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", clsSystem.Token);
@@ -153,8 +153,8 @@ namespace zenroVia
             _controlManager.Add(2, 7.45, 10, 1, ControlsManager.eLayoutOptions.ignoreImageSize, FindViewById(Resource.Id.viewLogin_ib_password_input), "regular");
 
             // last two digits of language code for iso2 i.e.: Java.Util.Locale.Default.ISO3Language = iw => 'he'
-            double testForForgotLeftPosition = Java.Util.Locale.Default.ISO3Language.Remove(2).ToLower() == "he" ? 4.845 : 2.0;
-            _controlManager.Add(testForForgotLeftPosition, 8.4, 7, 0.5, ControlsManager.eLayoutOptions.ignoreImageSize, FindViewById(Resource.Id.viewLogin_forgotPassword), "semiBold");
+            double forgotPasswordLeftPosition = Java.Util.Locale.Default.ISO3Language.Remove(2).ToLower() == "he" ? 4.845 : 2.0;
+            _controlManager.Add(forgotPasswordLeftPosition, 8.4, 7, 0.5, ControlsManager.eLayoutOptions.ignoreImageSize, FindViewById(Resource.Id.viewLogin_forgotPassword), "semiBold");
 
             // abs based on 9:16 ratio 0.9 indicates height width is 90 then need to set 100 to keep ratio right
             _controlManager.Add(4, 11.05, 6, 0.9, ControlsManager.eLayoutOptions.ignoreImageSize, FindViewById(Resource.Id.viewLogin_button_continue), "regular");
@@ -507,7 +507,7 @@ namespace zenroVia
         // Hide keyboard on event touch
         public override bool OnTouchEvent(MotionEvent e)
         {
-            InputMethodManager inputMethodManager = (InputMethodManager)GetSystemService(InputMethodService).JavaCast<InputMethodManager>();
+            InputMethodManager inputMethodManager = GetSystemService(InputMethodService).JavaCast<InputMethodManager>();
             inputMethodManager.HideSoftInputFromWindow(_controlManager.EditText(Resource.Id.viewLogin_ib_username_error).WindowToken, 0);
             inputMethodManager.HideSoftInputFromWindow(_controlManager.EditText(Resource.Id.viewLogin_ib_username_input).WindowToken, 0);
             inputMethodManager.HideSoftInputFromWindow(_controlManager.EditText(Resource.Id.viewLogin_ib_password_error).WindowToken, 0);

@@ -17,8 +17,6 @@ using Java.Lang;
 using x_Android;
 using x_commonFENNORIO;
 using jalleLio;
-using Debug = System.Diagnostics.Debug;
-using Exception = System.Exception;
 using FragmentTransaction = Android.Support.V4.App.FragmentTransaction;
 
 namespace zenroVia
@@ -66,14 +64,14 @@ namespace zenroVia
         {
             // The status bar colour call needs API 21, so older devices keep the theme's default
             // status bar.
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
                 Window.SetStatusBarColor(sColor.talnotec_darkGreen);
             }
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.viewMainFrame);
-            viewMainFrameRef = ((viewMainFrame)this);
+            viewMainFrameRef = this;
 
             // Thirty is the default span. It must match adjustTimeSpanBackground(false) below,
             // which fills the thirty button.
@@ -110,10 +108,10 @@ namespace zenroVia
         /// </summary>
         public override async void OnBackPressed()
         {
-            bool e = await clsSystem.showDialogWithMessageAsync(this, clsApplication.AppContext.GetString(Resource.String.close_app_message),
+            bool userConfirmed = await clsSystem.showDialogWithMessageAsync(this, clsApplication.AppContext.GetString(Resource.String.close_app_message),
                                                                       clsApplication.AppContext.GetString(Resource.String.logout_dialog_title),
                                                                       clsApplication.AppContext.GetString(Resource.String.logout_option_yes));
-            if (e) CloseApplication();
+            if (userConfirmed) CloseApplication();
         }
 
         /// <summary>
@@ -164,9 +162,9 @@ namespace zenroVia
             _controlManager.SetFont(_controlManager.TextView(Resource.Id.lblLogout), sTypeface.FontBold);
             // The logout label's text size is set in pixels from grid height: 0.35 of a span row.
             // It therefore scales with the screen, not with the user's font setting.
-            float h = _controlManager.heightBySpan(0.35);
+            float logoutTextSize = _controlManager.heightBySpan(0.35);
             _controlManager.TextView(Resource.Id.lblLogout).SetIncludeFontPadding(false);
-            _controlManager.TextView(Resource.Id.lblLogout).SetTextSize(ComplexUnitType.Px,h);
+            _controlManager.TextView(Resource.Id.lblLogout).SetTextSize(ComplexUnitType.Px,logoutTextSize);
             _controlManager.ShowHideControls(false, "time span");
             _controlManager.ShowHideControls(false, "dialog screen");
             _controlManager.ShowHideControls(false, "settings");
@@ -197,11 +195,11 @@ namespace zenroVia
 
             _controlManager.Add(7,7,7,1.7, ControlsManager.eLayoutOptions.aspectRatioWidthFix, FindViewById<LinearLayout>(Resource.Id.alertView));
 
-            GradientDrawable backgroundGrader = clsSystem.getRectangleBackground(sColor.talnotec_black, sColor.my_white);
+            GradientDrawable alertBackground = clsSystem.getRectangleBackground(sColor.talnotec_black, sColor.my_white);
             // The corner radius is also taken from the grid, 1.5 span widths, so the rounded box
             // keeps its shape across screen sizes.
-            backgroundGrader.SetCornerRadius(_controlManager.widthBySpan(1.5));
-            ((LinearLayout)_controlManager[Resource.Id.alertView]).Background = backgroundGrader;
+            alertBackground.SetCornerRadius(_controlManager.widthBySpan(1.5));
+            ((LinearLayout)_controlManager[Resource.Id.alertView]).Background = alertBackground;
 
             _controlManager.Add(7, 6.9, 6, 1, ControlsManager.eLayoutOptions.aspectRatioWidthFix, FindViewById<TextView>(Resource.Id.progressGatherInfo));
             _controlManager.TextView(Resource.Id.progressGatherInfo).Text = "Please wait, gathering info..";
@@ -222,15 +220,15 @@ namespace zenroVia
         /// </summary>
         void adjustTimeSpanBackground(bool isSevenFilled)
         {
-            GradientDrawable blackBackgroudGradiant = clsSystem.getRectangleBackground(sColor.talnotec_darkGreen, sColor.talnotec_lightGreen);
-            GradientDrawable whiteBackgroudGradiant = clsSystem.getRectangleBackground(sColor.talnotec_darkGreen, sColor.my_white);
+            GradientDrawable filledBackground = clsSystem.getRectangleBackground(sColor.talnotec_darkGreen, sColor.talnotec_lightGreen);
+            GradientDrawable whiteBackground = clsSystem.getRectangleBackground(sColor.talnotec_darkGreen, sColor.my_white);
             if (isSevenFilled){
-                _controlManager[Resource.Id.btnSevenTopBar].Background = blackBackgroudGradiant;
-                _controlManager[Resource.Id.btnThirtyTopBar].Background = whiteBackgroudGradiant;
+                _controlManager[Resource.Id.btnSevenTopBar].Background = filledBackground;
+                _controlManager[Resource.Id.btnThirtyTopBar].Background = whiteBackground;
                 return;
             }
-            _controlManager[Resource.Id.btnSevenTopBar].Background = whiteBackgroudGradiant;
-            _controlManager[Resource.Id.btnThirtyTopBar].Background = blackBackgroudGradiant;
+            _controlManager[Resource.Id.btnSevenTopBar].Background = whiteBackground;
+            _controlManager[Resource.Id.btnThirtyTopBar].Background = filledBackground;
         }
 
         /// <summary>
@@ -346,7 +344,7 @@ namespace zenroVia
                 case clsEnums.eCurrentMainPage.analytics: Clicked_navHome(this, new EventArgs()); break;
                 case clsEnums.eCurrentMainPage.live: Clicked_navTrips(this, new EventArgs()); break;
                 case clsEnums.eCurrentMainPage.generatorActions: Clicked_navGeneratorActions(this, new EventArgs()); break;
-                case clsEnums.eCurrentMainPage.alerts: Clicked_navAlets(this, new EventArgs()); break;
+                case clsEnums.eCurrentMainPage.alerts: Clicked_navAlerts(this, new EventArgs()); break;
             }
             // From here on every tab change is a user action and is reported to CustomerSucess.
             _onCreateWasCalled = false;
@@ -382,12 +380,12 @@ namespace zenroVia
         /// </summary>
         void hideOnScreenButtons()
         {
-            Animation anm1 = AnimationManager.Scale_And_Fade_Out(this, 100);
-            if (_showLogoutButton) _controlManager.StartAnimation(anm1, Resource.Id.btnLogout);
-            if (_showTimeSpanButton) _controlManager.StartAnimation(anm1, Resource.Id.btnSeven, Resource.Id.btnThirty);
-            anm1.AnimationEnd += (ev, ee) => _controlManager.ShowHideControls(false, "time span");
-            anm1.AnimationEnd += (ev, ee) => _controlManager.ShowHideControls(false, "settings");
-            anm1.AnimationEnd += (ev, ee) => _controlManager.ShowHideControls(false, "dialog screen");
+            Animation fadeOut = AnimationManager.Scale_And_Fade_Out(this, 100);
+            if (_showLogoutButton) _controlManager.StartAnimation(fadeOut, Resource.Id.btnLogout);
+            if (_showTimeSpanButton) _controlManager.StartAnimation(fadeOut, Resource.Id.btnSeven, Resource.Id.btnThirty);
+            fadeOut.AnimationEnd += (ev, ee) => _controlManager.ShowHideControls(false, "time span");
+            fadeOut.AnimationEnd += (ev, ee) => _controlManager.ShowHideControls(false, "settings");
+            fadeOut.AnimationEnd += (ev, ee) => _controlManager.ShowHideControls(false, "dialog screen");
         }
 
         void clearNavCheckedState()
@@ -426,7 +424,7 @@ namespace zenroVia
 
         private void registerControlsToEvents()
         {
-            _controlManager.Button(Resource.Id.btnTimeSpan).Click += click_TimeSpanSelcection;
+            _controlManager.Button(Resource.Id.btnTimeSpan).Click += click_TimeSpanSelection;
             _controlManager.Button(Resource.Id.btnSandwatch).Click += click_SandwatchRefresh;
             _controlManager.Button(Resource.Id.btnOnScreen).Click += click_ThreeDots;
             _controlManager.Button(Resource.Id.lblTitleMessage).Click += click_Search;
@@ -437,7 +435,7 @@ namespace zenroVia
             _controlManager.Button(Resource.Id.imgHomeText).Click += Clicked_navHome;
             _controlManager.Button(Resource.Id.imgTripsText).Click += Clicked_navTrips;
             _controlManager.Button(Resource.Id.imgGenActionText).Click += Clicked_navGeneratorActions;
-            _controlManager.Button(Resource.Id.imgAlertText).Click += Clicked_navAlets;
+            _controlManager.Button(Resource.Id.imgAlertText).Click += Clicked_navAlerts;
         }
 
         void click_SandwatchRefresh(object sender, EventArgs e)
@@ -542,24 +540,24 @@ namespace zenroVia
         /// The two flags tell hideOnScreenButtons which buttons to animate out. Only one pop-up is
         /// treated as open at a time.
         /// </summary>
-        void click_TimeSpanSelcection(object sender, EventArgs e)
+        void click_TimeSpanSelection(object sender, EventArgs e)
         {
             _showTimeSpanButton = true;
             _showLogoutButton = false;
-            Animation anm1 = AnimationManager.Scale_And_Fade_In(this, 100);
+            Animation fadeIn = AnimationManager.Scale_And_Fade_In(this, 100);
             _controlManager.ShowHideControls(true, "time span");
             _controlManager.ShowHideControls(true, "dialog screen");
-            _controlManager.StartAnimation(anm1, Resource.Id.btnSeven, Resource.Id.btnThirty);
+            _controlManager.StartAnimation(fadeIn, Resource.Id.btnSeven, Resource.Id.btnThirty);
         }
 
         void click_ThreeDots(object sender, EventArgs e)
         {
             _showLogoutButton = true;
             _showTimeSpanButton = false;
-            Animation anm1 = AnimationManager.Scale_And_Fade_In(this, 100);
+            Animation fadeIn = AnimationManager.Scale_And_Fade_In(this, 100);
             _controlManager.ShowHideControls(true, "settings");
             _controlManager.ShowHideControls(true, "dialog screen");
-            _controlManager.StartAnimation(anm1, Resource.Id.btnLogout);
+            _controlManager.StartAnimation(fadeIn, Resource.Id.btnLogout);
         }
 
         /// <summary>
@@ -610,7 +608,7 @@ namespace zenroVia
             setNavChecked(Resource.Id.imgGenActions);
         }
 
-        void Clicked_navAlets(object sender, EventArgs e)
+        void Clicked_navAlerts(object sender, EventArgs e)
         {
             reportSwitchingFragment(clsEnums.eCurrentMainPage.alerts);
             clsSystem.CurrentMainPage = clsEnums.eCurrentMainPage.alerts;
@@ -629,10 +627,10 @@ namespace zenroVia
         async void Click_logout(object sender, EventArgs e)
         {
             hideOnScreenButtons();
-            bool e2 = await clsSystem.showDialogWithMessageAsync(this, clsApplication.AppContext.GetString(Resource.String.logout_screen_message),
+            bool userConfirmed = await clsSystem.showDialogWithMessageAsync(this, clsApplication.AppContext.GetString(Resource.String.logout_screen_message),
                                                                       clsApplication.AppContext.GetString(Resource.String.logout_dialog_title),
                                                                       clsApplication.AppContext.GetString(Resource.String.logout_option_yes));
-            if (e2)
+            if (userConfirmed)
             {
                 // Set before Logout so this screen is no longer counted as the current page while
                 // logout runs.
@@ -720,8 +718,7 @@ namespace zenroVia
         /// </summary>
         private void CloseApplication()
         {
-            var currentActivity = this;
-            currentActivity.FinishAffinity();
+            FinishAffinity();
             System.Diagnostics.Process.GetCurrentProcess().CloseMainWindow();
         }
     }

@@ -29,8 +29,7 @@ namespace zenroVia
         {
             get
             {
-                int count = DynamicList.Count;
-                return count;
+                return DynamicList.Count;
             }
         }
 

@@ -33,7 +33,7 @@ namespace zenroVia
         /// even before the text box is read.
         /// </summary>
         public static string CurrentQuery { get; set; } = string.Empty;
-        public static bool ProccessingItemClick { get; set; } = false;
+        public static bool ProcessingItemClick { get; set; } = false;
 
         /// <summary>
         /// True only until the first initRecyclerview in the process. After that, the tree keeps
@@ -67,8 +67,8 @@ namespace zenroVia
         private static bool _includeOffUnits = true;
         private static bool _includeDisconnectedUnits = true;
 
-        private bool _isSerchQueryEditTextFocused;
-        private bool _cuttentlyUpdatingVisibleItems;
+        private bool _isSearchQueryEditTextFocused;
+        private bool _currentlyUpdatingVisibleItems;
 
         // Data source
         private bool _isTreeCollapsed;
@@ -140,7 +140,7 @@ namespace zenroVia
 
         private void setStatusBarColor()
         {
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 this.Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
                 this.Window.SetStatusBarColor(sColor.talnotec_darkGreen);
@@ -189,7 +189,7 @@ namespace zenroVia
             _controlManager.Add(FindViewById(Resource.Id.rootSearch));
             // LayoutTransition.EnableTransitionType needs API 16, which is why the version check
             // is here.
-            if ((int)Build.VERSION.SdkInt >= 16)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBean)
             {
                 ((Android.Widget.RelativeLayout)_controlManager[Resource.Id.rootSearch]).LayoutTransition.EnableTransitionType(Android.Animation.LayoutTransitionType.Changing);
             }
@@ -297,10 +297,10 @@ namespace zenroVia
         private void registerControlsToEvents()
         {
             // key up
-            ((TextView)_controlManager.EditText(Resource.Id.etSearchQuery)).SetOnKeyListener(this);
+            _controlManager.EditText(Resource.Id.etSearchQuery).SetOnKeyListener(this);
 
             // Main UI
-            ((TextView)_controlManager.EditText(Resource.Id.etSearchQuery)).TextChanged += searchQuery_changed;
+            _controlManager.EditText(Resource.Id.etSearchQuery).TextChanged += searchQuery_changed;
             _controlManager.ImageButton(Resource.Id.imgbtnGoTextClear).Click += Cancel_Click;
             _controlManager.Button(Resource.Id.btnFilter).Click += clickedCollapseExpand;
             _controlManager.Button(Resource.Id.btnGo).Click += Cancel_Click;
@@ -334,7 +334,7 @@ namespace zenroVia
         /// </summary>
         private void FilterList()
         {
-            CurrentQuery = ((TextView)_controlManager.EditText(Resource.Id.etSearchQuery)).Text.ToLower();
+            CurrentQuery = _controlManager.EditText(Resource.Id.etSearchQuery).Text.ToLower();
             RefreshListData();
             _recView.GetAdapter().NotifyDataSetChanged();
         }
@@ -347,7 +347,7 @@ namespace zenroVia
         /// NotifyDataSetChanged is sent instead so the adapter never holds a count that differs
         /// from DynamicList.
         /// </summary>
-        private void collapsExpandList(int rowIndex)
+        private void collapseExpandList(int rowIndex)
         {
             // Check for sanety
             if (!(zonTreeManager.DynamicList[rowIndex] is collapsableNode))
@@ -446,8 +446,8 @@ namespace zenroVia
         /// </summary>
         private async void updateVisibleItems()
         {
-            if (_cuttentlyUpdatingVisibleItems) return;
-            _cuttentlyUpdatingVisibleItems = true;
+            if (_currentlyUpdatingVisibleItems) return;
+            _currentlyUpdatingVisibleItems = true;
             int fromPos = 0;
             int toPos = 0;
             if (_layoutManager != null)
@@ -459,7 +459,7 @@ namespace zenroVia
                 // released so the next trigger can run.
                 if (fromPos < 0 || toPos < 0 || fromPos >= zonTreeManager.DynamicList.Count || toPos >= zonTreeManager.DynamicList.Count)
                 {
-                    _cuttentlyUpdatingVisibleItems = false;
+                    _currentlyUpdatingVisibleItems = false;
                     return;
                 }
             }
@@ -474,7 +474,7 @@ namespace zenroVia
             await webAPIManager.UpdateSearch(string.Join(",", idsToUpdate.ToArray()));
             // The flag is cleared only after the await returns. If UpdateSearch throws, this line
             // is not reached.
-            _cuttentlyUpdatingVisibleItems = false;
+            _currentlyUpdatingVisibleItems = false;
         }
 
         /// <summary>
@@ -501,8 +501,7 @@ namespace zenroVia
             RefreshListData();
 
             // Use animation to rebind the listview
-            var c = _recView.Context;
-            _recView.LayoutAnimation = AnimationManager.Slide_From_Left_Layout(c, 300);
+            _recView.LayoutAnimation = AnimationManager.Slide_From_Left_Layout(_recView.Context, 300);
             _adapter = new viewSeachAdapter();
             _recView.SwapAdapter(_adapter, false);
             _recView.GetAdapter().NotifyDataSetChanged();
@@ -513,10 +512,10 @@ namespace zenroVia
         /// On hide, the controls are hidden only when the fade-out ends, so the animation stays
         /// visible. On show, they are made visible before the animation starts.
         /// </summary>
-        private void hideShowScreenFilterOverlay(bool shoudShow)
+        private void hideShowScreenFilterOverlay(bool shouldShow)
         {
             Animation anim;
-            if (shoudShow)
+            if (shouldShow)
             {
                 // Show
                 anim = AnimationManager.Scale_And_Fade_In(this, 100);
@@ -690,20 +689,20 @@ namespace zenroVia
 
         /// <summary>
         /// Tapping a fleet or group toggles it. Tapping a unit selects it and opens the main frame
-        /// with live data. ProccessingItemClick is static and set for the whole handler, including
+        /// with live data. ProcessingItemClick is static and set for the whole handler, including
         /// the awaits, so extra taps during the network calls are ignored.
         /// </summary>
         private async void _adapter_ViewHolderSelected(object sender, viewSearchAdpterEventArgs e)
         {
-            if (ProccessingItemClick)
+            if (ProcessingItemClick)
             {
                 return;
             }
 
-            ProccessingItemClick = true;
+            ProcessingItemClick = true;
             if (e.CellType != eCellSearchType.generator)
             {
-                collapsExpandList(e.ViewHolder.AdapterPosition);
+                collapseExpandList(e.ViewHolder.AdapterPosition);
             }
             else
             {
@@ -746,7 +745,7 @@ namespace zenroVia
             }
             // This is not reached if GetLive throws. The static flag would then stay true, and
             // later taps would be ignored.
-            ProccessingItemClick = false;
+            ProcessingItemClick = false;
         }
 
         private void Click_ShowActiveUnits(object sender, EventArgs e)
@@ -784,15 +783,15 @@ namespace zenroVia
             {
                 imm.HideSoftInputFromWindow(_controlManager.EditText(Resource.Id.etSearchQuery).WindowToken, 0);
                 _controlManager.EditText(Resource.Id.etSearchQuery).ClearFocus();
-                _isSerchQueryEditTextFocused = false;
+                _isSearchQueryEditTextFocused = false;
             }
         }
 
         private void SearchQueryEditText_Click(object sender, EventArgs e)
         {
-            if (!_isSerchQueryEditTextFocused)
+            if (!_isSearchQueryEditTextFocused)
             {
-                _isSerchQueryEditTextFocused = true;
+                _isSearchQueryEditTextFocused = true;
             }
         }
 
@@ -857,8 +856,8 @@ namespace zenroVia
                 return;
             }
             // Back to main frame
-            var intent1 = new Intent(this, typeof(viewMainFrame));
-            StartActivity(intent1);
+            var intent = new Intent(this, typeof(viewMainFrame));
+            StartActivity(intent);
             this.OverridePendingTransition(Resource.Animator.slide_out_down, Resource.Animator.slide_in_up);
             FinishAffinity();
         }

@@ -129,9 +129,9 @@ namespace zenroVia
                 {
                     // The first button quits and the second opens network settings; after opening
                     // settings the flow still continues below.
-                    bool userAgreessToGoToSettings = await clsSystem.showDialogWithMessageAsync(this, "We have encounterd a problem while attempting to connect to the cloud, please make sure you are connected to the internet and try again later.", "Quit", "Network Settings");
+                    bool userAgreesToGoToSettings = await clsSystem.showDialogWithMessageAsync(this, "We have encounterd a problem while attempting to connect to the cloud, please make sure you are connected to the internet and try again later.", "Quit", "Network Settings");
 
-                    if (!userAgreessToGoToSettings)
+                    if (!userAgreesToGoToSettings)
                     {
                         this.RunOnUiThread(() =>
                         {
@@ -160,10 +160,10 @@ namespace zenroVia
 
                     // Login runs after the connectivity check, so a missing connection has been
                     // reported first.
-                    bool succesfulLogin = await viewLogin.Login(this);
+                    bool successfulLogin = await viewLogin.Login(this);
 
 
-                    if (succesfulLogin)
+                    if (successfulLogin)
                     {
                         // A selected object id of "-1" means no object is chosen yet, so asset
                         // search opens instead of the main view.
@@ -198,9 +198,9 @@ namespace zenroVia
                     {
                         // An invalid state skips the automatic login and opens the login screen
                         // directly.
-                        Android.Content.Intent newActivity = new Android.Content.Intent(this, typeof(viewLogin));
+                        Android.Content.Intent loginIntent = new Android.Content.Intent(this, typeof(viewLogin));
 
-                        StartActivity(newActivity);
+                        StartActivity(loginIntent);
                         FinishAffinity();
                     }
                     catch (System.Exception)
