@@ -23,15 +23,15 @@ namespace zenroVia
         /// <summary>
         /// The holder needs this fragment to load its fonts from the fragment's assets.
         /// </summary>
-        public Fragment _ParentFragmetn;
+        public Fragment _parentFragment;
 
-        public cellAlertData(Fragment parentFragmetn, Bitmap icon, string date, string title, string info)
+        public cellAlertData(Fragment parentFragment, Bitmap icon, string date, string title, string info)
         {
             _icon = icon;
             _date = date;            
             Title = title;
             _info = info;
-            _ParentFragmetn = parentFragmetn;
+            _parentFragment = parentFragment;
         }
 
         public override void BindDataForHolder(RecyclerView.ViewHolder holder)
@@ -55,8 +55,7 @@ namespace zenroVia
         public override AbstractCellHolder GetHolder(ViewGroup parent, GridManager gridLayout, Action<int> OnClick)
         {
             var view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cellAlert, parent, false);
-            var holder = new cellAlertHolder(_ParentFragmetn,view,null, gridLayout);
-            return holder;
+            return new cellAlertHolder(_parentFragment,view,null, gridLayout);
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace zenroVia
     /// </summary>
     public class cellAlertHolder : AbstractCellHolder
     {
-        Fragment _ParentFragmetn;
+        Fragment _parentFragment;
         public ImageView Icon { get; set; }
         public TextView Date { get; set; }
         public TextView Title { get; set; }
@@ -27,10 +27,10 @@ namespace zenroVia
 
         public override ControlsManager _controlManager { get; set; }
 
-        public cellAlertHolder(Fragment parentFragmetn,View itemView, Action<int> listener, GridManager gridLayout) : base(itemView, listener, gridLayout)
+        public cellAlertHolder(Fragment parentFragment,View itemView, Action<int> listener, GridManager gridLayout) : base(itemView, listener, gridLayout)
         {
             _controlManager = new ControlsManager(gridLayout);
-            _ParentFragmetn = parentFragmetn;
+            _parentFragment = parentFragment;
             _view = itemView;
             // addControls must run before setFonts, because fonts are applied by the tags
             // registered there.
@@ -77,8 +77,8 @@ namespace zenroVia
         void setFonts()
         {
             // Each holder loads the typefaces from assets again, once per inflated row.
-            Typeface regularFont = Typeface.CreateFromAsset(_ParentFragmetn.Resources.Assets, "font_regular.ttf");
-            Typeface boldFont = Typeface.CreateFromAsset(_ParentFragmetn.Resources.Assets, "font_bold.ttf");
+            Typeface regularFont = Typeface.CreateFromAsset(_parentFragment.Resources.Assets, "font_regular.ttf");
+            Typeface boldFont = Typeface.CreateFromAsset(_parentFragment.Resources.Assets, "font_bold.ttf");
             _controlManager.SetFont("bold", boldFont);
             _controlManager.SetFont("regular", regularFont);
         }

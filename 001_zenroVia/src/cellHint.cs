@@ -47,8 +47,7 @@ namespace zenroVia
             var view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cellHint, parent, false);            
             // Whether an icon is present decides the holder layout. With an icon the cell gets the
             // full separator and the image, and without one the image is collapsed to zero size.
-            var holder = new cellHintHolder(ParentFragment, view,OnClick, gridLayout, Icon != null);           
-            return holder;           
+            return new cellHintHolder(ParentFragment, view,OnClick, gridLayout, Icon != null);           
         }
         /// <summary>
         /// Icon may be null, because hints without an icon are allowed. It comes from sBitmap and

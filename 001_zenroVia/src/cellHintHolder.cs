@@ -13,13 +13,13 @@ using Android.Support.V4.App;
 namespace zenroVia
 {
     /// <summary>
-    /// View holder for a hint row. The layout is fixed in the constructor by showFullSeperator, so
+    /// View holder for a hint row. The layout is fixed in the constructor by showFullSeparator, so
     /// a holder must not be reused for a hint of the other kind.
     /// </summary>
     public class cellHintHolder : AbstractCellHolder
     {
-        bool _showFullSeperator;
-        public Fragment _ParentFragmetn;
+        bool _showFullSeparator;
+        public Fragment _parentFragment;
         public TextView Header { get; private set; }
         public ImageView Icon { get; private set; }
         public TextView Divider { get; set; }
@@ -28,15 +28,15 @@ namespace zenroVia
 
         public override ControlsManager _controlManager { get; set; }
 
-        public cellHintHolder(Fragment parentFragment,View itemView, Action<int> listener, GridManager gridLayout, bool showFullSeperator) : base(itemView, listener, gridLayout)
+        public cellHintHolder(Fragment parentFragment,View itemView, Action<int> listener, GridManager gridLayout, bool showFullSeparator) : base(itemView, listener, gridLayout)
         {
             _controlManager = new ControlsManager(gridLayout);
-            _ParentFragmetn = parentFragment;
-            _showFullSeperator = showFullSeperator;
+            _parentFragment = parentFragment;
+            _showFullSeparator = showFullSeparator;
             Listener = listener;
             addControls();
             setFonts();
-            assingProperties();
+            assignProperties();
         }
 
         void addControls()
@@ -50,7 +50,7 @@ namespace zenroVia
             _controlManager.Add(1, 1, 12, 0.42, ControlsManager.eLayoutOptions.Full, base.ItemView.FindViewById(Resource.Id.cellHint_Divider_Top));
 
 
-            if (_showFullSeperator)
+            if (_showFullSeparator)
             {
                 // The minimum height keeps icon cells at least 1.5 rows tall while still wrapping
                 // their content.
@@ -86,14 +86,14 @@ namespace zenroVia
         }
         void setFonts()
         {
-            Typeface regularFont = Typeface.CreateFromAsset(_ParentFragmetn.Resources.Assets, "font_regular.ttf");            
+            Typeface regularFont = Typeface.CreateFromAsset(_parentFragment.Resources.Assets, "font_regular.ttf");            
             // The regular font is applied to every registered control, dividers included.
             foreach (KeyValuePair<int, View> control in _controlManager.Controls)
             {
                 _controlManager.SetFont(control.Value, regularFont);
             }
         }
-        void assingProperties()
+        void assignProperties()
         {           
             Header = _controlManager.TextView(Resource.Id.cellHint_Header);
             Icon = _controlManager.ImageView(Resource.Id.cellHint_Image);

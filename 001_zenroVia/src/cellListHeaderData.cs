@@ -18,10 +18,10 @@ namespace zenroVia
     {
         Bitmap _icon;
         string _header;
-        Fragment _ParentFragmetn;
-        public cellListHeaderData( Fragment parentFragmetn,Bitmap icon, string header)
+        Fragment _parentFragment;
+        public cellListHeaderData( Fragment parentFragment,Bitmap icon, string header)
         {
-            _ParentFragmetn = parentFragmetn;
+            _parentFragment = parentFragment;
             _icon = icon;
             _header = header;
         }
@@ -42,8 +42,7 @@ namespace zenroVia
         public override AbstractCellHolder GetHolder(ViewGroup parent, GridManager gridLayout, Action<int> OnClick)
         {
             var view = LayoutInflater.FromContext(parent.Context).Inflate(Resource.Layout.cellListHeader, parent, false);
-            var holder = new cellListHeaderHolder(_ParentFragmetn, view,null, gridLayout);
-            return holder;           
+            return new cellListHeaderHolder(_parentFragment, view,null, gridLayout);
         }
 
         public override void Dispose()

@@ -16,16 +16,16 @@ namespace zenroVia
     /// </summary>
     public class cellListHeaderHolder : AbstractCellHolder
     {
-        Fragment _ParentFragmetn;
+        Fragment _parentFragment;
         public ImageView Icon { get; set; }
         public TextView Header { get; set; }
         View _view;
 
         public override ControlsManager _controlManager { get; set; }
 
-        public cellListHeaderHolder(Fragment parentFragmetn,View itemView, Action<int> listener, GridManager gridLayout) : base(itemView, listener, gridLayout)
+        public cellListHeaderHolder(Fragment parentFragment,View itemView, Action<int> listener, GridManager gridLayout) : base(itemView, listener, gridLayout)
         {
-            _ParentFragmetn = parentFragmetn;
+            _parentFragment = parentFragment;
             _controlManager = new ControlsManager(gridLayout);
             _view = itemView;
             addControls();
@@ -47,9 +47,8 @@ namespace zenroVia
        
         void setFonts()
         {
-            // Despite the variable name, this loads the bold font.
-            Typeface regularFont = Typeface.CreateFromAsset(_ParentFragmetn.Resources.Assets, "font_bold.ttf");            
-            _controlManager.SetFont(Header, regularFont);                                            
+            Typeface boldFont = Typeface.CreateFromAsset(_parentFragment.Resources.Assets, "font_bold.ttf");            
+            _controlManager.SetFont(Header, boldFont);                                            
             // Font padding is removed so the 0.29-row text fits in its 0.35-row box.
             float headerHeight = _controlManager.heightBySpan(0.29);
             Header.SetIncludeFontPadding(false);

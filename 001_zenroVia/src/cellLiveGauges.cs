@@ -51,10 +51,10 @@ namespace zenroVia
         {
             Android.Views.View v = Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cellLiveGauges, parent, false);
 
-            var d = new cellLiveGaugesHolder(ParentFragment, v, LiveUnit, OnClick, gridLayout);
-            this.HolderView = d;
+            var holder = new cellLiveGaugesHolder(ParentFragment, v, LiveUnit, OnClick, gridLayout);
+            this.HolderView = holder;
 
-            return d;
+            return holder;
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace zenroVia
             // A one-millisecond duration places the needles almost instantly on first show.
             // Replace uses 1000 ms so that later updates animate visibly.
             loadGauges(1);
-            assingProperties();
+            assignProperties();
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace zenroVia
             this._voltageGauge.SetLevel(this.ActiveUnit.BatteryGaugeLevel, animDuration);
         }
 
-        private void assingProperties()
+        private void assignProperties()
         {
 
         }

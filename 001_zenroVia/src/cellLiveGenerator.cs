@@ -78,7 +78,7 @@ namespace zenroVia
 
             // The handler is attached once, per holder rather than per bind, so reusing a holder
             // does not stack duplicate subscriptions.
-            _view.FindViewById<Android.Widget.Button>(Resource.Id.cellLiveGenerator_btnAlarmList).Click += CellGeneratorAlarmHolder_Click;
+            _view.FindViewById<Android.Widget.Button>(Resource.Id.cellLiveGenerator_btnAlarmList).Click += btnAlarmList_Click;
 
             addControls();
             setColors();
@@ -88,7 +88,7 @@ namespace zenroVia
         }
 
 
-        private void CellGeneratorAlarmHolder_Click(object sender, EventArgs e)
+        private void btnAlarmList_Click(object sender, EventArgs e)
         {
 
         }
@@ -183,8 +183,7 @@ namespace zenroVia
         private void setImages()
 
         {
-            var live_generator_icon_working_hours = this._controlManager.ImageView(Resource.Id.live_generator_icon_working_hours);
-            live_generator_icon_working_hours.SetImageBitmap(sBitmap.img_cell_live_generator_working_hours);
+            this._controlManager.ImageView(Resource.Id.live_generator_icon_working_hours).SetImageBitmap(sBitmap.img_cell_live_generator_working_hours);
 
             this._controlManager.ImageView(Resource.Id.live_generator_icon_frequency).SetImageBitmap(sBitmap.img_cell_live_generator_frequency);
             this._controlManager.ImageView(Resource.Id.live_generator_icon_phase_voltage).SetImageBitmap(sBitmap.img_cell_live_generator_phase_voltage);

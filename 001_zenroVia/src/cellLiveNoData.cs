@@ -40,9 +40,7 @@ namespace zenroVia
         {
             Android.Views.View v = Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cellLiveNoData, parent, false);
 
-            var holder = new cellLiveNoDataHolder(v, OnClick, gridLayout);
-
-            return holder;
+            return new cellLiveNoDataHolder(v, OnClick, gridLayout);
         }
 
         public override void Dispose()

@@ -52,11 +52,11 @@ namespace zenroVia
             _view = itemView;
 
             _controlManager = new ControlsManager(gridLayout);
-            // Controls must be registered before setFonts and setMemebers, because both look views
+            // Controls must be registered before setFonts and setMembers, because both look views
             // up through _controlManager.
             addControls();
             setFonts();
-            setMemebers();
+            setMembers();
             // The cast gives null if the registered view is not a MapView, and the next line would
             // then throw.
             MapView mapView = _controlManager[Resource.Id.mapView] as MapView;
@@ -105,7 +105,7 @@ namespace zenroVia
             }
         }
 
-        private void setMemebers()
+        private void setMembers()
         {
             CellIcon = _controlManager.ImageView(Resource.Id.cellIcon);
             TimeStamp = _controlManager.TextView(Resource.Id.textViewTimeStamp);

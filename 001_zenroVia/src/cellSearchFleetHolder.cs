@@ -31,7 +31,7 @@ namespace zenroVia
      /// </summary>
      public event EventHandler<viewSearchAdpterEventArgs> Clicked = delegate {};
 
-    public string TreeeNodeID
+    public string TreeNodeID
     {
       get { return _id; }
     }
@@ -45,121 +45,121 @@ namespace zenroVia
 
       // The grid passed in here sets the unit used by widthBySpan for margins and corner radii
       // below.
-      var im = new ControlsManager(clsSystem.LayoutGrid);
+      var controlManager = new ControlsManager(clsSystem.LayoutGrid);
       var v = itemView;
 
-      im.Add(v.FindViewById(Resource.Id.cellFleet_Layout),sLayout.cellFleet_Layout);
-      im.Add(v.FindViewById(Resource.Id.cellFleet_liveBackground),sLayout.cellFleet_liveBackground);
-      im.Add(v.FindViewById(Resource.Id.cellFleet_paddingRounded),sLayout.cellFleet_paddingRounded);
-      im.Add(v.FindViewById(Resource.Id.cellFleet_paddingBackground),sLayout.cellFleet_paddingBackground);
+      controlManager.Add(v.FindViewById(Resource.Id.cellFleet_Layout),sLayout.cellFleet_Layout);
+      controlManager.Add(v.FindViewById(Resource.Id.cellFleet_liveBackground),sLayout.cellFleet_liveBackground);
+      controlManager.Add(v.FindViewById(Resource.Id.cellFleet_paddingRounded),sLayout.cellFleet_paddingRounded);
+      controlManager.Add(v.FindViewById(Resource.Id.cellFleet_paddingBackground),sLayout.cellFleet_paddingBackground);
 
       // The second padding background reuses the first one's layout entry, so both get the same
       // size.
-      im.Add(v.FindViewById(Resource.Id.cellFleet_paddingBackground2),sLayout.cellFleet_paddingBackground);
+      controlManager.Add(v.FindViewById(Resource.Id.cellFleet_paddingBackground2),sLayout.cellFleet_paddingBackground);
 
-      im.Add(v.FindViewById<Button>(Resource.Id.cellFleet_btnShowAnalytics),sLayout.cellFleet_btnShowAnalytics,"regular");
+      controlManager.Add(v.FindViewById<Button>(Resource.Id.cellFleet_btnShowAnalytics),sLayout.cellFleet_btnShowAnalytics,"regular");
 
-      im.Add(v.FindViewById(Resource.Id.cellFleet_Icon),sLayout.cellFleet_Icon);
-      im.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_Header),sLayout.cellFleet_Header,"bold");
+      controlManager.Add(v.FindViewById(Resource.Id.cellFleet_Icon),sLayout.cellFleet_Icon);
+      controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_Header),sLayout.cellFleet_Header,"bold");
 
-      im.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_SubHeader),sLayout.cellFleet_SubHeader,"regular");
-      im.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_onUnitsIconLabel),"regular");
-      im.Add(v.FindViewById(Resource.Id.cellFleet_onUnitsIcon),sLayout.cellFleet_onUnitsIcon);
-      im.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_txtOnUnitsCounts),sLayout.cellFleet_txtOnUnitsCounts,"regular");
+      controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_SubHeader),sLayout.cellFleet_SubHeader,"regular");
+      controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_onUnitsIconLabel),"regular");
+      controlManager.Add(v.FindViewById(Resource.Id.cellFleet_onUnitsIcon),sLayout.cellFleet_onUnitsIcon);
+      controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_txtOnUnitsCounts),sLayout.cellFleet_txtOnUnitsCounts,"regular");
       // The value -2 is ViewGroup.LayoutParams.WrapContent. The count text then sizes to its
       // digits and overrides the width from the layout entry.
-      im[Resource.Id.cellFleet_txtOnUnitsCounts].LayoutParameters.Width = -2;
+      controlManager[Resource.Id.cellFleet_txtOnUnitsCounts].LayoutParameters.Width = ViewGroup.LayoutParams.WrapContent;
 
-      im.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_idleUnitsIconLabel),"regular");
-      im.Add(v.FindViewById(Resource.Id.cellFleet_idleUnitsIcon),sLayout.cellFleet_idleUnitsIcon);
-      im.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_txtIdleUnitsCount),sLayout.cellFleet_txtIdleUnitsCount,"regular");
-      im[Resource.Id.cellFleet_txtIdleUnitsCount].LayoutParameters.Width = -2;
+      controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_idleUnitsIconLabel),"regular");
+      controlManager.Add(v.FindViewById(Resource.Id.cellFleet_idleUnitsIcon),sLayout.cellFleet_idleUnitsIcon);
+      controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_txtIdleUnitsCount),sLayout.cellFleet_txtIdleUnitsCount,"regular");
+      controlManager[Resource.Id.cellFleet_txtIdleUnitsCount].LayoutParameters.Width = ViewGroup.LayoutParams.WrapContent;
 
-      im.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_offUnitsIconLabel),"regular");
-      im.Add(v.FindViewById(Resource.Id.cellFleet_offUnitsIcon),sLayout.cellFleet_offUnitsIcon);
-      im.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_txtOffUnitsCount),sLayout.cellFleet_txtOffUnitsCount,"regular");
-      im[Resource.Id.cellFleet_txtOffUnitsCount].LayoutParameters.Width = -2;
+      controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_offUnitsIconLabel),"regular");
+      controlManager.Add(v.FindViewById(Resource.Id.cellFleet_offUnitsIcon),sLayout.cellFleet_offUnitsIcon);
+      controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_txtOffUnitsCount),sLayout.cellFleet_txtOffUnitsCount,"regular");
+      controlManager[Resource.Id.cellFleet_txtOffUnitsCount].LayoutParameters.Width = ViewGroup.LayoutParams.WrapContent;
 
-      im.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_disconnectedUnitsIconLabel),"regular");
-      im.Add(v.FindViewById(Resource.Id.cellFleet_disconnectedUnitsIcon),sLayout.cellFleet_disconnectedUnitsIcon);
-      im.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_txtDisconnectedUnitsCount),sLayout.cellFleet_txtDisconnectedUnitsCount,"regular");
-      im[Resource.Id.cellFleet_txtDisconnectedUnitsCount].LayoutParameters.Width = -2;
+      controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_disconnectedUnitsIconLabel),"regular");
+      controlManager.Add(v.FindViewById(Resource.Id.cellFleet_disconnectedUnitsIcon),sLayout.cellFleet_disconnectedUnitsIcon);
+      controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_txtDisconnectedUnitsCount),sLayout.cellFleet_txtDisconnectedUnitsCount,"regular");
+      controlManager[Resource.Id.cellFleet_txtDisconnectedUnitsCount].LayoutParameters.Width = ViewGroup.LayoutParams.WrapContent;
 
-      im.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_txtAlertLabel),"alerts");
-      im.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_txtAlert),sLayout.cellFleet_alertsIcon,"alerts");
+      controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_txtAlertLabel),"alerts");
+      controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_txtAlert),sLayout.cellFleet_alertsIcon,"alerts");
 
       // This cast expects the label's parent to be a RelativeLayout. Under another parent, lp is
       // null and the next line throws.
-      var lp = im[Resource.Id.cellFleet_txtAlertLabel].LayoutParameters as RelativeLayout.LayoutParams;
-      lp.RightMargin = im.widthBySpan(1);
+      var lp = controlManager[Resource.Id.cellFleet_txtAlertLabel].LayoutParameters as RelativeLayout.LayoutParams;
+      lp.RightMargin = controlManager.widthBySpan(1);
       // The params are assigned back so the view gets the changed margin.
-      im[Resource.Id.cellFleet_txtAlertLabel].LayoutParameters = lp;
+      controlManager[Resource.Id.cellFleet_txtAlertLabel].LayoutParameters = lp;
 
       // - designer prop
-      im.Add(v.FindViewById(Resource.Id.cellFleet_Seperator),sLayout.cellFleet_Seperator);
-      im.Add(v.FindViewById<ImageView>(Resource.Id.cellFleet_collapseCell),sLayout.cellFleet_collapseCell,"tree");
-      im.Add(v.FindViewById(Resource.Id.cellFleet_verticalTreeLine),sLayout.cellFleet_verticalTreeLine,"tree");
-      im.Add(v.FindViewById<Button>(Resource.Id.cellFleet_btnCollapse),sLayout.cellFleet_btnCollapse,"tree");
+      controlManager.Add(v.FindViewById(Resource.Id.cellFleet_Seperator),sLayout.cellFleet_Seperator);
+      controlManager.Add(v.FindViewById<ImageView>(Resource.Id.cellFleet_collapseCell),sLayout.cellFleet_collapseCell,"tree");
+      controlManager.Add(v.FindViewById(Resource.Id.cellFleet_verticalTreeLine),sLayout.cellFleet_verticalTreeLine,"tree");
+      controlManager.Add(v.FindViewById<Button>(Resource.Id.cellFleet_btnCollapse),sLayout.cellFleet_btnCollapse,"tree");
 
       // The grey cell background shows around the rounded white card set up below.
-      im[Resource.Id.cellFleet_Layout].SetBackgroundColor(sColor.talnotec_backgoundGrey);
+      controlManager[Resource.Id.cellFleet_Layout].SetBackgroundColor(sColor.talnotec_backgoundGrey);
 
       var rL = clsSystem.getRectangleBackground(sColor.talnotec_backgoundGrey,sColor.my_white);
       // Half a grid span of corner radius. The padding shape below uses the same radius so the two
       // rounded edges line up.
-      rL.SetCornerRadius(im.widthBySpan(0.5f));
-      im[Resource.Id.cellFleet_liveBackground].Background = rL;
+      rL.SetCornerRadius(controlManager.widthBySpan(0.5f));
+      controlManager[Resource.Id.cellFleet_liveBackground].Background = rL;
 
       var rB = clsSystem.getRectangleBackground(sColor.talnotec_darkGreen,sColor.talnotec_darkGreen);
-      rB.SetCornerRadius(im.widthBySpan(0.5f));
-      im[Resource.Id.cellFleet_paddingRounded].Background = rB;
+      rB.SetCornerRadius(controlManager.widthBySpan(0.5f));
+      controlManager[Resource.Id.cellFleet_paddingRounded].Background = rB;
 
-      im[Resource.Id.cellFleet_paddingBackground].SetBackgroundColor(sColor.my_white);
-      im[Resource.Id.cellFleet_paddingBackground2].SetBackgroundColor(sColor.my_white);
+      controlManager[Resource.Id.cellFleet_paddingBackground].SetBackgroundColor(sColor.my_white);
+      controlManager[Resource.Id.cellFleet_paddingBackground2].SetBackgroundColor(sColor.my_white);
 
       // Fonts go on by tag. A view added without a tag, such as the separator, keeps its default
       // typeface.
-      im.SetFont("bold",sTypeface.FontBold);
-      im.SetFont("regular",sTypeface.FontRegular);
-      im.SetFont("alerts",sTypeface.FontRegular);
+      controlManager.SetFont("bold",sTypeface.FontBold);
+      controlManager.SetFont("regular",sTypeface.FontRegular);
+      controlManager.SetFont("alerts",sTypeface.FontRegular);
 
-      im.TextView(Resource.Id.cellFleet_Header).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight040);
-      im.TextView(Resource.Id.cellFleet_SubHeader).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_txtOnUnitsCounts).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_txtOffUnitsCount).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_txtIdleUnitsCount).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_txtDisconnectedUnitsCount).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_Header).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight040);
+      controlManager.TextView(Resource.Id.cellFleet_SubHeader).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_txtOnUnitsCounts).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_txtOffUnitsCount).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_txtIdleUnitsCount).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_txtDisconnectedUnitsCount).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
 
-      im.TextView(Resource.Id.cellFleet_onUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_idleUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_offUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_disconnectedUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_txtAlertLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_onUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_idleUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_offUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_disconnectedUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_txtAlertLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
 
-      im.SetFont("bold",sTypeface.FontBold);
-      im.SetFont("regular",sTypeface.FontRegular);
-      im.SetFont("alerts",sTypeface.FontRegular);
+      controlManager.SetFont("bold",sTypeface.FontBold);
+      controlManager.SetFont("regular",sTypeface.FontRegular);
+      controlManager.SetFont("alerts",sTypeface.FontRegular);
 
-      im.TextView(Resource.Id.cellFleet_Header).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight040);
-      im.TextView(Resource.Id.cellFleet_SubHeader).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_txtOnUnitsCounts).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_txtOffUnitsCount).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_txtIdleUnitsCount).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_txtDisconnectedUnitsCount).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_Header).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight040);
+      controlManager.TextView(Resource.Id.cellFleet_SubHeader).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_txtOnUnitsCounts).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_txtOffUnitsCount).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_txtIdleUnitsCount).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_txtDisconnectedUnitsCount).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
 
-      im.TextView(Resource.Id.cellFleet_onUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_idleUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_offUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_disconnectedUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
-      im.TextView(Resource.Id.cellFleet_txtAlertLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_onUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_idleUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_offUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_disconnectedUnitsIconLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
+      controlManager.TextView(Resource.Id.cellFleet_txtAlertLabel).SetTextSize(Android.Util.ComplexUnitType.Px,sTypeface.SizeHeight025);
 
 
 
-      im.ImageView(Resource.Id.cellFleet_onUnitsIcon).SetImageBitmap(sBitmap.img_search_on_icon);
-      im.ImageView(Resource.Id.cellFleet_idleUnitsIcon).SetImageBitmap(sBitmap.img_search_fleet_alarm_icon);
-      im.ImageView(Resource.Id.cellFleet_offUnitsIcon).SetImageBitmap(sBitmap.img_search_off_icon);
-      im.ImageView(Resource.Id.cellFleet_disconnectedUnitsIcon).SetImageBitmap(sBitmap.img_search_disconnected_icon);
-      im.TextView(Resource.Id.cellFleet_txtAlert).Background = new BitmapDrawable(sBitmap.img_search_alert_icon);
+      controlManager.ImageView(Resource.Id.cellFleet_onUnitsIcon).SetImageBitmap(sBitmap.img_search_on_icon);
+      controlManager.ImageView(Resource.Id.cellFleet_idleUnitsIcon).SetImageBitmap(sBitmap.img_search_fleet_alarm_icon);
+      controlManager.ImageView(Resource.Id.cellFleet_offUnitsIcon).SetImageBitmap(sBitmap.img_search_off_icon);
+      controlManager.ImageView(Resource.Id.cellFleet_disconnectedUnitsIcon).SetImageBitmap(sBitmap.img_search_disconnected_icon);
+      controlManager.TextView(Resource.Id.cellFleet_txtAlert).Background = new BitmapDrawable(sBitmap.img_search_alert_icon);
 
 
       // This subscribes to a static event, so webAPIManager holds a reference to the holder until
@@ -169,7 +169,7 @@ namespace zenroVia
 
       // The manager is only needed during setup. Later code finds views through
       // ItemView.FindViewById.
-      im = null;
+      controlManager = null;
     }
 
     /// <summary>

@@ -170,22 +170,22 @@ namespace zenroVia
       controlsManager.Add(itemView.FindViewById(Resource.Id.cellGroup_onUnitsIcon),sLayout.cellGroup_onUnitsIcon);
       controlsManager.Add(itemView.FindViewById<TextView>(Resource.Id.cellGroup_txtOnUnitsCounts),sLayout.cellGroup_txtOnUnitsCounts,"regular");
       // The value -2 is WrapContent, so the count fits its digits.
-      controlsManager[Resource.Id.cellGroup_txtOnUnitsCounts].LayoutParameters.Width = -2;
+      controlsManager[Resource.Id.cellGroup_txtOnUnitsCounts].LayoutParameters.Width = ViewGroup.LayoutParams.WrapContent;
 
       controlsManager.Add(itemView.FindViewById<TextView>(Resource.Id.cellGroup_idleUnitsIconLabel),"regular");
       controlsManager.Add(itemView.FindViewById(Resource.Id.cellGroup_idleUnitsIcon),sLayout.cellGroup_idleUnitsIcon);
       controlsManager.Add(itemView.FindViewById<TextView>(Resource.Id.cellGroup_txtIdleUnitsCount),sLayout.cellGroup_txtIdleUnitsCount,"regular");
-      controlsManager[Resource.Id.cellGroup_txtIdleUnitsCount].LayoutParameters.Width = -2;
+      controlsManager[Resource.Id.cellGroup_txtIdleUnitsCount].LayoutParameters.Width = ViewGroup.LayoutParams.WrapContent;
 
       controlsManager.Add(itemView.FindViewById<TextView>(Resource.Id.cellGroup_offUnitsIconLabel),"regular");
       controlsManager.Add(itemView.FindViewById(Resource.Id.cellGroup_offUnitsIcon),sLayout.cellGroup_offUnitsIcon);
       controlsManager.Add(itemView.FindViewById<TextView>(Resource.Id.cellGroup_txtOffUnitsCount),sLayout.cellGroup_txtOffUnitsCount,"regular");
-      controlsManager[Resource.Id.cellGroup_txtOffUnitsCount].LayoutParameters.Width = -2;
+      controlsManager[Resource.Id.cellGroup_txtOffUnitsCount].LayoutParameters.Width = ViewGroup.LayoutParams.WrapContent;
 
       controlsManager.Add(itemView.FindViewById<TextView>(Resource.Id.cellGroup_disconnectedUnitsIconLabel),"regular");
       controlsManager.Add(itemView.FindViewById(Resource.Id.cellGroup_disconnectedUnitsIcon),sLayout.cellGroup_disconnectedUnitsIcon);
       controlsManager.Add(itemView.FindViewById<TextView>(Resource.Id.cellGroup_txtDisconnectedUnitsCount),sLayout.cellGroup_txtDisconnectedUnitsCount,"regular");
-      controlsManager[Resource.Id.cellGroup_txtDisconnectedUnitsCount].LayoutParameters.Width = -2;
+      controlsManager[Resource.Id.cellGroup_txtDisconnectedUnitsCount].LayoutParameters.Width = ViewGroup.LayoutParams.WrapContent;
 
       controlsManager.Add(itemView.FindViewById<TextView>(Resource.Id.cellGroup_txtAlertLabel),"alerts");
       controlsManager.Add(itemView.FindViewById<TextView>(Resource.Id.cellGroup_txtAlert),sLayout.cellGroup_alertsIcon,"alerts");

@@ -55,15 +55,15 @@ namespace zenroVia
 
         private void webAPIManager_UpdatedSearch(object sender, UpdateSearchEventArgs e)
         {
-            treeNode trusck;
+            treeNode node;
 
 
             // Holders are recycled, so each one filters the update by the id of the unit it shows
             // now. An update for any other unit, or one that arrives before SetData has run (_id
             // still empty), is ignored. The unit is taken again from the tree so the newest live
             // values are used.
-            if (_id == e.ID && zonTreeManager.TreeDict.TryGetValue(_id, out trusck))
-                SetLiveData(trusck as treeUnit, 400);
+            if (_id == e.ID && zonTreeManager.TreeDict.TryGetValue(_id, out node))
+                SetLiveData(node as treeUnit, 400);
 
         }
 
@@ -72,32 +72,32 @@ namespace zenroVia
             // A row that was never bound has an empty _id. It neither flashes nor raises Clicked.
             if (!string.IsNullOrEmpty(_id))
             {
-                Color color1 = sColor.talnotec_green;
-                GradientDrawable shape1 = clsSystem.getRectangleBackground(color1, color1);
-                shape1.SetCornerRadius(_05_widthBySpan);
+                Color greenColor = sColor.talnotec_green;
+                GradientDrawable greenShape = clsSystem.getRectangleBackground(greenColor, greenColor);
+                greenShape.SetCornerRadius(_05_widthBySpan);
                
-                Color color2 = sColor.my_white;
-                GradientDrawable shape2 = clsSystem.getRectangleBackground(color2, color2);
-                shape2.SetCornerRadius(_05_widthBySpan);
+                Color whiteColor = sColor.my_white;
+                GradientDrawable whiteShape = clsSystem.getRectangleBackground(whiteColor, whiteColor);
+                whiteShape.SetCornerRadius(_05_widthBySpan);
                 // Sequence white, green, white. TransitionDrawable fades between only its first
                 // two layers, so the third layer is never shown in the fade.
-                TransitionDrawable trans1 = new TransitionDrawable(new Drawable[] { shape2, shape1, shape2 });
+                TransitionDrawable backgroundTransition = new TransitionDrawable(new Drawable[] { whiteShape, greenShape, whiteShape });
                 // The padding strip fades from white to green in step with the rounded background,
                 // so the row border flashes with it.
-                TransitionDrawable trans2 = AnimationManager.TransitionToColor(sColor.my_white, color1);
+                TransitionDrawable paddingTransition = AnimationManager.TransitionToColor(sColor.my_white, greenColor);
 
 
                 // The flash drawables replace the backgrounds set in cellUnitSearch_setColor for
                 // as long as this holder lives. The flash ends on a reverse, which shows white
                 // again.
-                ItemView.FindViewById(Resource.Id.cellViewSearch_paddingHalf).Background = trans2;
-                ItemView.FindViewById(Resource.Id.cellViewSearch_layoutBackground).Background = trans1;
+                ItemView.FindViewById(Resource.Id.cellViewSearch_paddingHalf).Background = paddingTransition;
+                ItemView.FindViewById(Resource.Id.cellViewSearch_layoutBackground).Background = backgroundTransition;
                 // Each transition takes 1000 ms. The posts below reverse each one after 1 s and
                 // restart it 2 s after it began, giving a 1 s on, 1 s off, 1 s hold rhythm.
                 // Flashes start at 0, 3 and 6 s and one more at 9 s, and the last reverse ends at
                 // 11 s.
-                trans2.StartTransition(1000);
-                trans1.StartTransition(1000);
+                paddingTransition.StartTransition(1000);
+                backgroundTransition.StartTransition(1000);
 
 
 
@@ -109,40 +109,40 @@ namespace zenroVia
 
                 handle.PostDelayed(() =>
                 {
-                    trans1.ReverseTransition(1000);
-                    trans2.ReverseTransition(1000);
+                    backgroundTransition.ReverseTransition(1000);
+                    paddingTransition.ReverseTransition(1000);
                 }, 1000);
 
                 handle.PostDelayed(() =>
                 {
-                    trans2.StartTransition(1000);
-                    trans1.StartTransition(1000);
+                    paddingTransition.StartTransition(1000);
+                    backgroundTransition.StartTransition(1000);
                 }, 3000);
                 handle.PostDelayed(() =>
                 {
-                    trans1.ReverseTransition(1000);
-                    trans2.ReverseTransition(1000);
+                    backgroundTransition.ReverseTransition(1000);
+                    paddingTransition.ReverseTransition(1000);
                 }, 4000);
 
                 handle.PostDelayed(() =>
                 {
-                    trans2.StartTransition(1000);
-                    trans1.StartTransition(1000);
+                    paddingTransition.StartTransition(1000);
+                    backgroundTransition.StartTransition(1000);
                 }, 6000);
                 handle.PostDelayed(() =>
                 {
-                    trans1.ReverseTransition(1000);
-                    trans2.ReverseTransition(1000);
+                    backgroundTransition.ReverseTransition(1000);
+                    paddingTransition.ReverseTransition(1000);
                 }, 7000);
                 handle.PostDelayed(() =>
                 {
-                    trans2.StartTransition(1000);
-                    trans1.StartTransition(1000);
+                    paddingTransition.StartTransition(1000);
+                    backgroundTransition.StartTransition(1000);
                 }, 9000);
                 handle.PostDelayed(() =>
                 {
-                    trans1.ReverseTransition(1000);
-                    trans2.ReverseTransition(1000);
+                    backgroundTransition.ReverseTransition(1000);
+                    paddingTransition.ReverseTransition(1000);
                 }, 10000);
 
 
@@ -198,23 +198,23 @@ namespace zenroVia
         private void SetLiveData(treeUnit unit, int duration)
         {
             ItemView.FindViewById<TextView>(Resource.Id.cellUnitSearch_SubHeader).Text = unit.Live.Address;
-            ItemView.FindViewById<TextView>(Resource.Id.cellUnitSearch_txtUnitStatus).Text = getStatusString(((treeUnit)unit).Live.Status);
+            ItemView.FindViewById<TextView>(Resource.Id.cellUnitSearch_txtUnitStatus).Text = getStatusString(unit.Live.Status);
 
             // "-" is used as the no-value text. Disconnected units always show "-" for all three
             // gauges, even when live values exist.
-            string nanBits = "-";
+            string noValueText = "-";
             string rpm, fuelLevel, batteryLevel;
             if (unit.Live.Status == eUnitStatus.disconnected)
             {
-                rpm = nanBits;
-                fuelLevel = nanBits;
-                batteryLevel = nanBits;
+                rpm = noValueText;
+                fuelLevel = noValueText;
+                batteryLevel = noValueText;
             }
             else
             {
                 // Only RPM falls back to "-" when it is empty. Fuel and battery are passed on as
                 // they come, so an empty value shows as just " L" or " V".
-                rpm = string.IsNullOrEmpty(unit.Live.RPM) ? nanBits : unit.Live.RPM;
+                rpm = string.IsNullOrEmpty(unit.Live.RPM) ? noValueText : unit.Live.RPM;
                 fuelLevel = unit.Live.FuelLevel;
                 batteryLevel = unit.Live.BatteryLevel;
             }
@@ -222,12 +222,12 @@ namespace zenroVia
             // Full-scale values: 5000 RPM, 100 fuel and 18 V. For example, a battery of 12 gives
             // 12/18, about 0.67 of the gauge, if GetGaugeLevel scales linearly. How "-" or text
             // that is not numeric is handled is up to GetGaugeLevel.
-            var l1 = clsSystem.GetGaugeLevel(rpm, 5000d);
-            var l2 = clsSystem.GetGaugeLevel(fuelLevel, 100d);
-            var l3 = clsSystem.GetGaugeLevel(batteryLevel, 18d);
-            ItemView.FindViewById<ctrlLiveGauge>(Resource.Id.cellUnitSearch_speedGauge).SetLevel(l1, duration);
-            ItemView.FindViewById<ctrlLiveGauge>(Resource.Id.cellUnitSearch_fuelGauge).SetLevel(l2, duration);
-            ItemView.FindViewById<ctrlLiveGauge>(Resource.Id.cellUnitSearch_batteryGauge).SetLevel(l3, duration);
+            var rpmGaugeLevel = clsSystem.GetGaugeLevel(rpm, 5000d);
+            var fuelGaugeLevel = clsSystem.GetGaugeLevel(fuelLevel, 100d);
+            var batteryGaugeLevel = clsSystem.GetGaugeLevel(batteryLevel, 18d);
+            ItemView.FindViewById<ctrlLiveGauge>(Resource.Id.cellUnitSearch_speedGauge).SetLevel(rpmGaugeLevel, duration);
+            ItemView.FindViewById<ctrlLiveGauge>(Resource.Id.cellUnitSearch_fuelGauge).SetLevel(fuelGaugeLevel, duration);
+            ItemView.FindViewById<ctrlLiveGauge>(Resource.Id.cellUnitSearch_batteryGauge).SetLevel(batteryGaugeLevel, duration);
             ItemView.FindViewById<TextView>(Resource.Id.cellUnitSearch_txtUnitSpeed).Text = rpm + " RPM";
             ItemView.FindViewById<TextView>(Resource.Id.cellUnitSearch_txtUnitFuelLevel).Text = fuelLevel + " L";
             ItemView.FindViewById<TextView>(Resource.Id.cellUnitSearch_txtUnitBatteryLevel).Text = batteryLevel + " V";
@@ -255,108 +255,108 @@ namespace zenroVia
         /// ("bold", "regular", "light", "alerts", "tree"). SetFont and ShowHideControls act on
         /// these groups later, so a view must be added here to be styled.
         /// </summary>
-        private static void cellUnitSearch_setResourceID(ref holderControls e)
+        private static void cellUnitSearch_setResourceID(ref holderControls controls)
         {
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_Layout), sLayout.cellUnitSearch_Layout);
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellViewSearch_layoutBackground), sLayout.cellUnitSearch_barckground);
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellViewSearch_layoutPadding), sLayout.cellUnitSearch_colorPadding);
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellViewSearch_paddingHalf), sLayout.cellUnitSearch_paddingHalf);
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_LayoutButton), sLayout.cellUnitSearch_LayoutButton);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_Layout), sLayout.cellUnitSearch_Layout);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellViewSearch_layoutBackground), sLayout.cellUnitSearch_barckground);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellViewSearch_layoutPadding), sLayout.cellUnitSearch_colorPadding);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellViewSearch_paddingHalf), sLayout.cellUnitSearch_paddingHalf);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_LayoutButton), sLayout.cellUnitSearch_LayoutButton);
 
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_Icon), sLayout.cellUnitSearch_Icon);
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_Header), sLayout.cellUnitSearch_Header, "bold");
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_SubHeader), sLayout.cellUnitSearch_SubHeader, "regular");
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_Icon), sLayout.cellUnitSearch_Icon);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_Header), sLayout.cellUnitSearch_Header, "bold");
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_SubHeader), sLayout.cellUnitSearch_SubHeader, "regular");
 
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_txtSpeedTitle), "light");
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_speedIcon), sLayout.cellUnitSearch_speedIcon);
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_txtUnitSpeed), sLayout.cellUnitSearch_txtUnitSpeed, "regular");
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_txtSpeedTitle), "light");
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_speedIcon), sLayout.cellUnitSearch_speedIcon);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_txtUnitSpeed), sLayout.cellUnitSearch_txtUnitSpeed, "regular");
 
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_txtFuelLevel), "light");
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_fuelIcon), sLayout.cellUnitSearch_fuelIcon);
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_txtUnitFuelLevel), sLayout.cellUnitSearch_txtUnitFuelLevel, "regular");
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_txtFuelLevel), "light");
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_fuelIcon), sLayout.cellUnitSearch_fuelIcon);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_txtUnitFuelLevel), sLayout.cellUnitSearch_txtUnitFuelLevel, "regular");
 
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_txtBatteryLevel), "light");
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_batteryIcon), sLayout.cellUnitSearch_batteryIcon);
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_txtUnitBatteryLevel), sLayout.cellUnitSearch_txtUnitBatteryLevel, "regular");
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_txtBatteryLevel), "light");
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_batteryIcon), sLayout.cellUnitSearch_batteryIcon);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_txtUnitBatteryLevel), sLayout.cellUnitSearch_txtUnitBatteryLevel, "regular");
 
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_unitStatusIcon), sLayout.cellUnitSearch_unitStatusIcon);
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_txtUnitStatus), sLayout.cellUnitSearch_txtUnitStatus, "regular");
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_unitStatusIcon), sLayout.cellUnitSearch_unitStatusIcon);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_txtUnitStatus), sLayout.cellUnitSearch_txtUnitStatus, "regular");
 
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_txtAlerts), "alerts");
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_alertsIcon), sLayout.cellUnitSearch_alertsIcon, "alerts");
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_txtAlerts), "alerts");
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_alertsIcon), sLayout.cellUnitSearch_alertsIcon, "alerts");
 
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_horizontalTreeLine), sLayout.cellUnitSearch_horizontalTreeLine, "tree");
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_verticalTreeLine), sLayout.cellUnitSearch_verticalTreeLine, "tree");
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_horizontalTreeLine), sLayout.cellUnitSearch_horizontalTreeLine, "tree");
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_verticalTreeLine), sLayout.cellUnitSearch_verticalTreeLine, "tree");
 
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_speedGauge), sLayout.cellUnitSearch_speedGauge);
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_fuelGauge), sLayout.cellUnitSearch_fuelGauge);
-            e._controlManager.Add(e._view.FindViewById(Resource.Id.cellUnitSearch_batteryGauge), sLayout.cellUnitSearch_batteryGauge);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_speedGauge), sLayout.cellUnitSearch_speedGauge);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_fuelGauge), sLayout.cellUnitSearch_fuelGauge);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_batteryGauge), sLayout.cellUnitSearch_batteryGauge);
 
         }
-        private void cellUnitSearch_setColor(ref holderControls e)
+        private void cellUnitSearch_setColor(ref holderControls controls)
         {
-            e._controlManager[Resource.Id.cellUnitSearch_Layout].SetBackgroundColor(sColor.talnotec_backgoundGrey);
+            controls._controlManager[Resource.Id.cellUnitSearch_Layout].SetBackgroundColor(sColor.talnotec_backgoundGrey);
 
-            GradientDrawable c1 = clsSystem.getRectangleBackground(sColor.my_white, sColor.my_white);
-            c1.SetCornerRadius(e._controlManager.widthBySpan(0.5));
+            GradientDrawable backgroundShape = clsSystem.getRectangleBackground(sColor.my_white, sColor.my_white);
+            backgroundShape.SetCornerRadius(controls._controlManager.widthBySpan(0.5));
 
             // Half a span is stored because the click flash rebuilds its rounded shapes with the
             // same corner radius as the resting background.
-            _05_widthBySpan = e._controlManager.widthBySpan(0.5);
+            _05_widthBySpan = controls._controlManager.widthBySpan(0.5);
 
-            GradientDrawable c2 = clsSystem.getRectangleBackground(sColor.talnotec_unitGrey, sColor.talnotec_unitGrey);
-            c2.SetCornerRadius(e._controlManager.widthBySpan(0.5));
+            GradientDrawable paddingShape = clsSystem.getRectangleBackground(sColor.talnotec_unitGrey, sColor.talnotec_unitGrey);
+            paddingShape.SetCornerRadius(controls._controlManager.widthBySpan(0.5));
 
-            e._controlManager[Resource.Id.cellViewSearch_layoutBackground].Background = c1;
-            e._controlManager[Resource.Id.cellViewSearch_layoutPadding].Background = c2;
-            e._controlManager[Resource.Id.cellViewSearch_paddingHalf].SetBackgroundColor(sColor.my_white);
+            controls._controlManager[Resource.Id.cellViewSearch_layoutBackground].Background = backgroundShape;
+            controls._controlManager[Resource.Id.cellViewSearch_layoutPadding].Background = paddingShape;
+            controls._controlManager[Resource.Id.cellViewSearch_paddingHalf].SetBackgroundColor(sColor.my_white);
 
         }
-        private void cellUnitSearch_setEvents(ref holderControls e)
+        private void cellUnitSearch_setEvents(ref holderControls controls)
         {
             // The button inside the row gets an empty handler. Row taps are handled by
             // ItemView.Click, which was attached in the constructor.
-            e._controlManager.Button(Resource.Id.cellUnitSearch_LayoutButton).Click += clickedOnScreen;
+            controls._controlManager.Button(Resource.Id.cellUnitSearch_LayoutButton).Click += clickedOnScreen;
         }
-        private static void cellUnitSearch_setFonts(ref holderControls e)
+        private static void cellUnitSearch_setFonts(ref holderControls controls)
         {
-            e._controlManager.SetFont("bold", sTypeface.FontBold);
-            e._controlManager.SetFont("regular", sTypeface.FontRegular);
-            e._controlManager.SetFont("alerts", sTypeface.FontRegular);
-            e._controlManager.SetFont("light", sTypeface.Light);
+            controls._controlManager.SetFont("bold", sTypeface.FontBold);
+            controls._controlManager.SetFont("regular", sTypeface.FontRegular);
+            controls._controlManager.SetFont("alerts", sTypeface.FontRegular);
+            controls._controlManager.SetFont("light", sTypeface.Light);
 
-            e._controlManager.TextView(Resource.Id.cellUnitSearch_Header).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight034);
-            e._controlManager.TextView(Resource.Id.cellUnitSearch_SubHeader).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight025);
-            e._controlManager.TextView(Resource.Id.cellUnitSearch_txtUnitSpeed).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight030);
-            e._controlManager.TextView(Resource.Id.cellUnitSearch_txtUnitFuelLevel).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight030);
-            e._controlManager.TextView(Resource.Id.cellUnitSearch_txtUnitBatteryLevel).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight030);
-            e._controlManager.TextView(Resource.Id.cellUnitSearch_txtUnitStatus).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight025);
-            e._controlManager.TextView(Resource.Id.cellUnitSearch_txtAlerts).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight025);
-            e._controlManager.TextView(Resource.Id.cellUnitSearch_txtSpeedTitle).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight012);
-            e._controlManager.TextView(Resource.Id.cellUnitSearch_txtFuelLevel).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight012);
-            e._controlManager.TextView(Resource.Id.cellUnitSearch_txtBatteryLevel).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight012);
+            controls._controlManager.TextView(Resource.Id.cellUnitSearch_Header).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight034);
+            controls._controlManager.TextView(Resource.Id.cellUnitSearch_SubHeader).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight025);
+            controls._controlManager.TextView(Resource.Id.cellUnitSearch_txtUnitSpeed).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight030);
+            controls._controlManager.TextView(Resource.Id.cellUnitSearch_txtUnitFuelLevel).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight030);
+            controls._controlManager.TextView(Resource.Id.cellUnitSearch_txtUnitBatteryLevel).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight030);
+            controls._controlManager.TextView(Resource.Id.cellUnitSearch_txtUnitStatus).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight025);
+            controls._controlManager.TextView(Resource.Id.cellUnitSearch_txtAlerts).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight025);
+            controls._controlManager.TextView(Resource.Id.cellUnitSearch_txtSpeedTitle).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight012);
+            controls._controlManager.TextView(Resource.Id.cellUnitSearch_txtFuelLevel).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight012);
+            controls._controlManager.TextView(Resource.Id.cellUnitSearch_txtBatteryLevel).SetTextSize(Android.Util.ComplexUnitType.Px, sTypeface.SizeHeight012);
 
         }
-        private static void cellUnitSearch_setBitmaps(ref holderControls e)
+        private static void cellUnitSearch_setBitmaps(ref holderControls controls)
         {
-            e._controlManager.ImageView(Resource.Id.cellUnitSearch_speedIcon).SetImageBitmap(sBitmap.img_live_rpm_icon);
-            e._controlManager.ImageView(Resource.Id.cellUnitSearch_fuelIcon).SetImageBitmap(sBitmap.img_search_fuel_icon);
-            e._controlManager.ImageView(Resource.Id.cellUnitSearch_batteryIcon).SetImageBitmap(sBitmap.img_search_battery_icon);
-            e._controlManager.ImageView(Resource.Id.cellUnitSearch_alertsIcon).SetImageBitmap(sBitmap.img_alert_cell_unit);
+            controls._controlManager.ImageView(Resource.Id.cellUnitSearch_speedIcon).SetImageBitmap(sBitmap.img_live_rpm_icon);
+            controls._controlManager.ImageView(Resource.Id.cellUnitSearch_fuelIcon).SetImageBitmap(sBitmap.img_search_fuel_icon);
+            controls._controlManager.ImageView(Resource.Id.cellUnitSearch_batteryIcon).SetImageBitmap(sBitmap.img_search_battery_icon);
+            controls._controlManager.ImageView(Resource.Id.cellUnitSearch_alertsIcon).SetImageBitmap(sBitmap.img_alert_cell_unit);
         }
         /// <summary>
         /// The constructor passes false, so the "alerts" group and the ALARM text start hidden.
         /// SetLiveData later shows the alarm icon by its own visibility.
         /// </summary>
-        private static void cellUnitSearch_showHideControls(bool hasAlert, ref holderControls e)
+        private static void cellUnitSearch_showHideControls(bool hasAlert, ref holderControls controls)
         {
             if (hasAlert)
             {
-                e._controlManager.ShowHideControls(true, "alerts");
-                e._controlManager.TextView(Resource.Id.cellUnitSearch_txtAlerts).Text = "ALARM";
+                controls._controlManager.ShowHideControls(true, "alerts");
+                controls._controlManager.TextView(Resource.Id.cellUnitSearch_txtAlerts).Text = "ALARM";
             }
             else
-                e._controlManager.ShowHideControls(false, "alerts");
+                controls._controlManager.ShowHideControls(false, "alerts");
 
         }
 

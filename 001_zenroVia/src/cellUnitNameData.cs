@@ -38,8 +38,7 @@ namespace zenroVia
         {
             View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_unit_name_view, parent, false);
             // No click listener is passed, so this cell does not respond to taps.
-            var hold = new cellUnitNameHolder(itemView, null, gridLayout);
-            return hold;
+            return new cellUnitNameHolder(itemView, null, gridLayout);
         }
 
         public override void Dispose()

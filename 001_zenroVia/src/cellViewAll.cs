@@ -62,8 +62,7 @@ namespace zenroVia
         public override AbstractCellHolder GetHolder(ViewGroup parent, GridManager gridLayout, Action<int> OnClick)
         {
             View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_view_all, parent, false);
-            var hold = new cellViewAllHolder(itemView, OnClick, gridLayout,_cellAction);
-            return hold;
+            return new cellViewAllHolder(itemView, OnClick, gridLayout,_cellAction);
         }
 
         public override void Dispose()

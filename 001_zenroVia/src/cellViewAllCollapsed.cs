@@ -78,8 +78,7 @@ namespace zenroVia
         public override AbstractCellHolder GetHolder(ViewGroup parent, GridManager gridLayout, Action<int> OnClick)
         {
             View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_view_all_collapsed, parent, false);
-            var hold = new cellViewAllCollapsedHolder(itemView, OnClick, gridLayout, _cellType);
-            return hold;
+            return new cellViewAllCollapsedHolder(itemView, OnClick, gridLayout, _cellType);
         }
 
         public override void Dispose()
@@ -120,90 +119,90 @@ namespace zenroVia
                 _controlManager.Add(2.5, 1, 11, .7, ControlsManager.eLayoutOptions.HFIt, _view.FindViewById(Resource.Id.textViewLabel), "label");
                 _controlManager.Add(1.5, 1.69, 11, .01, ControlsManager.eLayoutOptions.HFIt, _view.FindViewById(Resource.Id.viewLineBottom));
 
-                // loc and heigh are passed as the last two arguments of the five-value Add, the
+                // imageW and imageH are passed as the last two arguments of the five-value Add, the
                 // same form used for the cell icon in cellMapHolder. imgWidth is in grid spans and
                 // defaults to .5.
-                double loc, heigh;
+                double imageW, imageH;
                 double imgWidth = .5;
                 switch (_cellType)
                 {
                     // model uses a narrower .25 icon.
                     case eCellViewAllCollapsedInfo.model:
-                        loc = 27;
-                        heigh = 29;
+                        imageW = 27;
+                        imageH = 29;
                         imgWidth = .25;
                         break;
 
                     case eCellViewAllCollapsedInfo.plateNumber:
-                        loc = 27;
-                        heigh = 26;
+                        imageW = 27;
+                        imageH = 26;
                         break;
 
                     case eCellViewAllCollapsedInfo.description:
-                        loc = 27;
-                        heigh = 26;
+                        imageW = 27;
+                        imageH = 26;
                         break;
 
                     case eCellViewAllCollapsedInfo.remarks:
-                        loc = 27;
-                        heigh = 26;
+                        imageW = 27;
+                        imageH = 26;
                         break;
 
                     case eCellViewAllCollapsedInfo.working_mode:
-                        loc = 27;
-                        heigh = 28;
+                        imageW = 27;
+                        imageH = 28;
                         imgWidth = .3;
                         break;
 
                     case eCellViewAllCollapsedInfo.engingHours:
-                        loc = 27;
-                        heigh = 26;
+                        imageW = 27;
+                        imageH = 26;
                         break;
 
                     case eCellViewAllCollapsedInfo.coolant_temperature:
-                        loc = 15;
-                        heigh = 27;
+                        imageW = 15;
+                        imageH = 27;
                         imgWidth = .3;
                         break;
 
                     case eCellViewAllCollapsedInfo.gsmSingalQality:
-                        loc = 27;
-                        heigh = 26;
+                        imageW = 27;
+                        imageH = 26;
                         break;
 
                     case eCellViewAllCollapsedInfo.gpsSetellites:
-                        loc = 27;
-                        heigh = 27;
+                        imageW = 27;
+                        imageH = 27;
                         break;
 
                     case eCellViewAllCollapsedInfo.frequency:
-                        loc = 27;
-                        heigh = 25;
+                        imageW = 27;
+                        imageH = 25;
                         break;
 
                     case eCellViewAllCollapsedInfo.phase_voltage:
-                        loc = 20;
-                        heigh = 27;
+                        imageW = 20;
+                        imageH = 27;
                         imgWidth = .3;
                         break;
 
                     case eCellViewAllCollapsedInfo.phase_current:
-                        loc = 20;
-                        heigh = 27;
+                        imageW = 20;
+                        imageH = 27;
                         imgWidth = .3;
                         break;
 
                     // panelName and any type not listed get 1 and 1 for the two values.
                     default:
-                        loc = 1;
-                        heigh = 1;
+                        imageW = 1;
+                        imageH = 1;
                         break;
                 }
 
 
                 // The icon is sized before its bitmap is set. The same switch order must be kept
                 // if the Add signature changes.
-                _controlManager.Add(2, 1.35, imgWidth, loc, heigh, _view.FindViewById(Resource.Id.imageViewIcon));
+                _controlManager.Add(2, 1.35, imgWidth, imageW, imageH, _view.FindViewById(Resource.Id.imageViewIcon));
 
 				switch (_cellType)
                 {

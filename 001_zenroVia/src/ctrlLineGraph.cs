@@ -182,11 +182,11 @@ namespace zenroVia
         private void initSizes()
         {
             _graphImgWidth = _controlManager[Resource.Id.imgScrollView].LayoutParameters.Width;
-            _leftMarginArea = ((ViewGroup.MarginLayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwGraphArea].LayoutParameters).LeftMargin;
-            _areaWidth = ((ViewGroup.LayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwGraphArea].LayoutParameters).Width;
-            _dotMidSize = ((ViewGroup.LayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalRightArrow].LayoutParameters).Height / 2;
-            _topScrollMargin = ((ViewGroup.MarginLayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwGraphArea].LayoutParameters).TopMargin;
-            _imgHeight = ((ViewGroup.LayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.imgScrollView].LayoutParameters).Height;
+            _leftMarginArea = ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwGraphArea].LayoutParameters).LeftMargin;
+            _areaWidth = ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwGraphArea].LayoutParameters).Width;
+            _dotMidSize = ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalRightArrow].LayoutParameters).Height / 2;
+            _topScrollMargin = ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwGraphArea].LayoutParameters).TopMargin;
+            _imgHeight = ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.imgScrollView].LayoutParameters).Height;
 
             // Scrollable distance inside the window. For example, a 3300 px image with a 550 px
             // margin and a 300 px window gives 3300 - 1100 - 300 = 1900.
@@ -194,7 +194,7 @@ namespace zenroVia
         }
         private void initScrollAndDotPosition()
         {
-            List<analyticsGraphPoint> points = getCurrentPoinList();
+            List<analyticsGraphPoint> points = getCurrentPointList();
 
             // With no data the dots keep their layout positions.
             if (points.Count == 0)
@@ -203,23 +203,23 @@ namespace zenroVia
             switch (_currentGraph)
             {
                 case eToggleGraphs.spent30:
-                    ((ViewGroup.MarginLayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalLeftArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[0].CoordinateYMainValue);
-                    ((ViewGroup.MarginLayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalRightArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[points.Count - 1].CoordinateYMainValue);
+                    ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalLeftArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[0].CoordinateYMainValue);
+                    ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalRightArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[points.Count - 1].CoordinateYMainValue);
                     break;
 
                 case eToggleGraphs.spent7:
-                    ((ViewGroup.MarginLayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalLeftArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[0].CoordinateYMainValue);
-                    ((ViewGroup.MarginLayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalRightArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[points.Count - 1].CoordinateYMainValue);
+                    ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalLeftArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[0].CoordinateYMainValue);
+                    ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalRightArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[points.Count - 1].CoordinateYMainValue);
                     break;
 
                 case eToggleGraphs.saved30:
-                    ((ViewGroup.MarginLayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalLeftArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[0].CoordinateYSecondaryValue);
-                    ((ViewGroup.MarginLayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalRightArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[points.Count - 1].CoordinateYSecondaryValue);
+                    ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalLeftArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[0].CoordinateYSecondaryValue);
+                    ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalRightArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[points.Count - 1].CoordinateYSecondaryValue);
                     break;
 
                 case eToggleGraphs.saved7:
-                    ((ViewGroup.MarginLayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalLeftArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[0].CoordinateYSecondaryValue);
-                    ((ViewGroup.MarginLayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalRightArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[points.Count - 1].CoordinateYSecondaryValue);
+                    ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalLeftArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[0].CoordinateYSecondaryValue);
+                    ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalRightArrow].LayoutParameters).TopMargin = dotTopMarginByCoordinate(points[points.Count - 1].CoordinateYSecondaryValue);
                     break;
             }
 
@@ -313,7 +313,7 @@ namespace zenroVia
             result = result * step + _leftMarginArea;
             return (int)result;
         }
-        private List<analyticsGraphPoint> getCurrentPoinList()
+        private List<analyticsGraphPoint> getCurrentPointList()
         {
             List<analyticsGraphPoint> points = new List<analyticsGraphPoint>();
 
@@ -347,7 +347,7 @@ namespace zenroVia
 
         private void Scrollview_OnScrollChange(object sender, View.ScrollChangeEventArgs e)
         {
-            List<analyticsGraphPoint> points = getCurrentPoinList();
+            List<analyticsGraphPoint> points = getCurrentPointList();
             if (points.Count == 0)
                 return;
 
@@ -355,8 +355,8 @@ namespace zenroVia
             List<int> list = points.Select(x => x.CoordinateX).ToList();
 
             //Right SideScroll
-            int input = e.ScrollX + _leftMarginArea + _areaWidth;
-            int roundedX1 = getNearestWholeMultiple(input);
+            int rightEdgeX = e.ScrollX + _leftMarginArea + _areaWidth;
+            int roundedX1 = getNearestWholeMultiple(rightEdgeX);
 
             analyticsGraphPoint pointR = points.FirstOrDefault(p => p.CoordinateX == roundedX1);
             if (pointR==null)
@@ -371,29 +371,29 @@ namespace zenroVia
                     pointR = new analyticsGraphPoint();
             }
 
-            int marX1 = 0;
+            int rightDotTopMargin = 0;
             switch (_currentGraph)
             {
                 case eToggleGraphs.spent30:
-                    marX1 = dotTopMarginByCoordinate(pointR.CoordinateYMainValue);
+                    rightDotTopMargin = dotTopMarginByCoordinate(pointR.CoordinateYMainValue);
                     break;
                 case eToggleGraphs.spent7:
-                    marX1 = dotTopMarginByCoordinate(pointR.CoordinateYMainValue);
+                    rightDotTopMargin = dotTopMarginByCoordinate(pointR.CoordinateYMainValue);
                     break;
                 case eToggleGraphs.saved30:
-                    marX1 = dotTopMarginByCoordinate(pointR.CoordinateYSecondaryValue);
+                    rightDotTopMargin = dotTopMarginByCoordinate(pointR.CoordinateYSecondaryValue);
                     break;
                 case eToggleGraphs.saved7:
-                    marX1 = dotTopMarginByCoordinate(pointR.CoordinateYSecondaryValue);
+                    rightDotTopMargin = dotTopMarginByCoordinate(pointR.CoordinateYSecondaryValue);
                     break;
             }
 
-            ((ViewGroup.MarginLayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalRightArrow].LayoutParameters).TopMargin = marX1;
+            ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalRightArrow].LayoutParameters).TopMargin = rightDotTopMargin;
             _controlManager[Resource.Id.vwHorizontalRightArrow].RequestLayout();
 
             //Left SideScroll
-            int input2 = e.ScrollX + _leftMarginArea;
-            int roundedX0 = getNearestWholeMultiple(input2);
+            int leftEdgeX = e.ScrollX + _leftMarginArea;
+            int roundedX0 = getNearestWholeMultiple(leftEdgeX);
 
             analyticsGraphPoint pointL = points.FirstOrDefault(p => p.CoordinateX == roundedX0);
             if (pointL == null)
@@ -405,24 +405,24 @@ namespace zenroVia
                     pointL = new analyticsGraphPoint();
             }
 
-            int marX0 = 0;
+            int leftDotTopMargin = 0;
             switch (_currentGraph)
             {
                 case eToggleGraphs.spent30:
-                    marX0 = dotTopMarginByCoordinate(pointL.CoordinateYMainValue);
+                    leftDotTopMargin = dotTopMarginByCoordinate(pointL.CoordinateYMainValue);
                     break;
                 case eToggleGraphs.spent7:
-                    marX0 = dotTopMarginByCoordinate(pointL.CoordinateYMainValue);
+                    leftDotTopMargin = dotTopMarginByCoordinate(pointL.CoordinateYMainValue);
                     break;
                 case eToggleGraphs.saved30:
-                    marX0 = dotTopMarginByCoordinate(pointL.CoordinateYSecondaryValue);
+                    leftDotTopMargin = dotTopMarginByCoordinate(pointL.CoordinateYSecondaryValue);
                     break;
                 case eToggleGraphs.saved7:
-                    marX0 = dotTopMarginByCoordinate(pointL.CoordinateYSecondaryValue);
+                    leftDotTopMargin = dotTopMarginByCoordinate(pointL.CoordinateYSecondaryValue);
                     break;
             }
 
-            ((ViewGroup.MarginLayoutParams)(RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalLeftArrow].LayoutParameters).TopMargin = marX0;
+            ((RelativeLayout.LayoutParams)_controlManager[Resource.Id.vwHorizontalLeftArrow].LayoutParameters).TopMargin = leftDotTopMargin;
             _controlManager[Resource.Id.vwHorizontalLeftArrow].RequestLayout();
 
 

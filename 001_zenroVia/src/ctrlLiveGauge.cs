@@ -44,21 +44,21 @@ namespace zenroVia
             // Starts at level 0, an empty filled arc.
             _levelAngle = START_ANGLE;
 
-            Color c = talnotec_veryLightGreen;
+            Color scaleColor = talnotec_veryLightGreen;
             _scalePaint = new Paint();
-            _scalePaint.SetARGB(c.A, c.R, c.G, c.B);
+            _scalePaint.SetARGB(scaleColor.A, scaleColor.R, scaleColor.G, scaleColor.B);
             _scalePaint.SetStyle(Paint.Style.Stroke);
             _scalePaint.StrokeWidth = 20;
 
-            Color nedleColor = talnotec_red;
+            Color needleColor = talnotec_red;
             _needlePaint = new Paint();
-            _needlePaint.SetARGB(nedleColor.A, nedleColor.R, nedleColor.G, nedleColor.B);
+            _needlePaint.SetARGB(needleColor.A, needleColor.R, needleColor.G, needleColor.B);
             _needlePaint.SetStyle(Paint.Style.Stroke);
             _needlePaint.StrokeWidth = 20;
 
-            Color d = talnotec_lightGreen;
+            Color filledColor = talnotec_lightGreen;
             _filledPaint = new Paint();
-            _filledPaint.SetARGB(d.A, d.R, d.G, d.B);
+            _filledPaint.SetARGB(filledColor.A, filledColor.R, filledColor.G, filledColor.B);
             _filledPaint.SetStyle(Paint.Style.Stroke);
             _filledPaint.StrokeWidth = 20;
         }
@@ -95,10 +95,10 @@ namespace zenroVia
             anim.Duration = 1000;
             base.StartAnimation(anim);
         }
-        public void SetLevel(int level, int durationMiliseconds)
+        public void SetLevel(int level, int durationMilliseconds)
         {
             ctrlLiveGaugeAnim anim = new ctrlLiveGaugeAnim(this, level);
-            anim.Duration = durationMiliseconds;
+            anim.Duration = durationMilliseconds;
             base.StartAnimation(anim);
         }
     }

@@ -119,23 +119,23 @@ namespace zenroVia
 		protected override void OnDraw(Canvas canvas)
 		{
 			float start_angle = _startAngle;
-			int num;
+			int tickCount;
 
 			if (_isFullGauge)
 			{
 				// 21 ticks 11.5° apart: the last one starts at 153 + 20 × 11.5 = 383° and ends at
 				// 385°, just inside the 386° arc end.
-				num = 21;
+				tickCount = 21;
 			}
 			else
 			{
 				// 14 ticks: the last one starts at 195 + 13 × 11.5 = 344.5°, which is within the
 				// 345° arc end.
-				num = 14;
+				tickCount = 14;
 			}
 
 
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < tickCount; i++)
 			{
 				canvas.DrawArc(SCALE_PADDING, SCALE_PADDING, canvas.Width - SCALE_PADDING, canvas.Height - SCALE_PADDING, start_angle, 2, false, _scalePaint);
 				start_angle += 11.5f;
@@ -159,8 +159,8 @@ namespace zenroVia
 			// Canvas angles run clockwise, so 360 minus the angle gives the counter-clockwise
 			// trigonometric angle. The y offset is then subtracted because screen y grows
 			// downward.
-			float x_indicator = (float)((double)(rad * Math.Cos(tri_ang)));
-			float y_indicator = (float)((double)(rad * Math.Sin(tri_ang)));
+			float x_indicator = (float)(rad * Math.Cos(tri_ang));
+			float y_indicator = (float)(rad * Math.Sin(tri_ang));
 
 			// Width / 2 is used as the centre for both x and y, so the dot lines up with the arc
 			// only when the view is square.
@@ -188,10 +188,10 @@ namespace zenroVia
 			StartAnimation(animation);
 		}
 
-		public void SetLevel(int level, int durationMiliseconds)
+		public void SetLevel(int level, int durationMilliseconds)
 		{
 			ctrlScoreGaugeAnim animation = new ctrlScoreGaugeAnim(this, level, _isFullGauge);
-			animation.Duration = durationMiliseconds;
+			animation.Duration = durationMilliseconds;
 			StartAnimation(animation);
 		}
 

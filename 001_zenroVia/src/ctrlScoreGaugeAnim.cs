@@ -20,8 +20,8 @@ namespace zenroVia
 
         protected override void ApplyTransformation(float interpolatedTime, Transformation t)
         {
-            float angle = (float)_oldAngle +
-                ((float)_newAngle - (float)_oldAngle) * interpolatedTime;
+            float angle = _oldAngle +
+                (_newAngle - _oldAngle) * interpolatedTime;
 
             _arcView.setArcAngle(angle);
             // Triggers a layout pass so the view is redrawn with the new angle each frame.

@@ -43,8 +43,8 @@ namespace zenroVia
 
             // viewType is used as an index into the data set, so each position is treated as its
             // own view type and holders are matched one-to-one with data entries.
-            cellMapData t = _dataSet[viewType] as cellMapData;
-            if (t == null)
+            cellMapData mapData = _dataSet[viewType] as cellMapData;
+            if (mapData == null)
             {
                 // The holder receives a null click callback. Clicks instead arrive through the
                 // ItemView.Click handler attached below.
@@ -55,7 +55,7 @@ namespace zenroVia
             }
             else
             {
-                var h = new cellMapHolder(v, t.AssetID, null, clsSystem.LayoutGrid, t.Trip, _parentFragment, viewType);
+                var h = new cellMapHolder(v, mapData.AssetID, null, clsSystem.LayoutGrid, mapData.Trip, _parentFragment, viewType);
                 h.ItemView.SetOnClickListener(click_listener);
                 h.ItemView.Click += ItemView_Click;
 
@@ -72,17 +72,17 @@ namespace zenroVia
         /// </summary>
         private void ItemView_Click(object sender, EventArgs e)
         {
-            foreach (var _data in _dataSet)
+            foreach (var data in _dataSet)
             {
-                if (_data.ItemView == sender)
+                if (data.ItemView == sender)
                 {
-                    int index = _dataSet.IndexOf(_data);
+                    int index = _dataSet.IndexOf(data);
                     //find data index on Array
 
                     EventHandler<LiveCellAdapterEventsArgs> handler = this.OnCell_Click;
                     if (handler != null)
                     {
-                        handler(this, new LiveCellAdapterEventsArgs(_data.ItemView, index));
+                        handler(this, new LiveCellAdapterEventsArgs(data.ItemView, index));
                     }
                     break;
                 }

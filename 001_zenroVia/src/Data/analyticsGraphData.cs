@@ -249,8 +249,8 @@ namespace zenroVia.Data
             XStep30DaysTimeSpan = (GRAPH_BITMAP_WIDTH - GRAPH_AREA_LEFT_MARGIN - GRAPH_AREA_WIDTH) / 240;
             XStep7DaysTimeSpan = (GRAPH_BITMAP_WIDTH - GRAPH_AREA_LEFT_MARGIN - GRAPH_AREA_WIDTH) / 56;
 
-            int DayXCoorinatesMinus30 = XStep30DaysTimeSpan * 240;
-            int DayXCoorinatesMinus7 = XStep7DaysTimeSpan * 56;
+            int DayXCoordinatesMinus30 = XStep30DaysTimeSpan * 240;
+            int DayXCoordinatesMinus7 = XStep7DaysTimeSpan * 56;
 
 
             // Self calculated
@@ -258,7 +258,7 @@ namespace zenroVia.Data
             int count = 239;
             // Walks from the right edge toward the left margin and assigns X from the last point
             // backwards. With a step of 0 the loop only ends by the count guard.
-            for (int i = DayXCoorinatesMinus30 + GRAPH_AREA_LEFT_MARGIN; i > GRAPH_AREA_LEFT_MARGIN; i -= XStep30DaysTimeSpan)
+            for (int i = DayXCoordinatesMinus30 + GRAPH_AREA_LEFT_MARGIN; i > GRAPH_AREA_LEFT_MARGIN; i -= XStep30DaysTimeSpan)
             {
                 if(count >= ThirtyDaysDataSet.Count)
                 {
@@ -269,7 +269,7 @@ namespace zenroVia.Data
             }
             // Sevan days graph
             count = 55;
-            for (int i = DayXCoorinatesMinus7 + GRAPH_AREA_LEFT_MARGIN; i > GRAPH_AREA_LEFT_MARGIN; i -= XStep7DaysTimeSpan)
+            for (int i = DayXCoordinatesMinus7 + GRAPH_AREA_LEFT_MARGIN; i > GRAPH_AREA_LEFT_MARGIN; i -= XStep7DaysTimeSpan)
             {
                 if (count >= SevenDaysDataSet.Count)
                 {
@@ -312,19 +312,19 @@ namespace zenroVia.Data
             // 184+i. For example, point 6 sums entries 184 to 190.
             for (int i = numOfDays; i < SevenDaysDataSet.Count; i++)
             {
-                int totalThirtyDaysMainValue = 0;
-                int totalThirtyDaysSecondaryValue = 0;
+                int totalSevenDaysMainValue = 0;
+                int totalSevenDaysSecondaryValue = 0;
                 for (int j = (i - numOfDays); j <= i; j++)
                 {
                     if (j >= YValsSpent.Count)
                     {
                         break;
                     }
-                    totalThirtyDaysMainValue += (int)YValsSpent[j + 184];
-                    totalThirtyDaysSecondaryValue += (int)YValsSaved[j + 184];
+                    totalSevenDaysMainValue += (int)YValsSpent[j + 184];
+                    totalSevenDaysSecondaryValue += (int)YValsSaved[j + 184];
                 }
-                SevenDaysDataSet[i].MainValue = totalThirtyDaysMainValue;
-                SevenDaysDataSet[i].SecondaryValue = totalThirtyDaysSecondaryValue;
+                SevenDaysDataSet[i].MainValue = totalSevenDaysMainValue;
+                SevenDaysDataSet[i].SecondaryValue = totalSevenDaysSecondaryValue;
             }
 
             // Bitmaps

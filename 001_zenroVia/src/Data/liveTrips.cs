@@ -45,14 +45,14 @@ namespace zenroVia.Data
         /// Builds Trip by parsing the vertex text. The JSON constructor below takes a ready list
         /// instead.
         /// </summary>
-        public liveTrips(string startTime, string endTime, string addressStart, string addressEnd, string duration, string tripVerticies)
+        public liveTrips(string startTime, string endTime, string addressStart, string addressEnd, string duration, string tripVertices)
 		{
 			TimestampStart = startTime;
 			TimestampEnd = endTime;
 			AddressStart = addressStart;
 			AddressEnd = addressEnd;
 			Duration = duration;
-            updateTrip(tripVerticies);
+            updateTrip(tripVertices);
             RecyclerViewId = 0;
         }
 
@@ -73,22 +73,22 @@ namespace zenroVia.Data
         /// are trimmed and the pairs are split on "),(". A pair that fails to parse is skipped, so
         /// Trip can end up shorter than the input or empty.
         /// </summary>
-        private void updateTrip(string tripVerticies)
+        private void updateTrip(string tripVertices)
         {
-            if (string.IsNullOrEmpty(tripVerticies))
+            if (string.IsNullOrEmpty(tripVertices))
                 return;
             Trip = new List<LatLng>();
-            string cTripVerticies = tripVerticies;
+            string cTripVertices = tripVertices;
             // Remove spaces
-            cTripVerticies = cTripVerticies.Replace(" ", string.Empty);
+            cTripVertices = cTripVertices.Replace(" ", string.Empty);
             try
             {
                 // Remove external boundries
-                cTripVerticies = cTripVerticies.TrimStart('(');
-                cTripVerticies = cTripVerticies.TrimEnd(')');
+                cTripVertices = cTripVertices.TrimStart('(');
+                cTripVertices = cTripVertices.TrimEnd(')');
 
                 // Split string into parts
-                string[] _parts = cTripVerticies.Split(new string[] { "),(" }, StringSplitOptions.None);
+                string[] _parts = cTripVertices.Split(new string[] { "),(" }, StringSplitOptions.None);
 
                 foreach (string part in _parts)
                 {

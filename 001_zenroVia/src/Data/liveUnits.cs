@@ -99,11 +99,11 @@ namespace zenroVia.Data
         public eUnitStatus Status { get; set; } = eUnitStatus.disconnected;
         #endregion
 
-        public liveUnits(int id, string priraliaUpdateTimeStamp, string unitTransmitiontimeStamp, string location, string unitName, string driverName, string rpm, string speed, string fuelLevel, string batteryVoltage, string address)
+        public liveUnits(int id, string priraliaUpdateTimeStamp, string unitTransmittedTimeStamp, string location, string unitName, string driverName, string rpm, string speed, string fuelLevel, string batteryVoltage, string address)
         {
             ID = id;
             PriraliaUpdateTime = priraliaUpdateTimeStamp;
-            UnitTransmittedTime = unitTransmitiontimeStamp;
+            UnitTransmittedTime = unitTransmittedTimeStamp;
             updateLocation(location);
             UnitName = unitName;
             DriverName = driverName;
