@@ -1,15 +1,3 @@
-using System;
-using Android.App;
-using Android.Content;
-using Android.Graphics;
-using Android.Media;
-using Android.OS;
-using Android.Runtime;
-using Android.Text;
-using Android.Views;
-using Android.Widget;
-using Java.Lang;
-
 namespace zenroVia
 {
     /// <summary>

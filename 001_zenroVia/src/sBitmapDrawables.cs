@@ -1,9 +1,6 @@
 using Android.App;
-using Android.Content.Res;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Java.Lang;
-using Java.Util;
 
 namespace zenroVia { 
 	/// <summary>

@@ -1,11 +1,6 @@
-using System;
 using Android.Graphics;
-using Android.Support.V4.View;
 using Android.Text.Style;
 using Android.Text;
-using Android.Content;
-using Java.Lang;
-using Android.Widget;
 
 namespace zenroVia
 {
@@ -278,10 +273,10 @@ namespace zenroVia
 		/// Applies size, color and font to the whole string; the size is truncated to int and read
 		/// as dip because the second span argument is true.
 		/// </summary>
-		public static Java.Lang.ICharSequence getColoredCharSequance(string str, float pxSize, Android.Graphics.Color color, Typeface font)
+		public static Java.Lang.ICharSequence getColoredCharSequence(string str, float dipSize, Android.Graphics.Color color, Typeface font)
 		{
 			SpannableString sStr = new SpannableString(str);
-			sStr.SetSpan(new AbsoluteSizeSpan((int)pxSize, true), 0, str.Length, SpanTypes.InclusiveInclusive);
+			sStr.SetSpan(new AbsoluteSizeSpan((int)dipSize, true), 0, str.Length, SpanTypes.InclusiveInclusive);
 			sStr.SetSpan(new ForegroundColorSpan(color), 0, str.Length, SpanTypes.InclusiveInclusive);
 			// ExclusiveInclusive keeps the typeface from spreading to text inserted at the start
 			// of the span.
@@ -304,21 +299,21 @@ namespace zenroVia
 		}
 
 		/// <summary>
-		/// Sizes here are raw pixels (dip flag false), despite the parameter name; the separator
+		/// Sizes here are raw pixels (dip flag false); the separator
 		/// takes the first string's size.
 		/// </summary>
-		public static Java.Lang.ICharSequence getConcatStringsWithSize(string firstString, int firstStringDpSize, string secondString, int secondStringSize, string seperator)
+		public static Java.Lang.ICharSequence getConcatStringsWithSize(string firstString, int firstStringPxSize, string secondString, int secondStringSize, string separator)
 		{
 			SpannableString sStrFirst = new SpannableString(firstString);
-			sStrFirst.SetSpan(new AbsoluteSizeSpan(firstStringDpSize, false), 0, firstString.Length, SpanTypes.InclusiveInclusive);
+			sStrFirst.SetSpan(new AbsoluteSizeSpan(firstStringPxSize, false), 0, firstString.Length, SpanTypes.InclusiveInclusive);
 
-			SpannableString sStrSeperator = new SpannableString(seperator);
-			sStrSeperator.SetSpan(new AbsoluteSizeSpan(firstStringDpSize, false), 0, seperator.Length, SpanTypes.InclusiveInclusive);
+			SpannableString sStrSeparator = new SpannableString(separator);
+			sStrSeparator.SetSpan(new AbsoluteSizeSpan(firstStringPxSize, false), 0, separator.Length, SpanTypes.InclusiveInclusive);
 
 			SpannableString sStrSecond = new SpannableString(secondString);
 			sStrSecond.SetSpan(new AbsoluteSizeSpan(secondStringSize, false), 0, secondString.Length, SpanTypes.InclusiveInclusive);
 
-			return TextUtils.ConcatFormatted(sStrFirst, sStrSeperator, sStrSecond);
+			return TextUtils.ConcatFormatted(sStrFirst, sStrSeparator, sStrSecond);
 		}
 
 		/// <summary>
@@ -326,20 +321,20 @@ namespace zenroVia
 		/// the separator has no typeface span.
 		/// </summary>
 		public static Java.Lang.ICharSequence getConcatStringsWithSize(string firstString, int firstStringDpSize,
-		string secondString, int secondStringSize, string seperator, Typeface firstStringFont, Typeface secondStringFont)
+		string secondString, int secondStringSize, string separator, Typeface firstStringFont, Typeface secondStringFont)
 		{
 			SpannableString sStrFirst = new SpannableString(firstString);
 			sStrFirst.SetSpan(new AbsoluteSizeSpan(firstStringDpSize, true), 0, firstString.Length, SpanTypes.InclusiveInclusive);
 			sStrFirst.SetSpan(new CustomTypefaceSpan(firstStringFont), 0, firstString.Length, SpanTypes.ExclusiveInclusive);
 
-			SpannableString sStrSeperator = new SpannableString(seperator);
-			sStrSeperator.SetSpan(new AbsoluteSizeSpan(firstStringDpSize, true), 0, seperator.Length, SpanTypes.InclusiveInclusive);
+			SpannableString sStrSeparator = new SpannableString(separator);
+			sStrSeparator.SetSpan(new AbsoluteSizeSpan(firstStringDpSize, true), 0, separator.Length, SpanTypes.InclusiveInclusive);
 
 			SpannableString sStrSecond = new SpannableString(secondString);
 			sStrSecond.SetSpan(new AbsoluteSizeSpan(secondStringSize, true), 0, secondString.Length, SpanTypes.InclusiveInclusive);
 			sStrSecond.SetSpan(new CustomTypefaceSpan(secondStringFont), 0, secondString.Length, SpanTypes.ExclusiveInclusive);
 
-			return TextUtils.ConcatFormatted(sStrFirst, sStrSeperator, sStrSecond);
+			return TextUtils.ConcatFormatted(sStrFirst, sStrSeparator, sStrSecond);
 		}
 
 		#endregion
