@@ -47,7 +47,7 @@ namespace zenroVia
         {
             // A live status of 999 takes priority over any alarm. It shows the disconnected icon
             // and message even when an alarm is set.
-            if (clsSystem.TransfterLive.Live.Status == eUnitStatus.disconnected)
+            if (clsSystem.TransferLive.Live.Status == eUnitStatus.disconnected)
             {
                 _controlManager.ImageView(Resource.Id.cellGeneratorAlerm_image).SetImageBitmap(sBitmap.img_search_disconnected_icon);
                 _controlManager.TextView(Resource.Id.cellGeneratorAlerm_text).Text = clsApplication.AppContext.GetString(Resource.String.cellGeneratorAlerm_2);

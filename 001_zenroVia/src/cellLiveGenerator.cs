@@ -12,7 +12,7 @@ namespace zenroVia
 {
     /// <summary>
     /// Row model for the generator panel. It keeps no data of its own: every read goes through the
-    /// shared clsSystem.TransfterLive.Live, so all generator rows show the same asset.
+    /// shared clsSystem.TransferLive.Live, so all generator rows show the same asset.
     /// </summary>
     public class cellLiveGenerator : x_AndroidViews.AbstractCellData
     {
@@ -20,7 +20,7 @@ namespace zenroVia
         {
             get
             {
-                return clsSystem.TransfterLive.Live;
+                return clsSystem.TransferLive.Live;
             }
         }
 
@@ -203,19 +203,19 @@ namespace zenroVia
         /// </summary>
         public void SetData()
         {
-            if (clsSystem.TransfterLive.Live.Status != eUnitStatus.disconnected)
+            if (clsSystem.TransferLive.Live.Status != eUnitStatus.disconnected)
             {
 
-                this._controlManager.TextView(Resource.Id.live_generator_txtContact).Text = ((clsSystem.TransfterLive.Live.IsOn) ? "On" : "Off");
+                this._controlManager.TextView(Resource.Id.live_generator_txtContact).Text = ((clsSystem.TransferLive.Live.IsOn) ? "On" : "Off");
 
-                if (clsSystem.TransfterLive.Live.IsOn)
+                if (clsSystem.TransferLive.Live.IsOn)
                     this._controlManager.ImageView(Resource.Id.live_generator_icon_contact).SetImageBitmap(sBitmap.img_cell_live_generator_is_on);
                 else
                     this._controlManager.ImageView(Resource.Id.live_generator_icon_contact).SetImageBitmap(sBitmap.img_cell_live_generator_is_off);
 
                 // Only the Auto, Idle and Manual modes change the icon. Any other mode keeps the
                 // previous image, while the mode text below still shows the enum name.
-                switch (clsSystem.TransfterLive.Live.WorkingMode)
+                switch (clsSystem.TransferLive.Live.WorkingMode)
                 {
                     case eGeneratorMode.Auto:
                         this._controlManager.ImageView(Resource.Id.live_generator_icon_mode).SetImageBitmap(sBitmap.img_cell_live_generator_mode_auto);
@@ -228,18 +228,18 @@ namespace zenroVia
                         break;
                 }
 
-                this._controlManager.TextView(Resource.Id.live_generator_txtMode).Text = clsSystem.TransfterLive.Live.WorkingMode.ToString();
+                this._controlManager.TextView(Resource.Id.live_generator_txtMode).Text = clsSystem.TransferLive.Live.WorkingMode.ToString();
                 // These values are assigned as ready-made strings, with no formatting or unit
                 // handling done here.
-                this._controlManager.TextView(Resource.Id.live_generator_txt_working_hours).Text = clsSystem.TransfterLive.Live.EngineHours;
-                this._controlManager.TextView(Resource.Id.live_generator_txt_fuel).Text = clsSystem.TransfterLive.Live.FuelLevel;
-                this._controlManager.TextView(Resource.Id.live_generator_txt_battery).Text = clsSystem.TransfterLive.Live.BatteryVoltage;
-                this._controlManager.TextView(Resource.Id.live_generator_txtCoolant).Text = clsSystem.TransfterLive.Live.CoolantTemperature;
-                this._controlManager.TextView(Resource.Id.live_generator_txtRpm).Text = clsSystem.TransfterLive.Live.RPM;
+                this._controlManager.TextView(Resource.Id.live_generator_txt_working_hours).Text = clsSystem.TransferLive.Live.EngineHours;
+                this._controlManager.TextView(Resource.Id.live_generator_txt_fuel).Text = clsSystem.TransferLive.Live.FuelLevel;
+                this._controlManager.TextView(Resource.Id.live_generator_txt_battery).Text = clsSystem.TransferLive.Live.BatteryVoltage;
+                this._controlManager.TextView(Resource.Id.live_generator_txtCoolant).Text = clsSystem.TransferLive.Live.CoolantTemperature;
+                this._controlManager.TextView(Resource.Id.live_generator_txtRpm).Text = clsSystem.TransferLive.Live.RPM;
 
-                this._controlManager.TextView(Resource.Id.live_generator_txtFrequency).Text = clsSystem.TransfterLive.Live.Frequency;
-                this._controlManager.TextView(Resource.Id.live_generator_txtPhaseCurrent).Text = clsSystem.TransfterLive.Live.PhaseCurrent;
-                this._controlManager.TextView(Resource.Id.live_generator_txtPhaseVoltage).Text = clsSystem.TransfterLive.Live.PhaseVoltage;
+                this._controlManager.TextView(Resource.Id.live_generator_txtFrequency).Text = clsSystem.TransferLive.Live.Frequency;
+                this._controlManager.TextView(Resource.Id.live_generator_txtPhaseCurrent).Text = clsSystem.TransferLive.Live.PhaseCurrent;
+                this._controlManager.TextView(Resource.Id.live_generator_txtPhaseVoltage).Text = clsSystem.TransferLive.Live.PhaseVoltage;
             }
             else
             {

@@ -29,7 +29,7 @@ namespace zenroVia
      /// Starts with an empty delegate, so raising Clicked needs no null check even when nothing has
      /// subscribed.
      /// </summary>
-     public event EventHandler<viewSearchAdpterEventArgs> Clicked = delegate {};
+     public event EventHandler<viewSearchAdapterEventArgs> Clicked = delegate {};
 
     public string TreeNodeID
     {
@@ -102,9 +102,9 @@ namespace zenroVia
       controlManager.Add(v.FindViewById<Button>(Resource.Id.cellFleet_btnCollapse),sLayout.cellFleet_btnCollapse,"tree");
 
       // The grey cell background shows around the rounded white card set up below.
-      controlManager[Resource.Id.cellFleet_Layout].SetBackgroundColor(sColor.talnotec_backgoundGrey);
+      controlManager[Resource.Id.cellFleet_Layout].SetBackgroundColor(sColor.talnotec_backgroundGrey);
 
-      var rL = clsSystem.getRectangleBackground(sColor.talnotec_backgoundGrey,sColor.my_white);
+      var rL = clsSystem.getRectangleBackground(sColor.talnotec_backgroundGrey,sColor.my_white);
       // Half a grid span of corner radius. The padding shape below uses the same radius so the two
       // rounded edges line up.
       rL.SetCornerRadius(controlManager.widthBySpan(0.5f));
@@ -213,7 +213,7 @@ namespace zenroVia
 
         // The list is told even when the node is no longer in TreeDict. In that case the arrow is
         // simply left as it was.
-        Clicked(null,new viewSearchAdpterEventArgs(_id,eCellSearchType.fleet,this));
+        Clicked(null,new viewSearchAdapterEventArgs(_id,eCellSearchType.fleet,this));
       }
     }
 

@@ -21,8 +21,8 @@ namespace zenroVia
     /// <summary>
     /// This private field holds the handlers. The public event below filters what is added to it.
     /// </summary>
-    private event EventHandler<viewSearchAdpterEventArgs> _clicked;
-    public event EventHandler<viewSearchAdpterEventArgs> Clicked
+    private event EventHandler<viewSearchAdapterEventArgs> _clicked;
+    public event EventHandler<viewSearchAdapterEventArgs> Clicked
     {
       add
       {
@@ -100,7 +100,7 @@ namespace zenroVia
         }
         // Unlike the fleet holder, _clicked has no empty default. A tap before any subscriber is
         // added throws NullReferenceException.
-        _clicked(null,new viewSearchAdpterEventArgs(_id,eCellSearchType.group,this));
+        _clicked(null,new viewSearchAdapterEventArgs(_id,eCellSearchType.group,this));
       }
     }
 
@@ -204,7 +204,7 @@ namespace zenroVia
 
     private void registerColors(ref View itemView,ref ControlsManager controlsManager)
     {
-      controlsManager[Resource.Id.cellGroup_Layout].SetBackgroundColor(sColor.talnotec_backgoundGrey);
+      controlsManager[Resource.Id.cellGroup_Layout].SetBackgroundColor(sColor.talnotec_backgroundGrey);
 
       // White on white: the group card has no visible border, while the fleet card uses a grey
       // edge.

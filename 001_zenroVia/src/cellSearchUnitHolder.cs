@@ -21,7 +21,7 @@ namespace zenroVia
     /// </summary>
     public class cellSearchUnitHolder : RecyclerView.ViewHolder
     {
-        public event EventHandler<viewSearchAdpterEventArgs> Clicked = delegate { };
+        public event EventHandler<viewSearchAdapterEventArgs> Clicked = delegate { };
         private string _id = string.Empty;
         private int _05_widthBySpan;
         public cellSearchUnitHolder(View itemView) : base(itemView)
@@ -148,7 +148,7 @@ namespace zenroVia
 
                 // Clicked is raised at once and does not wait for the flash. The sender is null,
                 // and the holder goes in the event args.
-                Clicked(null, new viewSearchAdpterEventArgs(_id, eCellSearchType.generator, this));
+                Clicked(null, new viewSearchAdapterEventArgs(_id, eCellSearchType.generator, this));
             }
         }
 
@@ -258,7 +258,7 @@ namespace zenroVia
         private static void cellUnitSearch_setResourceID(ref holderControls controls)
         {
             controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_Layout), sLayout.cellUnitSearch_Layout);
-            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellViewSearch_layoutBackground), sLayout.cellUnitSearch_barckground);
+            controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellViewSearch_layoutBackground), sLayout.cellUnitSearch_background);
             controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellViewSearch_layoutPadding), sLayout.cellUnitSearch_colorPadding);
             controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellViewSearch_paddingHalf), sLayout.cellUnitSearch_paddingHalf);
             controls._controlManager.Add(controls._view.FindViewById(Resource.Id.cellUnitSearch_LayoutButton), sLayout.cellUnitSearch_LayoutButton);
@@ -295,7 +295,7 @@ namespace zenroVia
         }
         private void cellUnitSearch_setColor(ref holderControls controls)
         {
-            controls._controlManager[Resource.Id.cellUnitSearch_Layout].SetBackgroundColor(sColor.talnotec_backgoundGrey);
+            controls._controlManager[Resource.Id.cellUnitSearch_Layout].SetBackgroundColor(sColor.talnotec_backgroundGrey);
 
             GradientDrawable backgroundShape = clsSystem.getRectangleBackground(sColor.my_white, sColor.my_white);
             backgroundShape.SetCornerRadius(controls._controlManager.widthBySpan(0.5));

@@ -45,16 +45,16 @@ namespace zenroVia
         }
 
         /// <summary>
-        /// Reads the shared clsSystem.TransfterLive.Live at bind time. The cell therefore shows
+        /// Reads the shared clsSystem.TransferLive.Live at bind time. The cell therefore shows
         /// whichever unit is current when it binds, not when it was created.
         /// </summary>
         public void setData()
         {
 
-			_controlManager.TextView(Resource.Id.textViewTitle).Text = clsSystem.TransfterLive.Live.Name;
-			_controlManager.TextView(Resource.Id.textViewLabel).Text = clsSystem.TransfterLive.Live.UpdateTime;
+			_controlManager.TextView(Resource.Id.textViewTitle).Text = clsSystem.TransferLive.Live.Name;
+			_controlManager.TextView(Resource.Id.textViewLabel).Text = clsSystem.TransferLive.Live.UpdateTime;
 
-            switch (clsSystem.TransfterLive.Live.Status)
+            switch (clsSystem.TransferLive.Live.Status)
 			{
 				case eUnitStatus.off:
 					_controlManager.ImageView(Resource.Id.imageViewIcon).SetImageBitmap(sBitmap.img_unit_icon_yellow);

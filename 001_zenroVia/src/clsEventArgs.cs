@@ -32,13 +32,13 @@ namespace zenroVia
         }
     }
 
-    public class viewSearchAdpterEventArgs : EventArgs
+    public class viewSearchAdapterEventArgs : EventArgs
     {
         /// <summary>
         /// Raised by the search adapter. It carries the tapped tree node, its cell kind and its
         /// view holder.
         /// </summary>
-        public viewSearchAdpterEventArgs(string treeNodeId, x_commonFENNORIO.eCellSearchType cellType, Android.Support.V7.Widget.RecyclerView.ViewHolder viewHolder)
+        public viewSearchAdapterEventArgs(string treeNodeId, x_commonFENNORIO.eCellSearchType cellType, Android.Support.V7.Widget.RecyclerView.ViewHolder viewHolder)
         {
             TreeNodeId = treeNodeId;
             CellType = cellType;

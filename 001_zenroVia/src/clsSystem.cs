@@ -114,7 +114,7 @@ namespace zenroVia
 
         static eWelcomeScore _currentWelcomeScore;
 
-        static jalleLio.CustomerSucess _customerSucess = null;
+        static jalleLio.CustomerSuccess _customerSuccess = null;
 
         /// <summary>
         /// Timer ticks counted before a live fetch. With a 1-second timer, a fetch happens on every
@@ -146,7 +146,7 @@ namespace zenroVia
 
         public static string Password { get; set; } = string.Empty;
 
-        public static string SelectedUnittId { get; set; } = string.Empty;
+        public static string SelectedUnitId { get; set; } = string.Empty;
         
         public static bool IsPasswordExpired { get; set; } = false;
 
@@ -252,7 +252,7 @@ namespace zenroVia
 
         }
 
-        public static clsUserState GetStateAsync()
+        public static clsUserState GetState()
         {
             if (_state == null)
             {
@@ -421,7 +421,7 @@ namespace zenroVia
             }
         }
 
-        public static transferLive TransfterLive
+        public static transferLive TransferLive
         {
             get
             {
@@ -575,7 +575,7 @@ namespace zenroVia
             {
                 Type[] types = new Type[] { typeof(jalleLio.SessionClient), typeof(jalleLio.ScreenSession), typeof(jalleLio.ScreenAction), typeof(jalleLio.SessionClientMetaData) };
 
-                jalleLio.Session session = CustomerSucess.GetSessionAndroidPRIRALIA();
+                jalleLio.Session session = CustomerSuccess.GetSessionAndroidPRIRALIA();
 
                 // Uses the latest time a live screen was visible as the logout time, since the app
                 // can be closed without an explicit logout.
@@ -667,9 +667,9 @@ namespace zenroVia
             // "-1" is stored as the no-selection id and is persisted via the setter.
             SelectedObjectId = "-1";
             SelectedItemName = string.Empty;
-            SelectedUnittId = string.Empty;
+            SelectedUnitId = string.Empty;
 
-            TransfterLive = new transferLive();
+            TransferLive = new transferLive();
 
             CurrentMainPage = eCurrentMainPage.live;
 
@@ -688,7 +688,7 @@ namespace zenroVia
                 await Xamarin.Essentials.SecureStorage.SetAsync(SECURE_PASS_KEY, string.Empty);
             }
 
-            CustomerSucess.AddLoginEvent(jalleLio.CustomerSucess.eLoginEvent.LogOut);
+            CustomerSuccess.AddLoginEvent(jalleLio.CustomerSuccess.eLoginEvent.LogOut);
             
             if (currentActivity != null)
             {
@@ -751,11 +751,11 @@ namespace zenroVia
         }
         #endregion
 
-        public static jalleLio.CustomerSucess CustomerSucess
+        public static jalleLio.CustomerSuccess CustomerSuccess
         {
             get
             {
-                if (_customerSucess == null)
+                if (_customerSuccess == null)
                 {
                     string scrn_res = "Unknown";
                     if (LayoutGrid.Width != 0 && LayoutGrid.Height != 0)
@@ -765,15 +765,15 @@ namespace zenroVia
 
                     // Created once with the user name and screen size current at first access.
                     // Later logins reuse it unless it is replaced.
-                    _customerSucess = new jalleLio.CustomerSucess(clsSystem.State.Username, scrn_res);
+                    _customerSuccess = new jalleLio.CustomerSuccess(clsSystem.State.Username, scrn_res);
                 }
 
-                return _customerSucess;
+                return _customerSuccess;
             }
 
             set
             {
-                _customerSucess = value;
+                _customerSuccess = value;
             }
         }
 
@@ -917,7 +917,7 @@ namespace zenroVia
         /// <summary>
         /// Shows msg and closes it after about half a second. Fire-and-forget.
         /// </summary>
-        public static async void showBreifMessage(Activity context, string msg)
+        public static async void showBriefMessage(Activity context, string msg)
         {
             Android.App.AlertDialog.Builder userInputDialog = new Android.App.AlertDialog.Builder(context, Resource.Style.dialogTheme);
             Android.App.AlertDialog shownDialog = null;

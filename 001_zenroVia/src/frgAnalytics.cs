@@ -29,7 +29,7 @@ namespace zenroVia
         /// Static, so the flag is shared by every instance of this fragment; the wrapper is created
         /// lazily by the property below.
         /// </summary>
-        private static BoolWraper _isAvailable;
+        private static BoolWrapper _isAvailable;
         private ControlsManager _controlManager;
         private View _view;
 
@@ -56,7 +56,7 @@ namespace zenroVia
             {
                 if (_isAvailable == null)
                 {
-                    _isAvailable = new BoolWraper();
+                    _isAvailable = new BoolWrapper();
                 }
 
                 return _isAvailable.Val;
@@ -65,7 +65,7 @@ namespace zenroVia
             {
                 if (_isAvailable == null)
                 {
-                    _isAvailable = new BoolWraper();
+                    _isAvailable = new BoolWrapper();
                 }
                 _isAvailable.Val = value;
             }
@@ -542,7 +542,7 @@ namespace zenroVia
     /// <summary>
     /// Reference holder for a bool, so IsAvailable is stored in one shared object.
     /// </summary>
-    public class BoolWraper
+    public class BoolWrapper
     {
         private bool _boolValue;
         public bool Val

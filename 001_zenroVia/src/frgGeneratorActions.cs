@@ -13,7 +13,7 @@ namespace zenroVia
 {
    /// <summary>
    /// Screen that sends mode, engine and alarm-reset commands for the unit held in
-   /// clsSystem.TransfterLive.Live, each after a yes/no confirmation.
+   /// clsSystem.TransferLive.Live, each after a yes/no confirmation.
    /// </summary>
    public class frgGeneratorActions : Android.Support.V4.App.Fragment
    {
@@ -73,8 +73,8 @@ namespace zenroVia
          addControls();
          setFontsAndSizes();
 
-         _controlManager.TextView(Resource.Id.tvTitleUnitName).Text = clsSystem.TransfterLive.Live.Name;
-         _controlManager.TextView(Resource.Id.tvLabelLastSuccessfulUpdate).Text = clsSystem.TransfterLive.Live.UpdateTime;
+         _controlManager.TextView(Resource.Id.tvTitleUnitName).Text = clsSystem.TransferLive.Live.Name;
+         _controlManager.TextView(Resource.Id.tvLabelLastSuccessfulUpdate).Text = clsSystem.TransferLive.Live.UpdateTime;
          setImages();
          registerControlsToEvents();
 
@@ -152,7 +152,7 @@ namespace zenroVia
          // All four must hold: user authorisation, unit command support, an internet connection,
          // and a status other than DataError; otherwise every command shows its disconnected
          // image.
-         bool actionsEnabled = clsSystem.UserCommandsAuthorizationEnabled && clsSystem.TransfterLive.Live.HasCommandsSupport && clsSystem.HasActiveInternetConnection && clsSystem.TransfterLive.Live.Status != eUnitStatus.disconnected;
+         bool actionsEnabled = clsSystem.UserCommandsAuthorizationEnabled && clsSystem.TransferLive.Live.HasCommandsSupport && clsSystem.HasActiveInternetConnection && clsSystem.TransferLive.Live.Status != eUnitStatus.disconnected;
 
 
          // Without an attached Activity nothing is painted, and the buttons keep their previous
@@ -171,7 +171,7 @@ namespace zenroVia
                   _controlManager.ImageView(Resource.Id.imgModeManual).SetImageBitmap(sBitmap.img_generator_actions_manual_unselected);
 
                   // A WorkingMode outside Auto, Stop and Manual leaves all three unselected.
-                  switch (clsSystem.TransfterLive.Live.WorkingMode)
+                  switch (clsSystem.TransferLive.Live.WorkingMode)
                   {
                      case eGeneratorMode.Auto:
                         _controlManager.ImageView(Resource.Id.imgAuto).SetImageBitmap(sBitmap.img_generator_actions_auto_selected);
@@ -188,7 +188,7 @@ namespace zenroVia
                   _controlManager.ImageView(Resource.Id.imgControlOff).SetImageBitmap(sBitmap.img_generator_actions_off_unselected);
 
                   // Exactly one of On and Off is shown selected; IsOn false selects Off.
-                  if (clsSystem.TransfterLive.Live.IsOn == false)
+                  if (clsSystem.TransferLive.Live.IsOn == false)
                   {
                      _controlManager.ImageView(Resource.Id.imgControlOff).SetImageBitmap(sBitmap.img_generator_actions_off_selected);
                   }
@@ -199,7 +199,7 @@ namespace zenroVia
                   }
                   // The title icon changes only while commands are enabled; in the disconnected
                   // branch it keeps whatever it showed before.
-                  switch (clsSystem.TransfterLive.Live.Status)
+                  switch (clsSystem.TransferLive.Live.Status)
                   {
                      case eUnitStatus.off:
                         _controlManager.ImageView(Resource.Id.imgTitleIcon).SetImageBitmap(sBitmap.img_unit_icon_yellow);
@@ -258,11 +258,11 @@ namespace zenroVia
       void updateState()
       {
 
-         _currentMode    = clsSystem.TransfterLive.Live.WorkingMode;
-         _currentControl = (clsSystem.TransfterLive.Live.IsOn == true) ? eGeneratorControl.on : eGeneratorControl.off;
+         _currentMode    = clsSystem.TransferLive.Live.WorkingMode;
+         _currentControl = (clsSystem.TransferLive.Live.IsOn == true) ? eGeneratorControl.on : eGeneratorControl.off;
 
-         _controlManager.TextView(Resource.Id.tvTitleUnitName).Text = clsSystem.TransfterLive.Live.Name;
-         _controlManager.TextView(Resource.Id.tvLabelLastSuccessfulUpdate).Text = clsSystem.TransfterLive.Live.UpdateTime;
+         _controlManager.TextView(Resource.Id.tvTitleUnitName).Text = clsSystem.TransferLive.Live.Name;
+         _controlManager.TextView(Resource.Id.tvLabelLastSuccessfulUpdate).Text = clsSystem.TransferLive.Live.UpdateTime;
          setImages();
       }
 
@@ -276,15 +276,15 @@ namespace zenroVia
          if (await clsSystem.showDialogWithMessageAsync(Activity, GetString(Resource.String.showGeneretorActionMessage), GetString(Resource.String.no), GetString(Resource.String.yes)))
          {
              // Only a true result counts as success; false shows the error message.
-             bool sent = await webAPIManager.SendAction(clsSystem.TransfterLive.Live.ID, action) == true;
+             bool sent = await webAPIManager.SendAction(clsSystem.TransferLive.Live.ID, action) == true;
              // The user may have left this screen meanwhile; a detached fragment has no activity
              // or strings for the message.
              if (Activity == null)
                return;
              if (sent)
-               clsSystem.showBreifMessage(Activity, GetString(Resource.String.generatorActionSuccefulMessage));
+               clsSystem.showBriefMessage(Activity, GetString(Resource.String.generatorActionSuccefulMessage));
             else
-            clsSystem.showBreifMessage(Activity, GetString(Resource.String.generatorActionErrorMessage));
+            clsSystem.showBriefMessage(Activity, GetString(Resource.String.generatorActionErrorMessage));
          }
    
       }

@@ -179,15 +179,15 @@ namespace zenroVia
 
          _listData.Add(_isMetaDataExpanded ? _cellShowLess : _cellShowMore);
 
-         _panelName = new cellViewAllCollapsed(cellViewAllCollapsed.eCellViewAllCollapsedInfo.panelName, clsSystem.TransfterLive.Live.PanelTypeName);
-         _model = new cellViewAllCollapsed(cellViewAllCollapsed.eCellViewAllCollapsedInfo.model, clsSystem.TransfterLive.Live.ModelDesription);
-         _plateNumber = new cellViewAllCollapsed(cellViewAllCollapsed.eCellViewAllCollapsedInfo.plateNumber, clsSystem.TransfterLive.Live.PlateNumerDesription);
-         _description = new cellViewAllCollapsed(cellViewAllCollapsed.eCellViewAllCollapsedInfo.description, clsSystem.TransfterLive.Live.Description);
-         _remarks = new cellViewAllCollapsed(cellViewAllCollapsed.eCellViewAllCollapsedInfo.remarks, clsSystem.TransfterLive.Live.RemarksDesription);
+         _panelName = new cellViewAllCollapsed(cellViewAllCollapsed.eCellViewAllCollapsedInfo.panelName, clsSystem.TransferLive.Live.PanelTypeName);
+         _model = new cellViewAllCollapsed(cellViewAllCollapsed.eCellViewAllCollapsedInfo.model, clsSystem.TransferLive.Live.ModelDesription);
+         _plateNumber = new cellViewAllCollapsed(cellViewAllCollapsed.eCellViewAllCollapsedInfo.plateNumber, clsSystem.TransferLive.Live.PlateNumerDesription);
+         _description = new cellViewAllCollapsed(cellViewAllCollapsed.eCellViewAllCollapsedInfo.description, clsSystem.TransferLive.Live.Description);
+         _remarks = new cellViewAllCollapsed(cellViewAllCollapsed.eCellViewAllCollapsedInfo.remarks, clsSystem.TransferLive.Live.RemarksDesription);
 
          // No alarms still adds one alarm cell with null data, so the alarm section is never
          // empty.
-         if (clsSystem.TransfterLive.Live.Alarms.Count == 0)
+         if (clsSystem.TransferLive.Live.Alarms.Count == 0)
          {
             _listData.Add(new cellGeneratorAlarm(null));
          }
@@ -196,10 +196,10 @@ namespace zenroVia
             // At most three alarms; with two alarms the loop stops at i = 2.
             for (var i = 0; i < 3; i++)
             {
-               if (i >= clsSystem.TransfterLive.Live.Alarms.Count)
+               if (i >= clsSystem.TransferLive.Live.Alarms.Count)
                   break;
 
-               _listData.Add(new cellGeneratorAlarm(clsSystem.TransfterLive.Live.Alarms[i]));
+               _listData.Add(new cellGeneratorAlarm(clsSystem.TransferLive.Live.Alarms[i]));
             }
          }
 
@@ -264,14 +264,14 @@ namespace zenroVia
          {
             try
             {
-               var markerlatlon = convertLatLng(clsSystem.TransfterLive.Live.Location);
+               var markerlatlon = convertLatLng(clsSystem.TransferLive.Live.Location);
                // Requires OnMapReady to have run; before that _locationMarker and _cameraPosition
                // are null and the exception is swallowed below, and the list is still rebuilt.
                _locationMarker.Position = markerlatlon;
-               clsSystem.TransfterLive.Live.Location = clsSystem.TransfterLive.Live.Location;
+               clsSystem.TransferLive.Live.Location = clsSystem.TransferLive.Live.Location;
                // Charging uses the green pin like Working; DataError and unknown statuses use the
                // plain pin.
-               switch (clsSystem.TransfterLive.Live.Status)
+               switch (clsSystem.TransferLive.Live.Status)
                {
                   case eUnitStatus.off:
                      _locationMarker.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_yellow));
@@ -380,7 +380,7 @@ namespace zenroVia
          // Before the map is ready there is no camera yet; OnMapReady centres on the unit.
          if (_cameraPosition == null)
             return;
-         _cameraPosition.Target = convertLatLng(clsSystem.TransfterLive.Live.Location);
+         _cameraPosition.Target = convertLatLng(clsSystem.TransferLive.Live.Location);
 
          if (_isLockedOnUnit == true)
          {
@@ -396,7 +396,7 @@ namespace zenroVia
 
          Android.Support.V4.App.FragmentTransaction tx = ChildFragmentManager.BeginTransaction();
 
-         // _mapFragment is created only when TransfterLive and Live are set; otherwise it stays
+         // _mapFragment is created only when TransferLive and Live are set; otherwise it stays
          // null, no map is asked for and _map stays null.
          if (_mapFragment == null)
          {
@@ -410,11 +410,11 @@ namespace zenroVia
 
             CameraPosition.Builder builder = CameraPosition.InvokeBuilder();
 
-            if (clsSystem.TransfterLive != null)
+            if (clsSystem.TransferLive != null)
             {
-               if (clsSystem.TransfterLive.Live != null)
+               if (clsSystem.TransferLive.Live != null)
                {
-                  var latlon = convertLatLng(clsSystem.TransfterLive.Live.Location);
+                  var latlon = convertLatLng(clsSystem.TransferLive.Live.Location);
                   builder.Target(latlon);
                   builder.Zoom(15);
                   builder.Bearing(155);
@@ -438,7 +438,7 @@ namespace zenroVia
 
 
          _map = googleMap;
-         var markerlatlon = convertLatLng(clsSystem.TransfterLive.Live.Location);
+         var markerlatlon = convertLatLng(clsSystem.TransferLive.Live.Location);
 
 
          CameraPosition.Builder builder = CameraPosition.InvokeBuilder();
@@ -458,7 +458,7 @@ namespace zenroVia
          _markerOptions.SetPosition(markerlatlon);
 
 
-         switch (clsSystem.TransfterLive.Live.Status)
+         switch (clsSystem.TransferLive.Live.Status)
          {
             case eUnitStatus.off:
                _markerOptions.SetIcon(Android.Gms.Maps.Model.BitmapDescriptorFactory.FromResource(Resource.Drawable.pin_minimize_yellow));

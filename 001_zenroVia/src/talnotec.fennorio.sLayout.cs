@@ -753,7 +753,7 @@ namespace zenroVia
         private static RelativeLayout.LayoutParams _cellUnitSearch_horizontalTreeLine;
         private static RelativeLayout.LayoutParams _cellUnitSearch_paddingHalf;
         private static RelativeLayout.LayoutParams _cellUnitSearch_divider;
-        private static RelativeLayout.LayoutParams _cellUnitSearch_barckground;
+        private static RelativeLayout.LayoutParams _cellUnitSearch_background;
         private static RelativeLayout.LayoutParams _cellUnitSearch_verticalTreeLine;
         private static RelativeLayout.LayoutParams _cellUnitSearch_speedGauge;
         private static RelativeLayout.LayoutParams _cellUnitSearch_batteryGauge;
@@ -1001,15 +1001,15 @@ namespace zenroVia
             set { _cellUnitSearch_divider = value; }
         }
 
-        public static RelativeLayout.LayoutParams cellUnitSearch_barckground
+        public static RelativeLayout.LayoutParams cellUnitSearch_background
         {
             get
             {
-                if (_cellUnitSearch_barckground == null) { InitCellUnitSearch(); }
-                return sLayout._cellUnitSearch_barckground;
+                if (_cellUnitSearch_background == null) { InitCellUnitSearch(); }
+                return sLayout._cellUnitSearch_background;
             }
 
-            set { _cellUnitSearch_barckground = value; }
+            set { _cellUnitSearch_background = value; }
         }
         public static RelativeLayout.LayoutParams cellUnitSearch_verticalTreeLine
         {
@@ -1066,7 +1066,7 @@ namespace zenroVia
 
             cellUnitSearch_LayoutButton = clsSystem.LayoutGrid.getLayoutParams(0, 0, 0, 0);
 
-            cellUnitSearch_barckground = clsSystem.LayoutGrid.getLayoutParams(2, 1, 10.5, 4);
+            cellUnitSearch_background = clsSystem.LayoutGrid.getLayoutParams(2, 1, 10.5, 4);
 
             // The same shared-sum pair as the other rows: 2 + 0.9 = 2.45 + 0.45 = 2.9. All three
             // strips here use a fourth argument of 4, matching the background.

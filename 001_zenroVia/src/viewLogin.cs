@@ -34,7 +34,7 @@ namespace zenroVia
 
         public static async Task<bool> Login(Activity activity)
         {
-            clsUserState originalState = clsSystem.GetStateAsync();
+            clsUserState originalState = clsSystem.GetState();
             clsUserState newState = new clsUserState(originalState.Username, "", originalState.Host, originalState.Organization, originalState.Language, true, true, originalState.SelectedFleet);
 
             bool result = false;
@@ -49,7 +49,7 @@ namespace zenroVia
                 // Post cysanix of login action..
                 webAPIManager.PostCustomerSuccess();
                 // ..and simulated login
-                clsSystem.CustomerSucess.AddLoginEvent(CustomerSucess.eLoginEvent.LogIn);
+                clsSystem.CustomerSuccess.AddLoginEvent(CustomerSuccess.eLoginEvent.LogIn);
 
                 string selectedObjectType = "f";
                 string selectedObjectId = "-1";

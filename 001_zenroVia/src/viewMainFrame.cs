@@ -33,7 +33,7 @@ namespace zenroVia
         /// Static so other code can check whether this screen is in the foreground. It is false
         /// after OnPause and true once OnResume has passed the splash check.
         /// </summary>
-        public static BoolWraper isVisible = new BoolWraper();
+        public static BoolWrapper isVisible = new BoolWrapper();
 
         public enum eTimeSpan { seven, thirty, }
         public static eTimeSpan TimeSpan { get; set; }
@@ -99,7 +99,7 @@ namespace zenroVia
             // report, because the enter event was just logged on the next line. OnResume clears
             // the flag afterwards.
             _onCreateWasCalled = true;
-            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent._screenEnter, clsSystem.CurrentMainPage.ToString());
+            clsSystem.CustomerSuccess.AddScreenEvent(CustomerSuccess.eScreenEvent._screenEnter, clsSystem.CurrentMainPage.ToString());
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace zenroVia
             // Cleared first so code that checks isVisible stops treating the screen as shown. The
             // timer handler is detached so ticks do not update a paused activity.
             isVisible.Val = false;
-            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent._screenLeave, clsSystem.CurrentMainPage.ToString());
+            clsSystem.CustomerSuccess.AddScreenEvent(CustomerSuccess.eScreenEvent._screenLeave, clsSystem.CurrentMainPage.ToString());
             clsSystem.LiveTimerElapsed -= liveTimerElapsed;
             clsSystem.PauseUpdateLiveTimer();
         }
@@ -346,7 +346,7 @@ namespace zenroVia
                 case clsEnums.eCurrentMainPage.generatorActions: Clicked_navGeneratorActions(this, new EventArgs()); break;
                 case clsEnums.eCurrentMainPage.alerts: Clicked_navAlerts(this, new EventArgs()); break;
             }
-            // From here on every tab change is a user action and is reported to CustomerSucess.
+            // From here on every tab change is a user action and is reported to CustomerSuccess.
             _onCreateWasCalled = false;
 
             // With no tree data the screen cannot work, so the app relaunches the splash screen
@@ -484,7 +484,7 @@ namespace zenroVia
            });
             // Runs off the UI thread and on every tab, so the timestamp of the last completed
             // cycle is kept even while analytics is showing.
-            if (e.Tick == 9) LastVisibleTimeStamp = CustomerSucess.getStringTimeStamp();
+            if (e.Tick == 9) LastVisibleTimeStamp = CustomerSuccess.getStringTimeStamp();
         }
 
         /// <summary>
@@ -654,8 +654,8 @@ namespace zenroVia
         void reportSwitchingFragment(clsEnums.eCurrentMainPage gotoPage)
         {
             if (_onCreateWasCalled) return;
-            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent._screenLeave, clsSystem.CurrentMainPage.ToString());
-            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent._screenEnter, gotoPage.ToString());
+            clsSystem.CustomerSuccess.AddScreenEvent(CustomerSuccess.eScreenEvent._screenLeave, clsSystem.CurrentMainPage.ToString());
+            clsSystem.CustomerSuccess.AddScreenEvent(CustomerSuccess.eScreenEvent._screenEnter, gotoPage.ToString());
         }
 
         void loadData()

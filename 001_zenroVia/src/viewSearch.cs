@@ -43,7 +43,7 @@ namespace zenroVia
         public static int _scrollPosition = 0;
 
         // Is the activity currently visible
-        public static BoolWraper isVisible = new BoolWraper();
+        public static BoolWrapper isVisible = new BoolWrapper();
 
         // Time stamp of the last visible items update
         public static string LastVisibleTimeStamp = string.Empty;
@@ -59,7 +59,7 @@ namespace zenroVia
         private RecyclerView _recView;
 
         // Adapter
-        private viewSeachAdapter _adapter;
+        private viewSearchAdapter _adapter;
         private LinearLayoutManager _layoutManager;
 
         // Flags
@@ -124,7 +124,7 @@ namespace zenroVia
             base.OnResume();
             clsSystem.LiveTimerElapsed += ClsSystem_LiveTimerElapsed;
             isVisible.Val = true;
-            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent._screenEnter, "Search");
+            clsSystem.CustomerSuccess.AddScreenEvent(CustomerSuccess.eScreenEvent._screenEnter, "Search");
         }
 
         protected override void OnPause()
@@ -132,7 +132,7 @@ namespace zenroVia
             base.OnPause();
             clsSystem.LiveTimerElapsed -= ClsSystem_LiveTimerElapsed;
             isVisible.Val = false;
-            clsSystem.CustomerSucess.AddScreenEvent(CustomerSucess.eScreenEvent._screenLeave, "Search");
+            clsSystem.CustomerSuccess.AddScreenEvent(CustomerSuccess.eScreenEvent._screenLeave, "Search");
             // Saves the first visible row for the next OnCreate. This can be -1 if nothing is laid
             // out.
             _scrollPosition = _layoutManager.FindFirstVisibleItemPosition();
@@ -290,7 +290,7 @@ namespace zenroVia
             // The tree list must be built before the adapter is created, so the adapter starts
             // with current rows.
             RefreshListData();
-            _adapter = new viewSeachAdapter();
+            _adapter = new viewSearchAdapter();
             _recView.SetAdapter(_adapter);
         }
 
@@ -319,7 +319,7 @@ namespace zenroVia
             _controlManager.Button(Resource.Id.btnApply).Click += Click_btnApplyFilter;
 
             // RecyclerView Events
-            viewSeachAdapter.ViewHolderSelected += _adapter_ViewHolderSelected;
+            viewSearchAdapter.ViewHolderSelected += _adapter_ViewHolderSelected;
             _recView.ScrollChange += _recView_ScrollChange;
         }
 
@@ -502,7 +502,7 @@ namespace zenroVia
 
             // Use animation to rebind the listview
             _recView.LayoutAnimation = AnimationManager.Slide_From_Left_Layout(_recView.Context, 300);
-            _adapter = new viewSeachAdapter();
+            _adapter = new viewSearchAdapter();
             _recView.SwapAdapter(_adapter, false);
             _recView.GetAdapter().NotifyDataSetChanged();
             _recView.ScheduleLayoutAnimation();
@@ -609,7 +609,7 @@ namespace zenroVia
 
             // Update the list accorting to current filters
             FilterList();
-            clsSystem.CustomerSucess.AddBtnClick("Search", "Filtered List");
+            clsSystem.CustomerSuccess.AddBtnClick("Search", "Filtered List");
         }
 
         private void searchQuery_changed(object sender, Android.Text.TextChangedEventArgs e)
@@ -692,7 +692,7 @@ namespace zenroVia
         /// with live data. ProcessingItemClick is static and set for the whole handler, including
         /// the awaits, so extra taps during the network calls are ignored.
         /// </summary>
-        private async void _adapter_ViewHolderSelected(object sender, viewSearchAdpterEventArgs e)
+        private async void _adapter_ViewHolderSelected(object sender, viewSearchAdapterEventArgs e)
         {
             if (ProcessingItemClick)
             {
@@ -712,12 +712,12 @@ namespace zenroVia
                 // and the full id is kept as SelectedFleet. This throws if the id is shorter than
                 // two characters.
                 clsSystem.SelectedObjectId = e.TreeNodeId.Remove(0, 2);
-                clsSystem.SelectedUnittId = null;
+                clsSystem.SelectedUnitId = null;
                 // Failures while storing or saving the state are swallowed, so the live fetch and
                 // the navigation still go ahead.
                 try
                 {
-                    clsSystem.GetStateAsync().SelectedFleet = e.TreeNodeId;
+                    clsSystem.GetState().SelectedFleet = e.TreeNodeId;
                 }
                 catch
                 {
@@ -726,7 +726,7 @@ namespace zenroVia
                 try
                 {
                     // Only if the state exists upload to DB
-                    await clsSystem.DBManager.updateState(clsSystem.GetStateAsync());
+                    await clsSystem.DBManager.updateState(clsSystem.GetState());
                 }
                 catch
                 {
@@ -737,7 +737,7 @@ namespace zenroVia
                 // stays here, and the flag below is still cleared.
                 if (updateLiveResult == clsEnums.eGetLiveResult.fullUpdate)
                 {
-                    clsSystem.SelectedItemName = clsSystem.TransfterLive.Live.Name;
+                    clsSystem.SelectedItemName = clsSystem.TransferLive.Live.Name;
                     var intent = new Intent(this, typeof(viewMainFrame));
                     intent.PutExtra("update", true);
                     StartActivity(intent);
@@ -837,7 +837,7 @@ namespace zenroVia
                 {
                     updateVisibleItems();
                 });
-                LastVisibleTimeStamp = CustomerSucess.getStringTimeStamp();
+                LastVisibleTimeStamp = CustomerSuccess.getStringTimeStamp();
             }
         }
 
@@ -866,7 +866,7 @@ namespace zenroVia
         {
             // The adapter event is static. Unsubscribing stops the destroyed activity from being
             // kept alive and called on later taps.
-            viewSeachAdapter.ViewHolderSelected -= _adapter_ViewHolderSelected;
+            viewSearchAdapter.ViewHolderSelected -= _adapter_ViewHolderSelected;
             base.OnDestroy();
         }
 

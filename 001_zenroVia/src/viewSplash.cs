@@ -114,7 +114,7 @@ namespace zenroVia
 
             validateControls();
 
-            clsUserState splashInitializedState = clsSystem.GetStateAsync();
+            clsUserState splashInitializedState = clsSystem.GetState();
 
 
             // A first start shows the splash for three seconds; an initialized state continues at
@@ -147,7 +147,7 @@ namespace zenroVia
                     }
                 }
 
-                clsUserState splashAfter = clsSystem.GetStateAsync();
+                clsUserState splashAfter = clsSystem.GetState();
                 // The screen size is captured only once, when the state is not yet initialized. It
                 // is read after the delay, once the root layout has been measured.
                 if (!clsSystem.State.IsInitialized)
@@ -187,7 +187,7 @@ namespace zenroVia
                         }
                         else
                         {
-                            TransitionManager.StartTransition(this, typeof(viewLogin), e_fieldName: "Login_failed", e_fieldValue: "true");
+                            TransitionManager.StartTransition(this, typeof(viewLogin), extraName: "Login_failed", extraValue: "true");
                         }
                     }
                 }

@@ -45,7 +45,7 @@ namespace zenroVia
             {
                 string uuid = Build.Serial;
                 string androidVersion = Build.VERSION.Release;
-                clsUserState state = clsSystem.GetStateAsync();
+                clsUserState state = clsSystem.GetState();
 
                 String pass = "";
                 if (string.IsNullOrEmpty(clsSystem.Password))
@@ -133,7 +133,7 @@ namespace zenroVia
                         }
                         zonTreeManager.SetData(deserialized.Tree);
                         zonTreeManager.RefreshDynamicTreeList(String.Empty, true, true, true);
-                        clsSystem.CustomerSucess.ServerMetaData = deserialized.ServerMetaData;
+                        clsSystem.CustomerSuccess.ServerMetaData = deserialized.ServerMetaData;
                         
                         return true;
                     }
@@ -158,7 +158,7 @@ namespace zenroVia
                     if (dic.TryGetValue("CustomerSuccess", out sessionJson)) 
                     {
                         Session session = clsJson.Deserialize<Session>(sessionJson, typeof(Session)) as Session;
-                        string sessionFennorioJson = jalleLio.CustomerSucess.ConvertToSessionGENETOJSON(session, "Android", "1.02");
+                        string sessionFennorioJson = jalleLio.CustomerSuccess.ConvertToSessionGENETOJSON(session, "Android", "1.02");
 
                         if (!string.IsNullOrEmpty(sessionFennorioJson))
                         {
@@ -171,7 +171,7 @@ namespace zenroVia
 
                             try
                             {
-                                clsSystem.CustomerSucess = null;
+                                clsSystem.CustomerSuccess = null;
                                 await clsSystem.Client.PostAsync(uri, new FormUrlEncodedContent(strParams));
                             }
                             catch
@@ -289,10 +289,10 @@ namespace zenroVia
             //we want to update the asset only if it's the same one selected
             string unitUpdateTimeStamp = string.Empty;
             long alertIndex = -1;
-            if (clsSystem.TransfterLive.Live.ID.ToString() == clsSystem.SelectedUnittId)
+            if (clsSystem.TransferLive.Live.ID.ToString() == clsSystem.SelectedUnitId)
             {
-                unitUpdateTimeStamp = clsSystem.TransfterLive.Live.UpdateTime;
-                alertIndex = clsSystem.TransfterLive.Live.NewesetAlertIndex;
+                unitUpdateTimeStamp = clsSystem.TransferLive.Live.UpdateTime;
+                alertIndex = clsSystem.TransferLive.Live.NewesetAlertIndex;
             }
 
             string unitIDToSearch = "u"; //Search format is ("o" + asset_id) for object and ("u" + unit_id) for unit
@@ -300,19 +300,19 @@ namespace zenroVia
             try
             {
                 //we want to update the asset only if it's the same one selected
-                if (clsSystem.TransfterLive.Live.ID.ToString() == clsSystem.SelectedUnittId)
+                if (clsSystem.TransferLive.Live.ID.ToString() == clsSystem.SelectedUnitId)
                 {
-                    unitUpdateTimeStamp = clsSystem.TransfterLive.Live.UpdateTime;
-                    alertIndex = clsSystem.TransfterLive.Live.NewesetAlertIndex;
+                    unitUpdateTimeStamp = clsSystem.TransferLive.Live.UpdateTime;
+                    alertIndex = clsSystem.TransferLive.Live.NewesetAlertIndex;
                 }
 
                 unitIDToSearch = clsSystem.SelectedObjectType;
                 unitIDValue = clsSystem.SelectedObjectId;
 
-                if (clsSystem.SelectedObjectType != "u" && !string.IsNullOrEmpty(clsSystem.SelectedUnittId))
+                if (clsSystem.SelectedObjectType != "u" && !string.IsNullOrEmpty(clsSystem.SelectedUnitId))
                 {
                     unitIDToSearch = "u";
-                    unitIDValue = clsSystem.SelectedUnittId;
+                    unitIDValue = clsSystem.SelectedUnitId;
                 }
             }
             catch { }
@@ -344,28 +344,28 @@ namespace zenroVia
                                 alerts.Add(new zenroVia.Data.alertsLogEntry(entry.UnitId, entry.TimeStamp, entry.Severity, entry.Name, entry.AlertInfo));
                             }
 
-                            if (clsSystem.TransfterLive.Live.ID.ToString() != clsSystem.SelectedUnittId)
+                            if (clsSystem.TransferLive.Live.ID.ToString() != clsSystem.SelectedUnitId)
                             {
                                 //means that while updating the user has changed the asset
-                                clsSystem.TransfterLive = live;
+                                clsSystem.TransferLive = live;
                                 clsSystem.AlertsLog = alerts;
                                 result = eGetLiveResult.fullUpdate;
                             }
                             else
                             {
-                                clsSystem.TransfterLive.Live = live.Live;
+                                clsSystem.TransferLive.Live = live.Live;
                                 if (alerts.Count > 0)
                                 {
                                     clsSystem.AlertsLog.AddRange(alerts);
                                 }
                                 else
                                 {
-                                    clsSystem.TransfterLive.Live.NewesetAlertIndex = alertIndex;
+                                    clsSystem.TransferLive.Live.NewesetAlertIndex = alertIndex;
                                 }
                                 result = eGetLiveResult.partialUpdate;
                             }
 
-                            clsSystem.SelectedUnittId = clsSystem.TransfterLive.Live.ID.ToString();
+                            clsSystem.SelectedUnitId = clsSystem.TransferLive.Live.ID.ToString();
                         }
                         
                     }
@@ -415,7 +415,7 @@ namespace zenroVia
                         }
                         else
                         {
-                            clsSystem.TransfterLive = transferLive;
+                            clsSystem.TransferLive = transferLive;
                             List<zenroVia.Data.alertsLogEntry> alerts = new List<zenroVia.Data.alertsLogEntry>();
                             foreach (x_commonFENNORIO.alertsLogEntry entry in transferLive.Alerts)
                             {
@@ -477,7 +477,7 @@ namespace zenroVia
                                 transferLive = new transferLive();
                             }
 
-                            clsSystem.TransfterLive = transferLive;
+                            clsSystem.TransferLive = transferLive;
                             List<zenroVia.Data.alertsLogEntry> alerts = new List<zenroVia.Data.alertsLogEntry>();
                             foreach (x_commonFENNORIO.alertsLogEntry entry in transferLive.Alerts)
                             {

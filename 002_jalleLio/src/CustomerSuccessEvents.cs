@@ -9,7 +9,7 @@ using System.Text;
 
 namespace jalleLio
 {
-	public class CustomerSucess
+	public class CustomerSuccess
 	{
 		public enum eAppEvent
 		{
@@ -112,8 +112,8 @@ namespace jalleLio
 			mySession.UserInfo.UserType = session.ServerMetaData.UserType;
 			mySession.UserInfo.Organization = session.ServerMetaData.OrganizationName;
 			mySession.UserInfo.UUID = session.ClientSession.ClientMetaData.UserUUID;
-			mySession.LogInTime = CustomerSucess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogInTime);
-			mySession.LogOutTime = CustomerSucess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogOutTime);
+			mySession.LogInTime = CustomerSuccess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogInTime);
+			mySession.LogOutTime = CustomerSuccess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogOutTime);
 			// Session length is logout minus login. If logout was never recorded, LogOutTime is
 			// DateTime.MinValue and the span is negative.
 			TimeSpan timeSpanTotalSession = session.ClientSession.ClientMetaData.LogOutTime - session.ClientSession.ClientMetaData.LogInTime;
@@ -184,8 +184,8 @@ namespace jalleLio
 			mySession.UserInfo.UserType = session.ServerMetaData.UserType;
 			mySession.UserInfo.Organization = session.ServerMetaData.OrganizationName;
 			mySession.UserInfo.UUID = session.ClientSession.ClientMetaData.UserUUID;
-			mySession.LogInTime = CustomerSucess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogInTime);
-			mySession.LogOutTime = CustomerSucess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogOutTime);
+			mySession.LogInTime = CustomerSuccess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogInTime);
+			mySession.LogOutTime = CustomerSuccess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogOutTime);
 			TimeSpan timeSpanTotalSession = session.ClientSession.ClientMetaData.LogOutTime - session.ClientSession.ClientMetaData.LogInTime;
 			mySession.SessionDuration = (float)Math.Round(timeSpanTotalSession.TotalMinutes, 1);
 			TimeSpan idleTime = timeSpanTotalSession;
@@ -250,8 +250,8 @@ namespace jalleLio
 			mySession.UserInfo.UserType = session.ServerMetaData.UserType;
 			mySession.UserInfo.Organization = session.ServerMetaData.OrganizationName;
 			mySession.UserInfo.UUID = session.ClientSession.ClientMetaData.UserUUID;
-			mySession.LogInTime = CustomerSucess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogInTime);
-			mySession.LogOutTime = CustomerSucess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogOutTime);
+			mySession.LogInTime = CustomerSuccess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogInTime);
+			mySession.LogOutTime = CustomerSuccess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogOutTime);
 			TimeSpan timeSpanTotalSession = session.ClientSession.ClientMetaData.LogOutTime - session.ClientSession.ClientMetaData.LogInTime;
 			mySession.SessionDuration = (float)Math.Round(timeSpanTotalSession.TotalMinutes, 1);
 			TimeSpan idleTime = timeSpanTotalSession;
@@ -313,8 +313,8 @@ namespace jalleLio
 			mySession.UserInfo.UserType = session.ServerMetaData.UserType;
 			mySession.UserInfo.Organization = session.ServerMetaData.OrganizationName;
 			mySession.UserInfo.UUID = session.ClientSession.ClientMetaData.UserUUID;
-			mySession.LogInTime = CustomerSucess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogInTime);
-			mySession.LogOutTime = CustomerSucess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogOutTime);
+			mySession.LogInTime = CustomerSuccess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogInTime);
+			mySession.LogOutTime = CustomerSuccess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogOutTime);
 			TimeSpan timeSpanTotalSession = session.ClientSession.ClientMetaData.LogOutTime - session.ClientSession.ClientMetaData.LogInTime;
 			TimeSpan idleTime = timeSpanTotalSession;
 			mySession.SessionDuration = (float)Math.Round(timeSpanTotalSession.TotalMinutes, 1);
@@ -388,8 +388,8 @@ namespace jalleLio
 			mySession.UserInfo.UserType = session.ServerMetaData.UserType;
 			mySession.UserInfo.Organization = session.ServerMetaData.OrganizationName;
 			mySession.UserInfo.UUID = session.ClientSession.ClientMetaData.UserUUID;
-			mySession.LogInTime = CustomerSucess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogInTime);
-			mySession.LogOutTime = CustomerSucess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogOutTime);
+			mySession.LogInTime = CustomerSuccess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogInTime);
+			mySession.LogOutTime = CustomerSuccess.getDateTimeByFormat(session.ClientSession.ClientMetaData.LogOutTime);
 			TimeSpan timeSpanTotalSession = session.ClientSession.ClientMetaData.LogOutTime - session.ClientSession.ClientMetaData.LogInTime;
 			TimeSpan idleTime = timeSpanTotalSession;
 			mySession.SessionDuration = (float)Math.Round(timeSpanTotalSession.TotalMinutes, 1);
@@ -446,19 +446,19 @@ namespace jalleLio
 		public string _hashedUserNameUUID = string.Empty;
 		public string _screenResolution = "Unknown";
 
-		public CustomerSucess()
+		public CustomerSuccess()
 		{
 
 		}
-		public CustomerSucess(string unhashedUserName, string screenResolution = "Unknown")
+		public CustomerSuccess(string unhashedUserName, string screenResolution = "Unknown")
 		{
 			_hashedUserNameUUID = clsSystem.GenerateHashedUserName(unhashedUserName);
 			_screenResolution = screenResolution;
 		}
 		/// <summary>
-		/// Initialize a new CustomerSucess.
+		/// Initialize a new CustomerSuccess.
 		/// </summary>
-		public CustomerSucess(string appName, string appVersion, string platform)
+		public CustomerSuccess(string appName, string appVersion, string platform)
 		{
 			_appName = appName;
 			_appVersion = appVersion;

@@ -14,7 +14,7 @@ namespace jalleLio
         /// Copies the app name, screen resolution, fleet/group/unit counts, organisation, user
         /// type, hashed user id and culture into Meta; ServerMetaData must be set or this throws.
         /// </summary>
-        public void SetMetaFromCustomerSuccess(CustomerSucess customerSuccess)
+        public void SetMetaFromCustomerSuccess(CustomerSuccess customerSuccess)
         {
             Meta.App = "ZonMax";
             Meta.ScreenResolution = customerSuccess._screenResolution;
@@ -80,7 +80,7 @@ namespace jalleLio
         /// Fills the same Meta fields as the dashboard version except Culture, which is not
         /// assigned here.
         /// </summary>
-        public void SetMetaFromCustomerSuccess(CustomerSucess customerSuccess)
+        public void SetMetaFromCustomerSuccess(CustomerSuccess customerSuccess)
         {
             Meta.App = "ZonMax";
             Meta.ScreenResolution = customerSuccess._screenResolution;

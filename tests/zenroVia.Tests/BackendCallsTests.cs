@@ -85,22 +85,22 @@ namespace zenroVia.Tests
             await attemptLogin("demo", "demo123");
             clsSystem.SelectedObjectType = "u";
             clsSystem.SelectedObjectId = "102";
-            clsSystem.SelectedUnittId = null;
+            clsSystem.SelectedUnitId = null;
 
             Assert.Equal(clsEnums.eGetLiveResult.fullUpdate, await webAPIManager.GetLive());
 
-            Assert.Equal(102, clsSystem.TransfterLive.Live.ID);
-            Assert.Equal("Harbour Gen B", clsSystem.TransfterLive.Live.Name);
-            Assert.Equal(eUnitStatus.off, clsSystem.TransfterLive.Live.Status);
+            Assert.Equal(102, clsSystem.TransferLive.Live.ID);
+            Assert.Equal("Harbour Gen B", clsSystem.TransferLive.Live.Name);
+            Assert.Equal(eUnitStatus.off, clsSystem.TransferLive.Live.Status);
             Assert.NotEmpty(clsSystem.AlertsLog);
-            Assert.Equal(clsSystem.TransfterLive.Alerts.Count, clsSystem.AlertsLog.Count);
+            Assert.Equal(clsSystem.TransferLive.Alerts.Count, clsSystem.AlertsLog.Count);
 
             Assert.True(await webAPIManager.SendAction(102, "engine_start"));
             Assert.Equal(clsEnums.eGetLiveResult.partialUpdate, await webAPIManager.GetLive());
 
-            Assert.Equal(102, clsSystem.TransfterLive.Live.ID);
-            Assert.Equal(eUnitStatus.on, clsSystem.TransfterLive.Live.Status);
-            Assert.True(clsSystem.TransfterLive.Live.IsOn);
+            Assert.Equal(102, clsSystem.TransferLive.Live.ID);
+            Assert.Equal(eUnitStatus.on, clsSystem.TransferLive.Live.Status);
+            Assert.True(clsSystem.TransferLive.Live.IsOn);
         }
     }
 }

@@ -146,7 +146,7 @@ namespace zenroVia.Tests
             {
                 // A brief message for a fragment that has lost its activity: the async void
                 // method throws on the UI thread.
-                AndroidHost.RunOnUi(() => clsSystem.showBreifMessage(null, "Command sent"));
+                AndroidHost.RunOnUi(() => clsSystem.showBriefMessage(null, "Command sent"));
                 AndroidHost.WaitForIdle();
             }
             finally
@@ -159,7 +159,7 @@ namespace zenroVia.Tests
             Assert.True(DateTime.TryParse(lines[0], out DateTime time));
             Assert.InRange(time, DateTime.Now.AddMinutes(-1), DateTime.Now.AddSeconds(1));
             Assert.Equal(new NullReferenceException().Message, lines[1]);
-            Assert.Contains(lines.Skip(2), l => l.Contains("showBreifMessage"));
+            Assert.Contains(lines.Skip(2), l => l.Contains("showBriefMessage"));
             Assert.Equal(2, AndroidHost.Query(() => 1 + 1));
         }
 

@@ -418,8 +418,8 @@ namespace zenroVia.Tests
                     Environment.SetEnvironmentVariable("FENNORIO_BASE_URI", root + "talnotecServiceFENNORIO/Main/");
                     clsSystem.SelectedObjectType = "u";
                     clsSystem.SelectedObjectId = "101";
-                    clsSystem.SelectedUnittId = "101";
-                    clsSystem.TransfterLive = new transferLive { Live = new liveAsset { ID = 101, UpdateTime = "2026-01-02 03:04:05", NewesetAlertIndex = 7 } };
+                    clsSystem.SelectedUnitId = "101";
+                    clsSystem.TransferLive = new transferLive { Live = new liveAsset { ID = 101, UpdateTime = "2026-01-02 03:04:05", NewesetAlertIndex = 7 } };
 
                     Assert.Equal(clsEnums.eGetLiveResult.noUpdate, await webAPIManager.GetLive());
                     Assert.Equal("/talnotecServiceFENNORIO/Main/getLive?assetID=u101&lastUpdateTime=2026-01-02%2003:04:05&newesetAlertIndex=7", await asked);
@@ -427,8 +427,8 @@ namespace zenroVia.Tests
                 finally
                 {
                     Environment.SetEnvironmentVariable("FENNORIO_BASE_URI", previous);
-                    clsSystem.TransfterLive = null;
-                    clsSystem.SelectedUnittId = string.Empty;
+                    clsSystem.TransferLive = null;
+                    clsSystem.SelectedUnitId = string.Empty;
                 }
             }
         }

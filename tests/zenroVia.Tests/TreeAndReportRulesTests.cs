@@ -132,18 +132,18 @@ namespace zenroVia.Tests
         [Fact]
         public void ClosedScreenVisitsEndUpInTheReport()
         {
-            CustomerSucess tracker = new CustomerSucess("operator", "1080 x 1920");
-            tracker.AddLoginEvent(CustomerSucess.eLoginEvent.LogIn);
-            tracker.AddScreenEvent(CustomerSucess.eScreenEvent._screenEnter, "live");
-            tracker.AddScreenEvent(CustomerSucess.eScreenEvent._screenEnter, "Search");
+            CustomerSuccess tracker = new CustomerSuccess("operator", "1080 x 1920");
+            tracker.AddLoginEvent(CustomerSuccess.eLoginEvent.LogIn);
+            tracker.AddScreenEvent(CustomerSuccess.eScreenEvent._screenEnter, "live");
+            tracker.AddScreenEvent(CustomerSuccess.eScreenEvent._screenEnter, "Search");
             Thread.Sleep(20);
-            tracker.AddScreenEvent(CustomerSucess.eScreenEvent._screenLeave, "live");
-            tracker.AddScreenEvent(CustomerSucess.eScreenEvent._screenEnter, "live");
-            tracker.AddScreenEvent(CustomerSucess.eScreenEvent._screenLeave, "live");
-            tracker.AddLoginEvent(CustomerSucess.eLoginEvent.LogOut);
+            tracker.AddScreenEvent(CustomerSuccess.eScreenEvent._screenLeave, "live");
+            tracker.AddScreenEvent(CustomerSuccess.eScreenEvent._screenEnter, "live");
+            tracker.AddScreenEvent(CustomerSuccess.eScreenEvent._screenLeave, "live");
+            tracker.AddLoginEvent(CustomerSuccess.eLoginEvent.LogOut);
 
             Session session = tracker.GetSessionAndroidPRIRALIA();
-            string report = CustomerSucess.ConvertToSessionGENETOJSON(session, "Android", "1.02");
+            string report = CustomerSuccess.ConvertToSessionGENETOJSON(session, "Android", "1.02");
 
             // Search was never left, so only "live" (two visits) is reported.
             Assert.Equal(new[] { "live" }, session.ClientSession.Screens.Select(s => s.ScreenName).ToArray());

@@ -27,15 +27,15 @@ namespace x_Android
         }
 
         /// <summary>
-        /// Starts target from the given activity. When e_fieldName is given, e_fieldValue goes
+        /// Starts target from the given activity. When extraName is given, extraValue goes
         /// with the Intent as a string extra under that name.
         /// </summary>
-        public static void StartTransition(Activity from, Type target, eAnimation animation = eAnimation.fade, string e_fieldName = null, string e_fieldValue = null)
+        public static void StartTransition(Activity from, Type target, eAnimation animation = eAnimation.fade, string extraName = null, string extraValue = null)
         {
             Intent intent = new Intent(from, target);
-            if (!string.IsNullOrEmpty(e_fieldName))
+            if (!string.IsNullOrEmpty(extraName))
             {
-                intent.PutExtra(e_fieldName, e_fieldValue);
+                intent.PutExtra(extraName, extraValue);
             }
 
             from.StartActivity(intent);

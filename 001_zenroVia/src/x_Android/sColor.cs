@@ -18,7 +18,7 @@ namespace x_Android
         #endregion
 
         #region greys
-        public static readonly Color talnotec_backgoundGrey = new Color(0xF2, 0xF2, 0xF2);
+        public static readonly Color talnotec_backgroundGrey = new Color(0xF2, 0xF2, 0xF2);
         public static readonly Color talnotec_cellGroupGrey = new Color(0xE6, 0xE6, 0xE6);
         public static readonly Color talnotec_lightGrey = new Color(0xCC, 0xCC, 0xCC);
         public static readonly Color talnotec_unitGrey = new Color(0x9E, 0x9E, 0x9E);

@@ -12,7 +12,7 @@ namespace zenroVia
     /// Adapter over DynamicList that picks one of three row layouts by each item's CellType and
     /// forwards row taps to the static ViewHolderSelected event.
     /// </summary>
-    public class viewSeachAdapter : RecyclerView.Adapter
+    public class viewSearchAdapter : RecyclerView.Adapter
     {
         private static class itemViewType
         {
@@ -114,7 +114,7 @@ namespace zenroVia
         /// Raises the shared event directly, so a tap with no subscriber throws a
         /// NullReferenceException.
         /// </summary>
-        private void CellHolder_Clicked(object sender, viewSearchAdpterEventArgs e)
+        private void CellHolder_Clicked(object sender, viewSearchAdapterEventArgs e)
         {
             _viewHolderSelected(sender, e);
         }
@@ -123,8 +123,8 @@ namespace zenroVia
         /// Static, so every adapter instance reports into one handler list that outlives the
         /// adapter; subscribers must remove themselves to avoid leaking.
         /// </summary>
-        static event EventHandler<viewSearchAdpterEventArgs> _viewHolderSelected;
-        public static event EventHandler<viewSearchAdpterEventArgs> ViewHolderSelected
+        static event EventHandler<viewSearchAdapterEventArgs> _viewHolderSelected;
+        public static event EventHandler<viewSearchAdapterEventArgs> ViewHolderSelected
         {
             add
             {
