@@ -192,7 +192,7 @@ namespace zenroVia
                 _layoutGrid = value;
                 // Persists on every assignment. Changing fields of the returned GridManager does
                 // not save them.
-                SaveAsync(_layoutGrid, KEY_LAYOUT_GRID);
+                Save(_layoutGrid, KEY_LAYOUT_GRID);
             }
         }
 
@@ -291,7 +291,7 @@ namespace zenroVia
             set
             {
                 _selectedItemName = value;
-                SaveAsync(_selectedItemName, KEY_SELECTED_ITEM_NAME);
+                Save(_selectedItemName, KEY_SELECTED_ITEM_NAME);
             }
         }
 
@@ -329,7 +329,7 @@ namespace zenroVia
             set
             {
                 _selectedObjectId = value;
-                SaveAsync(_selectedObjectId, KEY_SELECTED_OBJECT_ID);
+                Save(_selectedObjectId, KEY_SELECTED_OBJECT_ID);
             }
 
         }
@@ -736,10 +736,9 @@ namespace zenroVia
         }
 
         /// <summary>
-        /// Despite the name, this writes synchronously. Failures are silently ignored, unlike
-        /// SaveSynchronously, which returns the result.
+        /// Writes as SaveSynchronously does, but failures are silently ignored instead of returned.
         /// </summary>
-        public static void SaveAsync(object obj, string key)
+        public static void Save(object obj, string key)
         {
             string jsonVal = JsonConvert.SerializeObject(obj);
 
