@@ -45,7 +45,7 @@ namespace zenroVia
 
         public void SetData(cellGeneratorAlarm cellData)
         {
-            // A live status of 999 takes priority over any alarm. It shows the disconnected icon
+            // A disconnected live status takes priority over any alarm. It shows the disconnected icon
             // and message even when an alarm is set.
             if (clsSystem.TransferLive.Live.Status == eUnitStatus.disconnected)
             {

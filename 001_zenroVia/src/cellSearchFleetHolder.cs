@@ -66,8 +66,8 @@ namespace zenroVia
       controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_onUnitsIconLabel),"regular");
       controlManager.Add(v.FindViewById(Resource.Id.cellFleet_onUnitsIcon),sLayout.cellFleet_onUnitsIcon);
       controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_txtOnUnitsCounts),sLayout.cellFleet_txtOnUnitsCounts,"regular");
-      // The value -2 is ViewGroup.LayoutParams.WrapContent. The count text then sizes to its
-      // digits and overrides the width from the layout entry.
+      // With WrapContent the count text sizes to its digits and overrides the width from the
+      // layout entry.
       controlManager[Resource.Id.cellFleet_txtOnUnitsCounts].LayoutParameters.Width = ViewGroup.LayoutParams.WrapContent;
 
       controlManager.Add(v.FindViewById<TextView>(Resource.Id.cellFleet_idleUnitsIconLabel),"regular");

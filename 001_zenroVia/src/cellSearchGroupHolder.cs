@@ -169,7 +169,7 @@ namespace zenroVia
       controlsManager.Add(itemView.FindViewById<TextView>(Resource.Id.cellGroup_onUnitsIconLabel),"regular");
       controlsManager.Add(itemView.FindViewById(Resource.Id.cellGroup_onUnitsIcon),sLayout.cellGroup_onUnitsIcon);
       controlsManager.Add(itemView.FindViewById<TextView>(Resource.Id.cellGroup_txtOnUnitsCounts),sLayout.cellGroup_txtOnUnitsCounts,"regular");
-      // The value -2 is WrapContent, so the count fits its digits.
+      // WrapContent, so the count fits its digits.
       controlsManager[Resource.Id.cellGroup_txtOnUnitsCounts].LayoutParameters.Width = ViewGroup.LayoutParams.WrapContent;
 
       controlsManager.Add(itemView.FindViewById<TextView>(Resource.Id.cellGroup_idleUnitsIconLabel),"regular");
